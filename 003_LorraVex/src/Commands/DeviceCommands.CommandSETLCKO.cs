@@ -1,0 +1,46 @@
+using LorraVex.Common;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices.BLE;
+using LorraVex.Utilities;
+
+
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices.BLE;
+
+namespace LorraVex.Commands
+{
+    public partial class DeviceCommands
+    {
+        public class CommandSETLCKO : DeviceCommands, IDeviceCommand
+        {
+            public bool IsReponseExpected
+            {
+                get { return true; }
+            }
+
+            public IBLECharacteristic BLECharacteristic => LorraVex.Platform.BLE.BLECharacteristic.ONSET_LOGGER_CHARACTERISTICS_UUID;
+
+            /// <summary>
+            /// The parameters are logged, but bytes 5..8 are written from local zeros.
+            /// </summary>
+            public CommandSETLCKO(ILogger logger, ushort channelMask, ushort lockoutTime) : base(logger, 0x05, 0x0B)
+            {
+                CommandName = "SETLCKO";
+                _logger.Debug(string.Format("{0}: Channel mask = {1}, Lockout time = {2}", CommandName, channelMask,
+                    lockoutTime));
+                DataSizeNeeded = SafeDataSize;
+                _commandBytes = InitializeCommandBytes(0x08, true);
+                _commandBytes[3] = CommandByte; //CommandByte field
+                _commandBytes[4] = SubCommandByte;
+                ushort mask = 0;
+                _commandBytes[5] = (byte) ((mask & 0xFF00) >> 8);
+                _commandBytes[6] = (byte) (mask & 0xFF);
+                ushort lockoutTimeT = 0;
+                _commandBytes[7] = (byte) ((lockoutTimeT & 0xFF00) >> 8);
+                _commandBytes[8] = (byte) (lockoutTimeT & 0xFF);
+            }
+        }
+    }
+}

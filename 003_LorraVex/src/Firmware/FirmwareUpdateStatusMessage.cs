@@ -1,0 +1,14 @@
+using LorraVex.Common;
+
+namespace LorraVex.Firmware
+{
+    public class FirmwareUpdateStatusMessage : LorraVexMessege
+    {
+        public string FirmwareType { get; set; }
+        public FIRMWARE_UPDATE_STATUS FirmwareUpdateStatus { get; set; }
+        /// <summary>
+        /// No range is enforced on this value.
+        /// </summary>
+        public float Percentage { get; set; }
+    }
+}
