@@ -167,9 +167,8 @@ namespace NordeTor.BL.FailurePolicies
             // waiting.
             _mrse = new ManualResetEvent(false);
             var appAvailabiltySignal = NorsaFen.Current.GetInstance<INetworkService>();
-           // It waits when offline, or when Wi-Fi-only is on and any network is up, even if that
-           // network is Wi-Fi. Only the connectivity handler below checks for cellular.
-           if  (!appAvailabiltySignal.HasNetworkAccess() || (_appSettings.IsWifiOnlySettingEnabled && appAvailabiltySignal.HasNetworkAccess()))
+           // It waits when offline, or when Wi-Fi-only is on and the only network is cellular.
+           if  (!appAvailabiltySignal.HasNetworkAccess() || (_appSettings.IsWifiOnlySettingEnabled && appAvailabiltySignal.IsCellularOnly()))
             {
                 this._LogInfo( "Thread exection stoped to wait for internet");
                 appAvailabiltySignal.ConnectivityChanged += this.OnInternetStateChanged;

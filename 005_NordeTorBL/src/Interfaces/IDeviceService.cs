@@ -22,7 +22,7 @@ namespace NordeTor.BL.Interfaces
 
         System.Threading.Tasks.Task<bool> SetPassword(string passkey);
 
-        (System.TimeSpan timeSpan, System.TimeSpan totalLoggingDuration) GetLoggingDuration(ushort interval, bool isWrap);
+        (System.TimeSpan minDuration, System.TimeSpan maxDuration) GetLoggingDuration(ushort interval, bool isWrap);
 
         Device ConnectedDevice { get; set; }
 

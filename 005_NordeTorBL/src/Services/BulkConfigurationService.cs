@@ -76,7 +76,7 @@ namespace NordeTor.BL.Services
         {
             switch (queueStatus)
             {
-                case BulkOperationQueueStatus.Completed:
+                case BulkOperationQueueStatus.EXECUTION_COMPLETED:
                     // A Completed status restarts the queue when items remain, so they run without
                     // another StartExecution call.
                     RestartQueueExecution();

@@ -77,7 +77,7 @@ namespace NordeTor.BL.Services
         {
             switch (queueStatus)
             {
-                case BulkOperationQueueStatus.Completed:
+                case BulkOperationQueueStatus.EXECUTION_COMPLETED:
                     // A Completed status restarts execution when items arrived during the end of
                     // the previous run.
                     RestartQueueExecution();

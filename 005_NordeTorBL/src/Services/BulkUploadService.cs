@@ -93,7 +93,7 @@ namespace NordeTor.BL.Services
         {
             switch (queueStatus)
             {
-                case BulkOperationQueueStatus.Completed:
+                case BulkOperationQueueStatus.EXECUTION_COMPLETED:
                     // A Completed status restarts execution when items were added while the
                     // previous run was finishing, so they are not left waiting.
                     RestartQueueExecution();

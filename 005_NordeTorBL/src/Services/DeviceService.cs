@@ -8,7 +8,6 @@ using LorraVex.Devices.Connection;
 using LorraVex.Devices.Manager;
 using LorraVex.Devices.Properties;
 using LorraVex.Utilities;
-using LorraVex.Utilities.DataTransform;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,7 +39,7 @@ namespace NordeTor.BL.Services
             NorsaFen.Current.Init(appService.RequiredSdkMode, LorraVex.SDKUnits.Metric, (appService.ApplicationName + " v" + appService.AppVersion) + " b" + appVersion.GetBuild());
         }
 
-        public (TimeSpan neededDuration, TimeSpan minLoggingDuration) GetLoggingDuration(ushort interval, bool isWrap)
+        public (TimeSpan minDuration, TimeSpan maxDuration) GetLoggingDuration(ushort interval, bool isWrap)
         {
             // With no connected device both durations are zero rather than an error.
             if (ConnectedDevice == null) return (TimeSpan.FromSeconds(0), TimeSpan.FromSeconds(0));

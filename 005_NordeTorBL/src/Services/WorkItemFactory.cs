@@ -3,8 +3,8 @@ using NordeTor.BL.Bulk.WorkItems;
 using NordeTor.BL.Interfaces;
 using LorraVex.Bulk;
 using LorraVex.Bulk.FailurePolicies;
-using LorraVex.Bulk.Helpers;
 using LorraVex.Bulk.WorkItems;
+using LorraVex.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,11 +19,13 @@ namespace NordeTor.BL.Services
     {
         private readonly IFileService _fileService;
         private readonly IAppSettings _appSettings;
+        private readonly ILocationService _locationService;
 
-        public WorkItemFactory(IFileService fileService, IAppSettings appSettings)
+        public WorkItemFactory(IFileService fileService, IAppSettings appSettings, ILocationService locationService)
         {
             _fileService = fileService;
             _appSettings = appSettings;
+            _locationService = locationService;
         }
 
         /// <summary>
@@ -76,6 +78,7 @@ namespace NordeTor.BL.Services
                         // written to disk.
                         parameters["FileService"] = _fileService;
                         parameters["AppSettings"] = _appSettings;
+                        parameters["LocationService"] = _locationService;
 
                         var uploadWorkItem = new UploadWorkItem(parameters);
                         if (policies != null)
