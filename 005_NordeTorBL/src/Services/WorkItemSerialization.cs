@@ -9,7 +9,7 @@ using System.Linq;
 namespace NordeTor.BL.Services
 {
     /// <summary>
-    /// Saves the queue as a binary file in the root folder. Call SetWorkItemSerializationFileName
+    /// Saves the queue as a JSON file in the root folder. Call SetWorkItemSerializationFileName
     /// before any other member.
     /// </summary>
     public class WorkItemSerialization : IWorkItemSerialization
@@ -54,7 +54,7 @@ namespace NordeTor.BL.Services
                 _logger.Information("Reading Queue from disk");
                 try
                 {
-                    var retVal = BinarySerialization.ReadFromBinaryFile<List<Dictionary<string, object>>>(_path);
+                    var retVal = JsonSerialization.ReadFromJsonFile<List<Dictionary<string, object>>>(_path);
                     return retVal;
                 }
                 catch (Exception ex)
@@ -87,7 +87,7 @@ namespace NordeTor.BL.Services
                 _logger.Information($"Writing {serializedObjectes.Count()} to disk");
                 try
                 {
-                    BinarySerialization.WriteToBinaryFile(_path, serializedObjectes.ToList());
+                    JsonSerialization.WriteToJsonFile(_path, serializedObjectes.ToList());
                 }
                 catch (Exception ex)
                 {
