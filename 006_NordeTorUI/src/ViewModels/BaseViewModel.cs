@@ -40,7 +40,7 @@ namespace NordeTor.UI.ViewModels
         {
             // The analytics service is resolved from the container on every call instead of being
             // held in a field.
-            var serviceFactory = Bootstrapper.Container.GetInstance<OnsetAnalyticService>();
+            var serviceFactory = Bootstrapper.Container.GetInstance<TelnotroAnalyticService>();
 
             var parameters = new Dictionary<string, string>
             {
@@ -57,7 +57,7 @@ namespace NordeTor.UI.ViewModels
 
         protected void RecordEvent(string eventName, Dictionary<string, string> extraParameters = null)
         {
-            var serviceFactory = Bootstrapper.Container.GetInstance<OnsetAnalyticService>();
+            var serviceFactory = Bootstrapper.Container.GetInstance<TelnotroAnalyticService>();
 
             var parameters = new Dictionary<string, string>();
 

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using LightInject;
+using NordeTor.BL.Interfaces;
+using NordeTor.BL.Services;
+using NordeTor.UI.Interfaces;
+using NordeTor.UI.Services.AnalyticsService;
+using NordeTor.UI.Services.DialogService;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.Themes;
+
+namespace NordeTor.UI.Utilities
+{
+    /// <summary>
+    /// Holds the app's service container. Init registers the services of the shared UI and of the
+    /// business layer; the app then adds its view models and the platform adds its services.
+    /// </summary>
+    public static class Bootstrapper
+    {
+        public static IServiceContainer Container { get; private set; } = new ServiceContainer();
+
+        public static void Init()
+        {
+            Container.Register<INavigationService, NavigationService>(new PerContainerLifetime());
+            Container.Register<IDialogService, DialogService>(new PerContainerLifetime());
+            Container.Register<IDeviceTemplateProvider, DeviceTemplateProvider>(new PerContainerLifetime());
+            Container.Register<IAnalyticsService, AppCenterAnalyticService>(new PerContainerLifetime());
+            Container.Register<TelnotroAnalyticService>(factory => new TelnotroAnalyticService(new List<IAnalyticsService> { factory.GetInstance<IAnalyticsService>() }), new PerContainerLifetime());
+            Container.Register<IDeviceService, DeviceService>(new PerContainerLifetime());
+            Container.Register<IFilterService, FilterOrderByService>(new PerContainerLifetime());
+        }
+    }
+}
