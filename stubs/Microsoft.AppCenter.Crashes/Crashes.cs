@@ -1,0 +1,8 @@
+// Stand-in for Microsoft.AppCenter.Crashes (not served): the crash service type that App starts;
+// it reports nothing.
+namespace Microsoft.AppCenter.Crashes
+{
+    public class Crashes
+    {
+    }
+}
