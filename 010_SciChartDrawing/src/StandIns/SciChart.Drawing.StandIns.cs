@@ -1,0 +1,59 @@
+// Stand-in of binding types of the charting library's drawing package (com.scichart.drawing.*)
+// that the parts use and no part holds: written from their callers, members that are called or
+// overridden only. Like the rest of this binding they forward to Java, which does not run here
+// (see stubs/Mono.Android): calls return default values.
+using System;
+using Android.Runtime;
+
+namespace SciChart.Drawing.Common {
+	[Register ("com/scichart/drawing/common/PenStyle", DoNotGenerateAcw = true)]
+	public abstract class PenStyle : Java.Lang.Object {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/drawing/common/PenStyle", ref java_class_handle);
+		protected PenStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public abstract int Color { get; }
+	}
+
+	[Register ("com/scichart/drawing/common/BrushStyle", DoNotGenerateAcw = true)]
+	public abstract class BrushStyle : Java.Lang.Object {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/drawing/common/BrushStyle", ref java_class_handle);
+		protected BrushStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public virtual int Color => JNIEnv.CallIntMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getColor", "()I"));
+		public virtual bool IsVisible => JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "isVisible", "()Z"));
+		public virtual unsafe void InitPaint (Android.Graphics.Paint paint, int x, int y, int width, int height)
+		{
+			JValue* __args = stackalloc JValue [5];
+			__args [0] = new JValue (paint);
+			__args [1] = new JValue (x);
+			__args [2] = new JValue (y);
+			__args [3] = new JValue (width);
+			__args [4] = new JValue (height);
+			JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "initPaint", "(Landroid/graphics/Paint;IIII)V"), __args);
+		}
+	}
+
+	[Register ("com/scichart/drawing/common/LinearGradientBrushStyle", DoNotGenerateAcw = true)]
+	public class LinearGradientBrushStyle : BrushStyle {
+		static IntPtr java_class_handle;
+		internal static new IntPtr class_ref => JNIEnv.FindClass ("com/scichart/drawing/common/LinearGradientBrushStyle", ref java_class_handle);
+		protected override IntPtr ThresholdClass => class_ref;
+		protected override Type ThresholdType => typeof (LinearGradientBrushStyle);
+		protected LinearGradientBrushStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("com/scichart/drawing/common/TextureBrushStyle", DoNotGenerateAcw = true)]
+	public class TextureBrushStyle : BrushStyle {
+		static IntPtr java_class_handle;
+		internal static new IntPtr class_ref => JNIEnv.FindClass ("com/scichart/drawing/common/TextureBrushStyle", ref java_class_handle);
+		protected override IntPtr ThresholdClass => class_ref;
+		protected override Type ThresholdType => typeof (TextureBrushStyle);
+		protected TextureBrushStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("com/scichart/drawing/common/IRenderSurface", "", "SciChart.Drawing.Common.IRenderSurfaceInvoker")]
+	public interface IRenderSurface : IJavaObject { }
+
+	[Register ("com/scichart/drawing/common/IRenderSurfaceRenderer", "", "SciChart.Drawing.Common.IRenderSurfaceRendererInvoker")]
+	public interface IRenderSurfaceRenderer : IJavaObject { }
+}

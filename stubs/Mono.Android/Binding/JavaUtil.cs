@@ -1,0 +1,77 @@
+// Stand-in of the Android platform (Mono.Android): java.util and java.text types that the binding code names.
+// No Java runs here: these carry no Java object (Handle is IntPtr.Zero).
+using System;
+using Android.Runtime;
+
+namespace Java.Util {
+
+	public interface IIterator : IJavaObject {
+		bool HasNext ();
+		Java.Lang.Object Next ();
+		void Remove ();
+	}
+
+	/// <summary>A java.util.ArrayList peer: the list lives in Java, so with no Java here its calls change nothing and return defaults.</summary>
+	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
+	public partial class ArrayList : Java.Lang.Object {
+		public ArrayList () { }
+		protected ArrayList (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public virtual void Add (int location, Java.Lang.Object @object) { }
+		public virtual bool Add (Java.Lang.Object @object) => false;
+		public virtual bool AddAll (int location, System.Collections.ICollection collection) => false;
+		public virtual bool AddAll (System.Collections.ICollection collection) => false;
+		public virtual Java.Lang.Object Set (int location, Java.Lang.Object @object) => null;
+	}
+
+	[Register ("java/util/Date", DoNotGenerateAcw = true)]
+	public partial class Date : Java.Lang.Object {
+		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
+	public sealed partial class Locale : Java.Lang.Object {
+		internal Locale (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/util/TimeZone", DoNotGenerateAcw = true)]
+	public abstract partial class TimeZone : Java.Lang.Object {
+		protected TimeZone (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Util.Concurrent.Atomic {
+	/// <summary>An int that threads change atomically.</summary>
+	[Register ("java/util/concurrent/atomic/AtomicInteger", DoNotGenerateAcw = true)]
+	public partial class AtomicInteger : Java.Lang.Number {
+		int value;
+		public AtomicInteger () { }
+		public AtomicInteger (int initialValue) { value = initialValue; }
+		protected AtomicInteger (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public int Get () => System.Threading.Volatile.Read (ref value);
+		public void Set (int newValue) => System.Threading.Volatile.Write (ref value, newValue);
+		public int IncrementAndGet () => System.Threading.Interlocked.Increment (ref value);
+		public int DecrementAndGet () => System.Threading.Interlocked.Decrement (ref value);
+		public override int IntValue () => Get ();
+		public override double DoubleValue () => Get ();
+		public override string ToString () => Get ().ToString (System.Globalization.CultureInfo.InvariantCulture);
+	}
+}
+
+namespace Java.Util.Concurrent.Locks {
+	public interface ILock : IJavaObject {
+		void Lock ();
+		void Unlock ();
+	}
+
+	public interface IReadWriteLock : IJavaObject {
+		ILock ReadLock ();
+		ILock WriteLock ();
+	}
+}
+
+namespace Java.Text {
+	[Register ("java/text/SimpleDateFormat", DoNotGenerateAcw = true)]
+	public partial class SimpleDateFormat : Java.Lang.Object {
+		protected SimpleDateFormat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}

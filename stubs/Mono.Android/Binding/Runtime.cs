@@ -1,0 +1,320 @@
+// Stand-in of the Android platform (Mono.Android): the JNI bridge of Android.Runtime and Java.Interop.
+// No Java virtual machine runs here: every JNI call reaches no Java, returns an empty handle
+// (IntPtr.Zero) or the default value of its type, and changes nothing.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Android.Runtime {
+
+	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2, DoNotRegister = 16 }
+
+	public interface IJavaObject : IDisposable {
+		IntPtr Handle { get; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Constructor | AttributeTargets.Enum | AttributeTargets.Struct, AllowMultiple = false)]
+	public sealed class RegisterAttribute : Attribute {
+		public RegisterAttribute (string name) { Name = name; }
+		public RegisterAttribute (string name, string signature, string connector) : this (name) { Signature = signature; Connector = connector; }
+		public string Name { get; }
+		public string Signature { get; set; }
+		public string Connector { get; set; }
+		public bool DoNotGenerateAcw { get; set; }
+		public int ApiSince { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute { }
+
+	[AttributeUsage (AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class PreserveAttribute : Attribute {
+		public bool AllMembers;
+		public bool Conditional;
+	}
+
+	/// <summary>One JNI argument: a primitive value or an object handle.</summary>
+	public struct JValue {
+		readonly long value;
+		readonly IntPtr handle;
+		public static JValue Zero = new JValue (IntPtr.Zero);
+		public JValue (bool value) : this ((long) (value ? 1 : 0)) { }
+		public JValue (sbyte value) : this ((long) value) { }
+		public JValue (char value) : this ((long) value) { }
+		public JValue (short value) : this ((long) value) { }
+		public JValue (int value) : this ((long) value) { }
+		public JValue (long value) { this.value = value; handle = IntPtr.Zero; }
+		public JValue (float value) : this ((long) BitConverter.SingleToInt32Bits (value)) { }
+		public JValue (double value) : this (BitConverter.DoubleToInt64Bits (value)) { }
+		public JValue (IntPtr value) { this.value = 0; handle = value; }
+		public JValue (IJavaObject value) : this (value == null ? IntPtr.Zero : value.Handle) { }
+	}
+
+	public static class JNINativeWrapper {
+		public static Delegate CreateDelegate (Delegate dlg) => dlg;
+	}
+
+	/// <summary>The JNI functions the binding code calls. With no Java here each returns an empty handle or a default value.</summary>
+	public static unsafe class JNIEnv {
+		public static IntPtr FindClass (string classname) => IntPtr.Zero;
+		public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
+		public static IntPtr FindClass (Type type) => IntPtr.Zero;
+		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetObjectClass (IntPtr jobject) => IntPtr.Zero;
+		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) => false;
+		public static string GetClassNameFromInstance (IntPtr jobject) => null;
+		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
+		public static void DeleteGlobalRef (IntPtr jobject) { }
+		public static void DeleteLocalRef (IntPtr jobject) { }
+
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
+		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
+		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { }
+		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
+		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
+
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => false;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => false;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => 0;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) => 0;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => 0;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => 0;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => false;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { }
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { }
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) => false;
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) => 0;
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) => 0;
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) => 0;
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => IntPtr.Zero;
+		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => false;
+		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => 0;
+		public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) => 0;
+		public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) => 0;
+		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => IntPtr.Zero;
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr value) { }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool value) { }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, int value) { }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, long value) { }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, float value) { }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, double value) { }
+
+		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
+		public static IntPtr ToJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
+		public static IntPtr NewString (string text) => IntPtr.Zero;
+		public static IntPtr NewString (Java.Lang.ICharSequence text) => IntPtr.Zero;
+		public static string GetString (IntPtr value, JniHandleOwnership transfer) => null;
+		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
+		public static void CopyArray<T> (IntPtr src, T[] dest) { }
+		public static void CopyArray<T> (T[] src, IntPtr dest) { }
+		public static T[] GetArray<T> (IntPtr array_ptr) => null;
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => null;
+	}
+
+	/// <summary>Java collections seen from .NET: an empty handle converts to null and back.</summary>
+	public class JavaList : Java.Lang.Object, IList {
+		readonly ArrayList items = new ArrayList ();
+		public JavaList () { }
+		public JavaList (IEnumerable items) { foreach (var item in items) this.items.Add (item); }
+		public static IList FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (IList items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+		public object this [int index] { get => items [index]; set => items [index] = value; }
+		public bool IsFixedSize => false;
+		public bool IsReadOnly => false;
+		public int Count => items.Count;
+		public bool IsSynchronized => false;
+		public object SyncRoot => items.SyncRoot;
+		public int Add (object value) => items.Add (value);
+		public void Clear () => items.Clear ();
+		public bool Contains (object value) => items.Contains (value);
+		public void CopyTo (Array array, int index) => items.CopyTo (array, index);
+		public IEnumerator GetEnumerator () => items.GetEnumerator ();
+		public int IndexOf (object value) => items.IndexOf (value);
+		public void Insert (int index, object value) => items.Insert (index, value);
+		public void Remove (object value) => items.Remove (value);
+		public void RemoveAt (int index) => items.RemoveAt (index);
+	}
+
+	public class JavaList<T> : JavaList, IList<T> {
+		public JavaList () { }
+		public JavaList (IEnumerable<T> items) : base (items) { }
+		public static new IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (IList<T> items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+		public new T this [int index] { get => (T) base [index]; set => base [index] = value; }
+		public void Add (T item) => base.Add (item);
+		public bool Contains (T item) => base.Contains (item);
+		public void CopyTo (T[] array, int arrayIndex) => base.CopyTo (array, arrayIndex);
+		public int IndexOf (T item) => base.IndexOf (item);
+		public void Insert (int index, T item) => base.Insert (index, item);
+		public bool Remove (T item) { int i = IndexOf (item); if (i < 0) return false; RemoveAt (i); return true; }
+		public new IEnumerator<T> GetEnumerator () => this.Cast<T> ().GetEnumerator ();
+	}
+
+	public static class JavaCollection {
+		public static IntPtr ToLocalJniHandle (ICollection items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+	}
+
+	public static class JavaCollection<T> {
+		public static ICollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (ICollection<T> items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+	}
+
+	public static class JavaDictionary<K, V> {
+		public static IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (IDictionary<K, V> items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+	}
+
+	public static class JavaArray<T> {
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (IList<T> items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
+	}
+
+	public static class CharSequence {
+		public static IntPtr ToLocalJniHandle (string value) => IntPtr.Zero;
+		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value) => value == null ? IntPtr.Zero : value.Handle;
+		public static IntPtr ToLocalJniHandle (IEnumerable<char> value) => (value as IJavaObject)?.Handle ?? IntPtr.Zero;
+	}
+}
+
+namespace Java.Interop {
+	using Android.Runtime;
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
+	public sealed class JavaTypeParametersAttribute : Attribute {
+		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
+		public string[] TypeParameters { get; }
+	}
+
+	/// <summary>Java class names resolved to managed types through the tables that each binding assembly registers.</summary>
+	public static class TypeManager {
+		static readonly List<KeyValuePair<string, Converter<string, Type>>> packages = new List<KeyValuePair<string, Converter<string, Type>>> ();
+
+		public static void RegisterPackages (string[] packages, Converter<string, Type>[] lookups)
+		{
+			if (packages == null || lookups == null || packages.Length != lookups.Length)
+				throw new ArgumentException ("each package needs its lookup");
+			lock (TypeManager.packages)
+				for (int i = 0; i < packages.Length; i++)
+					TypeManager.packages.Add (new KeyValuePair<string, Converter<string, Type>> (packages [i], lookups [i]));
+		}
+
+		/// <summary>The managed half of the "javaName:ManagedName" entry for javaType, or null.</summary>
+		public static string LookupTypeMapping (string[] mappings, string javaType)
+		{
+			string prefix = javaType + ":";
+			foreach (var entry in mappings)
+				if (entry.StartsWith (prefix, StringComparison.Ordinal))
+					return entry.Substring (prefix.Length);
+			return null;
+		}
+
+		/// <summary>The managed type for a Java class name ("com/x/Y"), asking the lookup of its package.</summary>
+		public static Type GetJavaToManagedType (string javaType)
+		{
+			int slash = javaType.LastIndexOf ('/');
+			string package = slash < 0 ? "" : javaType.Substring (0, slash);
+			lock (packages)
+				return packages.Where (p => p.Key == package).Select (p => p.Value (javaType)).FirstOrDefault (t => t != null);
+		}
+	}
+
+	public static class JavaObjectExtensions {
+		public static T JavaCast<T> (this IJavaObject instance) where T : class, IJavaObject
+		{
+			if (instance == null || instance is T)
+				return (T) instance;
+			throw new InvalidCastException ($"Unable to convert instance of type '{instance.GetType ()}' to type '{typeof (T)}'.");
+		}
+	}
+
+	/// <summary>Java listener events: one implementor object per event source carries the .NET handlers.</summary>
+	public static class EventHelper {
+		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			TImplementor impl = null;
+			if (implementor == null || !TryGet (implementor, out impl)) {
+				impl = creator ();
+				implementor = new WeakReference (impl, true);
+				setListener (impl);
+			}
+			add (impl);
+		}
+
+		public static void RemoveEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor, bool> empty, Action<TInterface> unsetListener, Action<TImplementor> remove)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			if (implementor == null || !TryGet (implementor, out TImplementor impl))
+				return;
+			remove (impl);
+			if (empty (impl)) {
+				unsetListener (impl);
+				implementor = null;
+				impl.Dispose ();
+			}
+		}
+
+		static bool TryGet<T> (WeakReference reference, out T value) where T : class
+		{
+			value = reference.Target as T;
+			return value != null;
+		}
+	}
+}
