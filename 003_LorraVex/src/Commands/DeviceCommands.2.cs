@@ -5,11 +5,10 @@ using LorraVex.Devices.Calibration.pH;
 using LorraVex.Devices.Properties;
 
 using LorraVex.Common;
-using LorraVex.Common.Definitions;
+using static LorraVex.Common.Definitions;
 
 using LorraVex.Logs;
 using LorraVex.Platform.Devices.BLE;
-using LorraVex.Timing;
 
 using static LorraVex.Utilities.UtilityMethods;
 using LorraVex.Platform;

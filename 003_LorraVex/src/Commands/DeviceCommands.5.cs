@@ -1,15 +1,8 @@
 namespace LorraVex.Commands
 {
-    using BLE;
     using Common;
-    using Configuration;
-    using Configuration.Battery;
-    using Configuration.Gateway;
-    using Configuration.Sensors;
-    using Loggers;
     using Logs;
     using Newtonsoft.Json;
-    using Responses;
     using Sensors;
     using Serilog.Core;
     using Utilities;
@@ -24,8 +17,6 @@ namespace LorraVex.Commands
     using Devices.Configuration.Gateway;
     using Devices.States;
     using Platform.Devices.BLE;
-    using SW;
-    using Services;
 
     public partial class DeviceCommands
     {

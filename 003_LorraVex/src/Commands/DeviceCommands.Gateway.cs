@@ -4,7 +4,6 @@ using System.Linq;
 using LorraVex.Common;
 using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Configuration.Gateway;
-using LorraVex.Exceptions;
 using LorraVex.Logs;
 using LorraVex.Platform;
 using LorraVex.Platform.Devices.BLE;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Telnotro.Api.Abstractions.Utilities;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Properties;
 using LorraVex.Logs;
-using LorraVex.Streaming;
 using LorraVex.Utilities;
 
 namespace LorraVex.Sensors

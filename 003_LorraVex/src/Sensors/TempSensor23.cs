@@ -1,5 +1,4 @@
 using System;
-using LorraVex.Helpers;
 using static LorraVex.Utilities.Constants;
 
 namespace LorraVex.Sensors

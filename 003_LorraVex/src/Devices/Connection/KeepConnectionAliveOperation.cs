@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using LorraVex.Common;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Commands;
 using LorraVex.Devices.Properties;
 using LorraVex.Devices.States;

@@ -1,5 +1,5 @@
 using LorraVex.Common;
-using LorraVex.Common.Definitions;
+using static LorraVex.Common.Definitions;
 
 namespace LorraVex.Devices.Connection
 {

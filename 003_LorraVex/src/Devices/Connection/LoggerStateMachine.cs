@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using LorraVex.Common.Definitions;
+using static LorraVex.Common.Definitions;
 
 namespace LorraVex.Devices.Connection
 {

@@ -1,6 +1,6 @@
 using System;
 using LorraVex.Devices;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Logs;
 using LorraVex.Devices.Properties;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LorraVex.Common;
-using LorraVex.Common.Definitions;
+using static LorraVex.Common.Definitions;
 using LorraVex.Devices.States;
 using LorraVex.Sensors;
 

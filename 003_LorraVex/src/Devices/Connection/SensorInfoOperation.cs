@@ -1,7 +1,7 @@
 namespace LorraVex.Devices.Connection
 {
     using LorraVex.Commands;
-    using LorraVex.Commands.DeviceCommands;
+    using static LorraVex.Commands.DeviceCommands;
     using LorraVex.Common;
     using LorraVex.Devices;
     using LorraVex.Logs;
@@ -123,7 +123,7 @@ namespace LorraVex.Devices.Connection
             // A missing or failed response ends the poll early, leaving the stored statuses and
             // listeners untouched until the next tick.
             if (resp == null) return;
-            if (resp.CommandStatus != ErrorCode.SUCCESS)
+            if (resp.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 if (_logger != null) _logger.Debug("SensorInfoOperation.GetSensorInfo: Command " + cmd.CommandName + " failed");
                 return;
@@ -139,7 +139,7 @@ namespace LorraVex.Devices.Connection
                 resp = _telnotroDevice.ExecuteCommand(cmd2, CancellationToken.None).Result;
 
                 if (resp == null) return;
-                if (resp.CommandStatus != ErrorCode.SUCCESS)
+                if (resp.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     if (_logger != null) _logger.Debug("SensorInfoOperation.GetSensorInfo: Command " + cmd.CommandName + " failed");
                     return;
@@ -161,7 +161,7 @@ namespace LorraVex.Devices.Connection
                 var cmd3 = new CommandGETJOBSTATUS(_logger, sensor.JobId);
                 resp = _telnotroDevice.ExecuteCommand(cmd3, CancellationToken.None).Result;
                 if (resp == null) return;
-                if (resp.CommandStatus != ErrorCode.SUCCESS)
+                if (resp.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     if (_logger != null) _logger.Debug("SensorInfoOperation.GetSensorInfo: Command " + cmd.CommandName + " failed");
                     return;
@@ -183,7 +183,7 @@ namespace LorraVex.Devices.Connection
             var cmd = new CommandGETSENSHW(_logger);
             var resp = _telnotroDevice.ExecuteCommand(cmd, CancellationToken.None).Result;
 
-            if (resp.CommandStatus != ErrorCode.SUCCESS)
+            if (resp.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 if (_logger != null) _logger.Debug("SensorInfoOperation.RunGetSensorInfo: Command " + cmd.CommandName + " failed");
             }

@@ -5,7 +5,6 @@ using LorraVex.Devices;
 using LorraVex.Devices.States;
 using LorraVex.Common;
 using LorraVex.Logs;
-using LorraVex.Messages;
 using LorraVex.Platform;
 using LorraVex.Platform.BLE;
 

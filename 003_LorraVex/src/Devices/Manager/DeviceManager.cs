@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using LorraVex.Common;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Platform.Devices;
 using LorraVex.Utilities;
 using LorraVex.Advertisements;

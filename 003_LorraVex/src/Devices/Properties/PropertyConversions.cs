@@ -4,10 +4,10 @@ using System.Linq;
 using System.Text;
 using LorraVex.HOBO;
 using LorraVex.Common;
-using LorraVex.Common.Definitions;
+using static LorraVex.Common.Definitions;
 using LorraVex.Utilities;
 using LorraVex.Sensors;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Logs;
 
 namespace LorraVex.Devices.Properties

@@ -1,6 +1,6 @@
 using System;
 using LorraVex.Devices.SFI;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Sensors;
 using System.Collections.Generic;
 

@@ -2,7 +2,7 @@ using LorraVex.Common;
 using LorraVex.Cloud;
 using LorraVex.Cloud.InTemp;
 using LorraVex.Commands;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Properties;
 using LorraVex.Devices.States;
