@@ -30,7 +30,7 @@ namespace LorraVex.Cloud.HOBOlink
             get; private set;
         }
         public string WebServiceUrl => HOBOlinkConstants.SERVER_PATH;
-        public (double latitute, double longitude) UserLocation
+        public (double latitude, double longitude) UserLocation
         {
             get; set;
         }

@@ -37,7 +37,7 @@ namespace LorraVex.Cloud.InTemp
 
         public Dictionary<string, string> Urls { get; private set; }
 
-        public (double Latitude, double Longitude) UserLocation { get; set; }
+        public (double latitude, double longitude) UserLocation { get; set; }
 
         /// <summary>
         /// Rebuilds the URL table from the current static paths. It must run after the paths are

@@ -36,7 +36,7 @@ namespace LorraVex.Cloud.InTempVerify
         /// </summary>
         public string WebServiceUrl => InTempVerifyConstants.SERVER_PATH;
 
-        public (double, double) UserLocation { get; set; }
+        public (double latitude, double longitude) UserLocation { get; set; }
 
         /// <summary>
         /// Keys start with empty values. Entries are read and filled from outside this class, so

@@ -37,6 +37,16 @@ namespace LorraVex.Cloud.InTempVerify
         }
 
         /// <summary>
+        /// The upload that the queue calls: this cloud takes the readout with one event, stamped
+        /// with the current time and the signed-in user's location.
+        /// </summary>
+        public Task<CloudResult> UploadHOBOData(string fileName, byte[] readOutData, string username, string password, CancellationToken cancellationToken, List<EventInfo> eventInfoList = null, List<TripInfo> tripInfoList = null)
+        {
+            var location = NorsaFen.Current.CloudManager.InTempVerify.UserLocation;
+            return UploadReadoutFile(fileName, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), readOutData, username, password, location.latitude, location.longitude, cancellationToken);
+        }
+
+        /// <summary>
         /// readoutStartTime is sent unchanged as the event time. Cancellation is checked before and
         /// after building the request and is rethrown to the caller, not turned into a CloudResult.
         /// </summary>

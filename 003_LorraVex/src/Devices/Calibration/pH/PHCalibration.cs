@@ -146,7 +146,7 @@ namespace LorraVex.Devices.Calibration.pH
 
             // The current calibration state is passed where a point type is expected, so each
             // state selects the point of the same value.
-            Calibration.UpdateCalibrationPoint(CurrentReading.TempC, CurrentReading.Mv, CurrentReading.BufferPH, cps, CurrentCalibrationState);
+            Calibration.UpdateCalibrationPoint(CurrentReading.TempC, CurrentReading.Mv, CurrentReading.BufferPH, cps, (CalibrationPointType)CurrentCalibrationState);
             Calibration.UpdateSlopeOffset();
         }
 
@@ -154,7 +154,7 @@ namespace LorraVex.Devices.Calibration.pH
         {
             // Clears the point for the current state back to zeros and Pending before a new
             // reading is gathered.
-            Calibration.UpdateCalibrationPoint(0, 0, 0, CalibrationPointStatus.Pending, CurrentCalibrationState);
+            Calibration.UpdateCalibrationPoint(0, 0, 0, CalibrationPointStatus.Pending, (CalibrationPointType)CurrentCalibrationState);
         }
 
         public Task Next()

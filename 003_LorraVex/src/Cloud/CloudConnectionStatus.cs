@@ -1,0 +1,45 @@
+namespace LorraVex.Cloud
+{
+    /// <summary>
+    /// State of a cloud connection or the outcome of a cloud call. The services of the different
+    /// clouds name some states differently; such names share one value.
+    /// </summary>
+    public enum CloudConnectionStatus
+    {
+        Unknown,
+        Ok,
+        SUCCESS = Ok,
+        CreatedSuccessfully,
+        Uploaded,
+        Success = Uploaded,
+        ServerConnectionInProgress,
+        Validating,
+        Disconnected,
+        LOGGED_OUT = Disconnected,
+        LOGOUT = Disconnected,
+        Unauthorized,
+        InvalidCredentials = Unauthorized,
+        InvalidUsernamePassword = Unauthorized,
+        Forbidden,
+        NotAuthorized,
+        NotReachable,
+        ServerUnreachable = NotReachable,
+        ServerError,
+        Error,
+        UnknownError,
+        Failed,
+        NetworkError = Failed,
+        ConnectionFailure,
+        NO_INTERNET,
+        NoInternetConnection = NO_INTERNET,
+        COMMUNICATION_ERROR,
+        RESPONSE_PARSE_ERROR,
+        DEVICE_IN_USE_OR_NOT_RESPONDING,
+        HARDWARE_OR_OS_ISSUE,
+        ACCOUNT_ACTIVATED,
+        ACCOUNT_RESEND_ACTIVATION_CODE,
+        EMAIL_PASSWORD_VERIFICATION_CODE_SENT,
+        RESET_PASSWORD,
+        FAILURE_SENDING_PASSWORD_RESET_REQUEST
+    }
+}

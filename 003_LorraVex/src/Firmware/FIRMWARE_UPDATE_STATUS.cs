@@ -1,0 +1,31 @@
+namespace LorraVex.Firmware
+{
+    /// <summary>
+    /// Steps and outcomes of a firmware download and update.
+    /// </summary>
+    public enum FIRMWARE_UPDATE_STATUS
+    {
+        FIRMWARE_UPDATE_NOT_INITIATED,
+        INTERNET_NOT_AVAILABLE,
+        DOWNLOADING_FIRMWARE_BINARY,
+        DOWNLOADED,
+        DOWNLOAD_SUCCESS,
+        DOWNLOAD_FAILED,
+        FIRMWARE_IMAGE_NOT_FOUND,
+        DEVICE_INIT_STARTED,
+        BOOTLOAD,
+        INITIATING_PIC_UPDATE,
+        UPDATING_PIC,
+        COMPLETED_PIC,
+        INITIATING_RADIO_UPDATE,
+        UPDATING_RADIO,
+        UPDATING_RADIO_MODULE_FIRMWARE,
+        FIRMWARE_UPDATE_IN_PROGRESS,
+        FIRMWARE_UPDATE_COMPLETED,
+        FIRMWARE_UPDATED_DEVICE_DISCONNETED,
+        DEVICE_DISCONNETED,
+        FIRMWARE_UPDATE_CANCELED,
+        FIRMWARE_UPDATE_FAILED,
+        FW_UPGRADATION_FAILED
+    }
+}

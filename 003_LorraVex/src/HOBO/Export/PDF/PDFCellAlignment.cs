@@ -1,0 +1,9 @@
+namespace LorraVex.HOBO.Export.PDF
+{
+    public enum PDFCellAlignment
+    {
+        LEFT,
+        CENTER,
+        RIGHT
+    }
+}
