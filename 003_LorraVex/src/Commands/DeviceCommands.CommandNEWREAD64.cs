@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorraVex.Common;
-using LorraVex.Devices.Metadata;
 using LorraVex.Devices.Properties;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;

@@ -8,7 +8,6 @@ using LorraVex.Utilities;
 
 using System;
 using LorraVex.Common;
-using LorraVex.Devices.Metadata;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices.BLE;

@@ -1,5 +1,4 @@
 using System;
-using LorraVex.Devices.SFI;
 using static LorraVex.Common.APIExceptions;
 using LorraVex.Sensors;
 using System.Collections.Generic;
