@@ -184,6 +184,15 @@ namespace NordeTor.BL.Bulk.WorkItems
             {
                 throw;
             }
+            // Network failures reach the queue, whose internet failure policy retries the upload.
+            catch (NetworkFailedException)
+            {
+                throw;
+            }
+            catch (NetworkTypeMismatchException)
+            {
+                throw;
+            }
             catch (OperationCanceledException)
             {
                 throw;
