@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LorraVex.Drivers;
 using System.Threading.Tasks;
 using LorraVex.Common;
 using LorraVex.Cloud.Services;

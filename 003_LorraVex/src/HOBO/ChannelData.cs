@@ -1,4 +1,3 @@
-using LorraVex.Plots;
 using LorraVex.Sensors;
 using static LorraVex.Sensors.SensorDefProperties;
 using System;

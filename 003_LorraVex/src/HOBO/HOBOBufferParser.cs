@@ -12,7 +12,7 @@ using LorraVex.Logs;
 using LorraVex.Platform;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
-using LorraVex.Utilities.Units;
+using static LorraVex.Utilities.Units;
 using Newtonsoft.Json;
 using N = LorraVex.Sensors.DeviceSensors;
 

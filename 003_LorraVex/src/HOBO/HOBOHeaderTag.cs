@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Linq = System.Linq.Enumerable;
-using Telnotro.Api.Logs;
 using LorraVex;
 using LorraVex.Logs;
 using LorraVex.Sensors;

@@ -1,5 +1,5 @@
 using LorraVex.Common;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Devices;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Properties;

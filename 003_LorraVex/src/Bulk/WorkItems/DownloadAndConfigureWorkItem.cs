@@ -6,7 +6,6 @@ using LorraVex.Bulk.Exceptions;
 using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Configuration;
-using LorraVex.Devices.Extensions;
 using LorraVex.Devices.Properties;
 using LorraVex.Devices.States;
 using LorraVex.Logs;

@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading.Tasks;
 using static System.Threading.Thread;
 using LorraVex.Commands;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Logs;
 using LorraVex.Devices;
 using LorraVex.Devices.Calibration.Conductivity;

@@ -1,4 +1,4 @@
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Calibration.pH;

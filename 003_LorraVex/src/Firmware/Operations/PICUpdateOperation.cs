@@ -1,7 +1,7 @@
 using LorraVex.Commands;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Common;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Devices;
 using LorraVex.Logs;
 using LorraVex.Platform;

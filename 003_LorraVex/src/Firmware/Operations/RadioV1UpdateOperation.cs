@@ -1,6 +1,6 @@
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Common;
-using LorraVex.Common.APIExceptions;
+using static LorraVex.Common.APIExceptions;
 using LorraVex.Devices;
 using LorraVex.Devices.Manager;
 using LorraVex.Logs;

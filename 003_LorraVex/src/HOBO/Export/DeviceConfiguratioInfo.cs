@@ -8,7 +8,7 @@ using LorraVex.Devices;
 using LorraVex.Devices.Properties;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
-using LorraVex.Utilities.Units;
+using static LorraVex.Utilities.Units;
 
 namespace LorraVex.HOBO.Export
 {

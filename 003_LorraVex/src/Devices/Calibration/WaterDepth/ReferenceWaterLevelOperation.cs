@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using LorraVex.Utilities;
 using LorraVex.Commands;
-using LorraVex.Commands.DeviceCommands;
+using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Devices.Properties;
 using LorraVex.HOBO;
 using LorraVex.Logs;
