@@ -1095,7 +1095,7 @@ namespace LorraVex.Advertisements
                         byte[] modelBytes = new byte[2];
                         Buffer.BlockCopy(rawData, 5, modelBytes, 0, 2);
                         var modelNumber = BitConverter.ToInt16(modelBytes, 0);
-                        if (!modelNumber.SupportedModelNumber() || !supportedDeviceType.Contains(modelNumber.GetDeviceType()))
+                        if (!modelNumber.SupportedModelNumber() || (supportedDeviceType != null && !supportedDeviceType.Contains(modelNumber.GetDeviceType())))
                         {
                             return;
                         }

@@ -7,6 +7,7 @@ namespace LorraVex.Common
     /// </summary>
     public interface ILorraVexMessage
     {
+        STATUS_CODES Status { get; set; }
     }
 
     /// <summary>
@@ -15,5 +16,6 @@ namespace LorraVex.Common
     [Serializable]
     public class LorraVexMessege : ILorraVexMessage
     {
+        public STATUS_CODES Status { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace LorraVex.Utilities
         /// </summary>
         /// <param name="ba"></param>
         /// <returns></returns>
-        public static string ByteArrayToHexString(byte[] ba)
+        public static string ByteArrayToHexString(this byte[] ba)
         {
             var hex = new StringBuilder(ba.Length * 2);
             foreach (var b in ba)
@@ -89,7 +89,7 @@ namespace LorraVex.Utilities
             return (int)(DateTime.Now.Ticks);
         }
 
-        internal static string ConvertBytesToString(byte[] data, Encoding encoding)
+        internal static string ConvertBytesToString(this byte[] data, Encoding encoding)
         {
 			return encoding.GetString(data, 0, data.Length);
         }
@@ -162,7 +162,7 @@ namespace LorraVex.Utilities
         /// </summary>
         /// <param name="modelNumber"></param>
         /// <returns></returns>
-        public static bool SupportedModelNumber(int modelNumber)
+        public static bool SupportedModelNumber(this short modelNumber)
         {
             if ((modelNumber == 0) || (modelNumber == 0x1104) || (modelNumber == 0x1105) ||
                 (modelNumber == 0x2201) || (modelNumber == 0x2202) ||
@@ -327,14 +327,14 @@ namespace LorraVex.Utilities
         /// <param name="startingOffset"></param>
         /// <param name="byteCount"></param>
         /// <returns></returns>
-        public static int ExtractInteger(byte[] source, int startingOffset, int byteCount)
+        public static int ExtractInteger(byte[] source, int startIndex, int length)
         {
-            int i = startingOffset;
+            int i = startIndex;
             int result = -1;
-            if (startingOffset > source.Length - 1 || startingOffset + byteCount > source.Length)
+            if (startIndex > source.Length - 1 || startIndex + length > source.Length)
                 return result;
 
-            switch (byteCount)
+            switch (length)
             {
                 case 4:
                     result = ((source[i++] & 0xff) << 24) | ((source[i++] & 0xff) << 16) | ((source[i++] & 0xff) << 8) | 
@@ -587,7 +587,7 @@ namespace LorraVex.Utilities
         /// <param name="inputValue"></param>
         /// <param name="index"></param>
         /// <returns></returns>
-        public static ushort ConvertBytesToUInt16(byte[] inputValue, int index)
+        public static ushort ConvertBytesToUInt16(this byte[] inputValue, int index)
         {
             byte[] temp = new byte[] { inputValue[index + 0], inputValue[index + 1] };
             if (BitConverter.IsLittleEndian)
@@ -695,7 +695,7 @@ namespace LorraVex.Utilities
         /// </summary>
         /// <param name="sensorProperties"></param>
         /// <returns></returns>
-        public static List<PropertyEntry> GetSensorPropertiesOrdered(PropertyDictionary sensorProperties)
+        public static List<PropertyEntry> GetSensorPropertiesOrdered(this PropertyDictionary sensorProperties)
         {
             List<PropertyEntry> sensorPropertiesOrdered = new List<PropertyEntry>(sensorProperties.Values.Count);
 
@@ -1284,7 +1284,7 @@ namespace LorraVex.Utilities
         /// </summary>
         /// <param name="_rssi">The rssi value of the device</param>
         /// <returns>The rssi percentage which will help us in deciding the threshold for its colour coding</returns>
-        public static short RSSIToPercentage(short _rssi)
+        public static short RSSIToPercentage(this short _rssi)
         {
             short rssiPercentage;
 
@@ -1430,7 +1430,7 @@ namespace LorraVex.Utilities
             return TimeZoneInfo.ConvertTime(dateTime, TimeZoneInfo.Utc, preferredTimeZoneInfo);
         }
 
-        public static DeviceType GetDeviceType(short modelNumber)
+        public static DeviceType GetDeviceType(this short modelNumber)
         {
             if (NorsaFen.UseMockBleImplementation)
             {
@@ -1480,7 +1480,7 @@ namespace LorraVex.Utilities
             }
         }
 
-        internal static List<DeviceType> GetSupportedDeviceTypes(SDKMode sdkMode)
+        internal static List<DeviceType> GetSupportedDeviceTypes(this SDKMode sdkMode)
         {
             switch (sdkMode)
             {

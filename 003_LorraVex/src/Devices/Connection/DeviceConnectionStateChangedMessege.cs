@@ -22,6 +22,9 @@ namespace LorraVex.Devices.Connection
         // Device log data size > 0, can be useful to trigger read operation immediately
         public bool HasDataToBeRead { get; set; }
 
+        // What happened to the connection (CONNECTED, CONNECTION_CLOSED, AUTHENTICATION_FAILED...)
+        public STATUS_CODES SubStatus { get; set; }
+
         /// <summary>
         /// Message raised when the steps of a device connection have finished.
         /// </summary>
