@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using NordeTor.UI.Validators;
 using LorraVex.Cloud;
 using Xamarin.Forms;

@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using System.Collections.ObjectModel;
 
 namespace NordeTor.UI.Models

@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using NordeTor.UI.Enums;
 
 namespace NordeTor.UI.Models

@@ -46,7 +46,7 @@ namespace NordeTor.UI.Popups
 
         private void OnRadioButtonPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            var radioButton = sender as OnsetRadioButton;
+            var radioButton = sender as TelnotroRadioButton;
 
             if (e.PropertyName == nameof(radioButton.IsChecked))
             {

@@ -1,3 +1,4 @@
+using LorraVex.Common;
 namespace NordeTor.UI.Popups
 {
     /// <summary>

@@ -39,15 +39,15 @@ namespace NordeTor.UI.Popups
             label.SetDynamicResource(Label.TextColorProperty, "ColorValueText");
             row.Children.Add(label);
 
-            var radioButton = new OnsetRadioButton();
+            var radioButton = new TelnotroRadioButton();
             radioButton.SetBinding(Element.AutomationIdProperty, "Option");
-            radioButton.SetDynamicResource(OnsetRadioButton.CheckedColorProperty, "SwitchCheckedColor");
+            radioButton.SetDynamicResource(TelnotroRadioButton.CheckedColorProperty, "SwitchCheckedColor");
             radioButton.HeightRequest = 25d;
             radioButton.HorizontalOptions = LayoutOptions.EndAndExpand;
             // TwoWay lets a change of the radio button's checked state write back to
             // IsCheckVisible, not just display it.
-            radioButton.SetBinding(OnsetRadioButton.IsCheckedProperty, "IsCheckVisible", BindingMode.TwoWay);
-            radioButton.SetDynamicResource(OnsetRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
+            radioButton.SetBinding(TelnotroRadioButton.IsCheckedProperty, "IsCheckVisible", BindingMode.TwoWay);
+            radioButton.SetDynamicResource(TelnotroRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
             radioButton.WidthRequest = 26d;
             row.Children.Add(radioButton);
 

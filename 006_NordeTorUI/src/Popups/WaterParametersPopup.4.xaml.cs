@@ -16,7 +16,7 @@ namespace NordeTor.UI.Popups {
             label.SetBinding(Label.TextProperty, "Option");
             label.SetDynamicResource(Label.TextColorProperty, "ColorValueText");
 
-            var radioButton = new OnsetRadioButton {
+            var radioButton = new TelnotroRadioButton {
                 HeightRequest = 25,
                 HorizontalOptions = LayoutOptions.EndAndExpand,
                 WidthRequest = 26
@@ -24,9 +24,9 @@ namespace NordeTor.UI.Popups {
             // The option text doubles as the radio button's AutomationId, which the tap handler
             // reads to tell fresh from salt water.
             radioButton.SetBinding(Element.AutomationIdProperty, "Option");
-            radioButton.SetDynamicResource(OnsetRadioButton.CheckedColorProperty, "SwitchCheckedColor");
-            radioButton.SetBinding(OnsetRadioButton.IsCheckedProperty, "IsCheckVisible", BindingMode.TwoWay);
-            radioButton.SetDynamicResource(OnsetRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
+            radioButton.SetDynamicResource(TelnotroRadioButton.CheckedColorProperty, "SwitchCheckedColor");
+            radioButton.SetBinding(TelnotroRadioButton.IsCheckedProperty, "IsCheckVisible", BindingMode.TwoWay);
+            radioButton.SetDynamicResource(TelnotroRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
 
             var row = new StackLayout {
                 Padding = new Thickness(5),
@@ -58,7 +58,7 @@ namespace NordeTor.UI.Popups {
             // The handler depends on this exact tree: outer stack, row at index 0, radio button at
             // index 1 of the row. Reordering children in the builder breaks the lookup.
             if (sender is StackLayout stackLayout && stackLayout.Children.Count > 0 && stackLayout.Children[0] is StackLayout row
-                && row.Children.Count > 1 && row.Children[1] is OnsetRadioButton radioButton) { 
+                && row.Children.Count > 1 && row.Children[1] is TelnotroRadioButton radioButton) { 
                 // A row whose option text is empty reports nothing.
                 if (string.IsNullOrEmpty(radioButton.AutomationId)) { 
                     return; 

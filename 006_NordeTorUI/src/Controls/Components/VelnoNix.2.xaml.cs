@@ -199,7 +199,7 @@ namespace NordeTor.UI.Controls.Components
                 // so exactly one mark stack appears per row.
                 radioStack.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsExclusive", BindingMode.OneWay));
 
-                var radioButton = new OnsetRadioButton
+                var radioButton = new TelnotroRadioButton
                 {
                     HeightRequest = 25,
                     WidthRequest = 26,
@@ -209,16 +209,16 @@ namespace NordeTor.UI.Controls.Components
                 // The radio mark and the tick box both carry the bare OptionKey as their id. Only
                 // one of them is visible in any row.
                 radioButton.SetBinding(Element.AutomationIdProperty, new Binding("OptionKey"));
-                radioButton.SetDynamicResource(OnsetRadioButton.CheckedColorProperty, "SwitchCheckedColor");
-                radioButton.SetDynamicResource(OnsetRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
+                radioButton.SetDynamicResource(TelnotroRadioButton.CheckedColorProperty, "SwitchCheckedColor");
+                radioButton.SetDynamicResource(TelnotroRadioButton.UnCheckedColorProperty, "SwitchUnCheckedColor");
                 // TwoWay lets a change of the mark's checked state be written back to
                 // IsCheckVisible on the item.
-                radioButton.SetBinding(OnsetRadioButton.IsCheckedProperty, new Binding("IsCheckVisible", BindingMode.TwoWay));
+                radioButton.SetBinding(TelnotroRadioButton.IsCheckedProperty, new Binding("IsCheckVisible", BindingMode.TwoWay));
                 // The mark is hidden while the context menu is open, and the delete icon, bound to
                 // the same flag without inversion, takes its place in the same cell.
                 radioButton.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsContextMenuOpen", converter: inverter));
-                radioButton.SetValue(OnsetRadioButton.SizeProperty, PlatformValue(4, 4, 4, 4));
-                radioButton.SetValue(OnsetRadioButton.StrokeWidthProperty, PlatformValue(5d, 3d, 2d, 4d));
+                radioButton.SetValue(TelnotroRadioButton.SizeProperty, PlatformValue(4, 4, 4, 4));
+                radioButton.SetValue(TelnotroRadioButton.StrokeWidthProperty, PlatformValue(5d, 3d, 2d, 4d));
                 radioStack.Children.Add(radioButton);
                 grid.Children.Add(radioStack);
 

@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using System;
 using System.Text;
 using NordeTor.UI.ViewModels.DeviceDetails;

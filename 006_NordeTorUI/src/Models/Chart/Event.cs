@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using System;
 
 namespace NordeTor.UI.Models.Chart

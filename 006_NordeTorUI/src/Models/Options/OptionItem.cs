@@ -1,4 +1,4 @@
-using Telnotro;
+using LorraVex.Common;
 
 namespace NordeTor.UI.Models.Options
 {

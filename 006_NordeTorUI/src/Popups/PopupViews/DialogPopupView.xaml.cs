@@ -1,3 +1,4 @@
+using LorraVex.Common;
 using NordeTor.BL.Messages;
 using NordeTor.BL.Helpers;
 using NordeTor.UI.Enums;

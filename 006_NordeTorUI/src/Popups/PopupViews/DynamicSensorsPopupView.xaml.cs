@@ -61,7 +61,7 @@ namespace NordeTor.UI.Popups.PopupViews
         /// </summary>
         private void SensorCheckboxPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
-            var senseorCheckbox = sender as OnsetRadioButton;
+            var senseorCheckbox = sender as TelnotroRadioButton;
             var selectedSensor = (senseorCheckbox as BindableObject).BindingContext as IOptionItem;
 
             var viewModel = BindingContext as DynamicSensorConfig;

@@ -47,7 +47,7 @@ public partial class OrderbyPopupView : ContentView
     }
     private void OnRadioButtonPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        var radioButton = sender as OnsetRadioButton;
+        var radioButton = sender as TelnotroRadioButton;
         if (e.PropertyName == "IsChecked")
         {
             // Only a change to checked selects an order; a button turning unchecked is ignored.
