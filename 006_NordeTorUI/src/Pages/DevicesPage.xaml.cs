@@ -3,7 +3,6 @@ using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Converters;
 using NordeTor.UI.MarkupExtensions;
 using NordeTor.UI.Themes;
-using NordeTor.UI.ViewModels.Main;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

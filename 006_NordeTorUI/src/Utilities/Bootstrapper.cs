@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using LightInject;
+using LorraVex.Devices;
 using NordeTor.BL.Interfaces;
 using NordeTor.BL.Services;
 using NordeTor.UI.Interfaces;
@@ -7,6 +8,7 @@ using NordeTor.UI.Services.AnalyticsService;
 using NordeTor.UI.Services.DialogService;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Themes;
+using NordeTor.UI.ViewModels.Devices;
 
 namespace NordeTor.UI.Utilities
 {
@@ -27,6 +29,8 @@ namespace NordeTor.UI.Utilities
             Container.Register<TelnotroAnalyticService>(factory => new TelnotroAnalyticService(new List<IAnalyticsService> { factory.GetInstance<IAnalyticsService>() }), new PerContainerLifetime());
             Container.Register<IDeviceService, DeviceService>(new PerContainerLifetime());
             Container.Register<IFilterService, FilterOrderByService>(new PerContainerLifetime());
+            // One list tile view model per discovered logger.
+            Container.Register<IDevice, IDeviceInfo>((factory, device) => new DeviceInfoViewModel(device));
         }
     }
 }
