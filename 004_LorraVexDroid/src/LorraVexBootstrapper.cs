@@ -1,14 +1,11 @@
 using LightInject;
 using LorraVex.Advertisements;
 using LorraVex.Common;
-using LorraVex.Common.Data;
-using LorraVex.Data;
 using LorraVex.Devices;
 using LorraVex.Droid.BLE;
 using LorraVex.Droid.Network;
 using LorraVex.Droid.Utilities;
 using LorraVex.Droid.Utilties;
-using LorraVex.Memory.Interfaces;
 using LorraVex.Platform;
 using LorraVex.Platform.Devices;
 using LorraVex.Platform.Network;

@@ -60,7 +60,7 @@ namespace LorraVex.Droid.BLE
         }
         public Task<ICommandResponse> ExecuteCommand(IDevice device, IDeviceCommand outboundCommand, CancellationToken token)
         {
-            return Task.Run(async () =>
+            return Task.Run<ICommandResponse>(async () =>
             {
                 // The wait can be cancelled; in that case the method throws before the try block,
                 // so Release is never called for a slot that was not taken.

@@ -5,11 +5,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Android.Bluetooth;
 using Android.Content;
-using Telnotro.Sessions;
 using LorraVex.Devices.Connection;
 using LorraVex.Droid.Utilities;
 using LorraVex.Logs;
-using LorraVex.Messaging;
 using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 

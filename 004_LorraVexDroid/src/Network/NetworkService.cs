@@ -27,7 +27,7 @@ namespace LorraVex.Droid.Network
                 List<NetworkProfile> profiles = new List<NetworkProfile>();
                 foreach (ConnectionProfile connectionProfile in Connectivity.ConnectionProfiles)
                 {
-                    profiles.Add(connectionProfile);
+                    profiles.Add((NetworkProfile)connectionProfile);
                 }
 
                 return profiles;
