@@ -404,7 +404,7 @@ namespace LorraVex.Firmware
                     {
                         int multiplier = device.ModelNumber == 9219 ? 9 : 10;
                         PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                                int.Parse(updatePicStatus.ToString()).GetDescription(),
+                                updatePicStatus.GetDescription(),
                                 FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updatePicStatus * multiplier);
                         await Task.Delay(2 * 1000);
 
@@ -438,7 +438,7 @@ namespace LorraVex.Firmware
                     while (updateRadStatus != FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED)
                     {
                         PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                                int.Parse(updateRadStatus.ToString()).GetDescription(),
+                                updateRadStatus.GetDescription(),
                                 FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updateRadStatus * 5);
                         await Task.Delay(2 * 1000);
 
@@ -569,7 +569,7 @@ namespace LorraVex.Firmware
                     updateRadStatus != FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED)
                 {
                     PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                            int.Parse(updateRadStatus.ToString()).GetDescription(),
+                            updateRadStatus.GetDescription(),
                             FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updateRadStatus * 8);
                     await Task.Delay(2 * 1000);
 
@@ -666,7 +666,7 @@ namespace LorraVex.Firmware
                     updateRadStatus != FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED)
                 {
                     PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                            int.Parse(updateRadStatus.ToString()).GetDescription(),
+                            updateRadStatus.GetDescription(),
                             FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updateRadStatus * 8);
                     await Task.Delay(2 * 1000);
 
@@ -796,7 +796,7 @@ namespace LorraVex.Firmware
                     updateRadStatus != FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED)
                 {
                     PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                            int.Parse(updateRadStatus.ToString()).GetDescription(),
+                            updateRadStatus.GetDescription(),
                             FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updateRadStatus * 5);
                     await Task.Delay(2 * 1000);
 
@@ -897,7 +897,7 @@ namespace LorraVex.Firmware
                     updateRadStatus != FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED)
                 {
                     PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
-                            int.Parse(updateRadStatus.ToString()).GetDescription(),
+                            updateRadStatus.GetDescription(),
                             FIRMWARE_UPDATE_STATUS.DOWNLOADED, (int)updateRadStatus * 5);
                     await Task.Delay(2 * 1000);
 

@@ -102,6 +102,31 @@ namespace LorraVex.HOBO
 		/// size of event data IN BITS
 		/// </summary>
 		public const int EventDataLength = 4;
+
+		/// <summary>
+		/// Event codes: extended (sensor) events and the plug-in events that carry no text.
+		/// </summary>
+		public const uint SENSOR_CODE = HOBOEventTable.EVENT_EXTENDED_EVENT;
+		public const uint PLUGIN_CODE = HOBOEventTable.EVENT_END_OF_FILE;
+
+		/// <summary>
+		/// Subcodes of extended events, as listed in HOBOEventTable.
+		/// </summary>
+		public const uint STARTED = HOBOEventTable.SUB_EVENT_STARTED;
+		public const uint STOPPED = HOBOEventTable.SUB_EVENT_STOPPED;
+		public const uint USER_HIGH_ALARM_TRIPPED = HOBOEventTable.SUB_EVENT_CHAN1_ALARM_SET;
+		public const uint USER_HIGH_ALARM_CLEARED = HOBOEventTable.SUB_EVENT_CHAN1_ALARM_CLEAR;
+		public const uint RH_USER_HIGH_ALARM_TRIPPED = HOBOEventTable.SUB_EVENT_CHAN2_ALARM_SET;
+		public const uint RH_USER_HIGH_ALARM_CLEARED = HOBOEventTable.SUB_EVENT_CHAN2_ALARM_CLEAR;
+		public const uint EVENT = HOBOEventTable.SUB_EVENT_DATA_EVENT;
+		public const uint TIMESTAMP = HOBOEventTable.SUB_EVENT_TIME_SET;
+		public const uint PROBE_DISCONNECT_STARTS = HOBOEventTable.SUB_EVENT_PROBE_REMOVED;
+		public const uint PROBE_DISCONNECT_ENDS = HOBOEventTable.SUB_EVENT_PROBE_ATTACHED;
+		public const uint NOTICE = HOBOEventTable.SUB_EVENT_LOWER_POWER_WARNING;
+		/// <summary>
+		/// Subcode of the CX user events (CXUserHOBOEvent).
+		/// </summary>
+		public const uint SET_SAMPLE_SETTINGS_REFERENCE = 238;
 		#endregion
 
 		/// <summary>

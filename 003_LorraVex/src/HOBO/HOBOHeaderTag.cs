@@ -556,7 +556,7 @@ namespace LorraVex.HOBO
         /// <param name="list">The list to be search.</param>
         /// <param name="instance">The tag's instance if there are multiple tags with the same name.</param>
         /// <returns></returns>
-        public static HOBOHeaderTag FindTagInList(string findTagName, List<HOBOHeaderTag> list, int instance)
+        public static HOBOHeaderTag FindTagInList(string findTagName, List<HOBOHeaderTag> list, int instance = 0)
         {
             int iInstanceCount = 0;
             if (instance == 0)

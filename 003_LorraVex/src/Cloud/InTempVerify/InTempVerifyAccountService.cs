@@ -162,21 +162,21 @@ namespace LorraVex.Cloud.InTempVerify
             catch (HttpRequestException httpException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(CreateAccount)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(CreateAccount)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 inTempAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(CreateAccount)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(CreateAccount)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 inTempAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(CreateAccount)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(CreateAccount)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 inTempAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -246,21 +246,21 @@ namespace LorraVex.Cloud.InTempVerify
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(Login)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(Login)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(Login)}: Exception occured while logging in. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(Login)}: Exception occured while logging in. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(Login)}: Exception occurent while logging in. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(Login)}: Exception occurent while logging in. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -321,21 +321,21 @@ namespace LorraVex.Cloud.InTempVerify
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(ActivateAccount)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(ActivateAccount)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(ActivateAccount)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(ActivateAccount)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(ActivateAccount)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(ActivateAccount)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -373,21 +373,21 @@ namespace LorraVex.Cloud.InTempVerify
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(GeneratePasswordResetRequest)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -425,21 +425,21 @@ namespace LorraVex.Cloud.InTempVerify
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(VerifyPasswordResetRequest)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -491,20 +491,20 @@ namespace LorraVex.Cloud.InTempVerify
             catch (ServerErrorException serverException)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(FilterLoggers)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(FilterLoggers)}: Exception occured while logging in. Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
-                _logger.Debug($"{nameof(InTempConnectAccountService)}.{nameof(FilterLoggers)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                _logger.Debug($"{nameof(InTempVerifyAccountService)}.{nameof(FilterLoggers)}: Exception occured while creating account. Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(FilterLoggers)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(FilterLoggers)}: Exception occurent while creating account. Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }
@@ -542,20 +542,20 @@ namespace LorraVex.Cloud.InTempVerify
             }
             catch (ServerErrorException serverException)
             {
-                _logger.Debug($"{nameof(InTempConnectAccountService)}.{nameof(ResendAccountActivationCode)}: Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
+                _logger.Debug($"{nameof(InTempVerifyAccountService)}.{nameof(ResendAccountActivationCode)}: Exception {serverException.Message} with stacktrace {serverException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (HttpRequestException httpException)
             {
-                _logger.Debug($"{nameof(InTempConnectAccountService)}.{nameof(ResendAccountActivationCode)}: Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
+                _logger.Debug($"{nameof(InTempVerifyAccountService)}.{nameof(ResendAccountActivationCode)}: Exception {httpException.Message} with stacktrace {httpException.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.DEVICE_IN_USE_OR_NOT_RESPONDING, CloudType.INTEMP_VERIFY, string.Empty);
             }
             catch (Exception ex)
             {
                 _logger.Debug(
-                    $"{nameof(InTempConnectAccountService)}.{nameof(ResendAccountActivationCode)}:  Exception {ex.Message} with stacktrace {ex.StackTrace}");
+                    $"{nameof(InTempVerifyAccountService)}.{nameof(ResendAccountActivationCode)}:  Exception {ex.Message} with stacktrace {ex.StackTrace}");
 
                 cloudAuthenticationResult = new CloudResult(CloudConnectionStatus.HARDWARE_OR_OS_ISSUE, CloudType.INTEMP_VERIFY, string.Empty);
             }

@@ -14,6 +14,7 @@ using LorraVex.HOBO;
 using static LorraVex.Common.Operation;
 using System.Threading;
 using LorraVex.Utilities;
+using LorraVex.Common;
 
 namespace LorraVex.Firmware.Operations
 {
@@ -65,7 +66,7 @@ namespace LorraVex.Firmware.Operations
                 // Blocking on Result is done inside Task.Run, so the caller's thread is not held
                 // while the device answers.
                 CommandResponse myCommandResponse = TelnotroDevice.ExecuteCommand(CommandCONTROLCondCal, CancellationToken.None).Result;
-                if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("ConductivityCalibrationOperation: Start command " + CommandCONTROLCondCal.CommandName + " failed");
                     return false;
@@ -79,7 +80,7 @@ namespace LorraVex.Firmware.Operations
             {
                 CommandCONTROLCONDUCTIVITYCAL CommandCONTROLCondCal = new CommandCONTROLCONDUCTIVITYCAL(CommandCONTROLCONDUCTIVITYCAL.ConductivityCAL_ControlType.TYPE_STOP, _logger);
                 CommandResponse myCommandResponse = TelnotroDevice.ExecuteCommand(CommandCONTROLCondCal, CancellationToken.None).Result;
-                if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("ConductivityCalibrationOperation: Stop command " + CommandCONTROLCondCal.CommandName + " failed");
                     return false;
@@ -94,7 +95,7 @@ namespace LorraVex.Firmware.Operations
             {
                 CommandCONTROLCONDUCTIVITYCAL CommandCONTROLCondCal = new CommandCONTROLCONDUCTIVITYCAL(CommandCONTROLCONDUCTIVITYCAL.ConductivityCAL_ControlType.TYPE_CANCEL, _logger);
                 CommandResponse myCommandResponse = TelnotroDevice.ExecuteCommand(CommandCONTROLCondCal, CancellationToken.None).Result;
-                if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("ConductivityCalibrationOperation: Cancel command " + CommandCONTROLCondCal.CommandName + " failed");
                     return false;
@@ -151,7 +152,7 @@ namespace LorraVex.Firmware.Operations
                             Array.Copy(calibrationByteArray, jsonStringIndex, packet, 0, packetLength);
                             CommandSETDATA CommandSETDATA = new CommandSETDATA(_logger, packet, packetNumber);
                             CommandResponse mySetDataResponse = await TelnotroDevice.ExecuteCommand(CommandSETDATA, CancellationToken.None);
-                            if (mySetDataResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                            if (mySetDataResponse.CommandStatus != STATUS_CODES.SUCCESS)
                             {
                                 _logger?.Debug("ConductivityCalibrationOperation:  command " + CommandSETDATA.CommandName + " failed");
                                 return false;
@@ -164,14 +165,14 @@ namespace LorraVex.Firmware.Operations
                     }
                     CommandEXECUTEJSONCONFIGURATION CommandEXECUTEJSONCONFIGURATION = new CommandEXECUTEJSONCONFIGURATION(calibration, _logger);
                     CommandResponse myExecCalResponse = await TelnotroDevice.ExecuteCommand(CommandEXECUTEJSONCONFIGURATION, CancellationToken.None);
-                    if (myExecCalResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                    if (myExecCalResponse.CommandStatus != STATUS_CODES.SUCCESS)
                     {
                         _logger?.Debug("ConductivityCalibrationOperation:  command " + CommandEXECUTEJSONCONFIGURATION.CommandName + " failed");
                         return false;
                     }
                     // sent a second time for extra caution since sometimes just once is not enough
                     myExecCalResponse = await TelnotroDevice.ExecuteCommand(CommandEXECUTEJSONCONFIGURATION, CancellationToken.None);
-                    if (myExecCalResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                    if (myExecCalResponse.CommandStatus != STATUS_CODES.SUCCESS)
                     {
                         _logger?.Debug("ConductivityCalibrationOperation:  command " + CommandEXECUTEJSONCONFIGURATION.CommandName + " failed");
                         return false;
@@ -238,7 +239,7 @@ namespace LorraVex.Firmware.Operations
             byte[] magicNumberBytes = new byte[] { 0x48, 0xff, 0x42, 0xff };
             CommandWRITE CommandWRITE = new CommandWRITE(_logger, 0, magicNumberBytes);
             myCommandResponse = TelnotroDevice.ExecuteCommand(CommandWRITE, CancellationToken.None).Result;
-            if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+            if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger?.Debug("ConductivityCalibrationOperation:  command " + CommandWRITE.CommandName + " failed");
                 return;
@@ -257,7 +258,7 @@ namespace LorraVex.Firmware.Operations
                 CommandWRITE12 CommandWRITE12 = new CommandWRITE12(_logger, address, block);
                 myCommandResponse = TelnotroDevice.ExecuteCommand(CommandWRITE12, CancellationToken.None).Result;
 
-                if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug($"ConductivityCalibrationOperation:  command {CommandWRITE12.CommandName} failed on write # {i}");
                     return;
@@ -270,7 +271,7 @@ namespace LorraVex.Firmware.Operations
             CommandWRITE = new CommandWRITE(_logger, 0, myMagicNumBytes);
             myCommandResponse = TelnotroDevice.ExecuteCommand(CommandWRITE, CancellationToken.None).Result;
 
-            if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+            if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger?.Debug("ConductivityCalibrationOperation:  command " + CommandWRITE.CommandName + " failed on final write");
                 return;
@@ -412,7 +413,7 @@ namespace LorraVex.Firmware.Operations
                     List<PropertyEntry> sensorProperties = TelnotroDevice.GetProperties(PROPERTY_CATEGORY.SENSOR).GetSensorPropertiesOrdered();
                     CommandNEWREAD64 CommandNEWREAD64 = new CommandNEWREAD64(_logger, sensorProperties, TelnotroDevice.ModelNumber);
                     CommandResponse myCommandResponse = TelnotroDevice.ExecuteCommand(CommandNEWREAD64, System.Threading.CancellationToken.None).Result;
-                    if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                    if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                         _logger?.Debug("ConductivityCalibrationOperation: RunReadings - Command " + CommandNEWREAD64.CommandName + " failed");
 
                     try
@@ -431,7 +432,7 @@ namespace LorraVex.Firmware.Operations
                             System.Threading.Tasks.Task.Delay(500).Wait();
                             CommandGETCONDUCTIVITYCAL CommandGETCONDUCTIVITYCAL = new CommandGETCONDUCTIVITYCAL(_logger);
                             myCommandResponse = TelnotroDevice.ExecuteCommand(CommandGETCONDUCTIVITYCAL, System.Threading.CancellationToken.None).Result;
-                            if (myCommandResponse.CommandStatus != CommandStatusEnum.COMMAND_STATUS_SUCCESS)
+                            if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                                 _logger?.Debug("RunReadings: " + CommandGETCONDUCTIVITYCAL.CommandName + " failed");
                             else
                             {

@@ -55,7 +55,7 @@ namespace LorraVex.Firmware.Operations
                 // Blocks on .Result inside Task.Run; a non-OK status is logged and reported as
                 // false, while exceptions propagate through the returned task.
                 var myCommandResponse = TelnotroDevice.ExecuteCommand(commandCONTROLPHCAL).Result;
-                if (myCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("PHCalibrationOperation: Start command " + commandCONTROLPHCAL.CommandName + " failed");
                     return false;
@@ -72,7 +72,7 @@ namespace LorraVex.Firmware.Operations
             {
                 CommandCONTROLPHCAL commandCONTROLPHCAL = new CommandCONTROLPHCAL(CommandCONTROLPHCAL.PHCAL_ControlType.TYPE_STOP, _logger);
                 var myCommandResponse = TelnotroDevice.ExecuteCommand(commandCONTROLPHCAL).Result;
-                if (myCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("PHCalibrationOperation: Stop command " + commandCONTROLPHCAL.CommandName + " failed");
                     return false;
@@ -89,7 +89,7 @@ namespace LorraVex.Firmware.Operations
             {
                 CommandCONTROLPHCAL commandCONTROLPHCAL = new CommandCONTROLPHCAL(CommandCONTROLPHCAL.PHCAL_ControlType.TYPE_CANCEL, _logger);
                 var myCommandResponse = TelnotroDevice.ExecuteCommand(commandCONTROLPHCAL).Result;
-                if (myCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("PHCalibrationOperation: Cancel command " + commandCONTROLPHCAL.CommandName + " failed");
                     return false;
@@ -113,7 +113,7 @@ namespace LorraVex.Firmware.Operations
                 {
                     CommandSETPHCAL commandSETPHCAL = new CommandSETPHCAL(calibration, _logger);
                     var myCommandResponse = await TelnotroDevice.ExecuteCommand(commandSETPHCAL);
-                    if (myCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                    if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                     {
                         _logger?.Debug("PHCalibrationOperation:  command " + commandSETPHCAL.CommandName + " failed");
                         return false;
@@ -125,7 +125,7 @@ namespace LorraVex.Firmware.Operations
                     {
                         CommandSETPHBUFFER commandSETPHBUFFER = new CommandSETPHBUFFER(point, _logger);
                         var myBufferCommandResponse = await TelnotroDevice.ExecuteCommand(commandSETPHBUFFER);
-                        if (myBufferCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                        if (myBufferCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                         {
                             _logger?.Debug("PHCalibrationOperation:  command " + commandSETPHBUFFER.CommandName + " failed");
                             return false;
@@ -321,7 +321,7 @@ namespace LorraVex.Firmware.Operations
                 // A failed read is only logged; the handler is still invoked with whatever
                 // SensorReadingDictionary the command holds.
                 var myCommandResponse = TelnotroDevice.ExecuteCommand(commandNEWREAD64).Result;
-                if (myCommandResponse.CommandStatus != Commands.CommandResponse.CommandStatusType.STATUS_OK)
+                if (myCommandResponse.CommandStatus != STATUS_CODES.SUCCESS)
                 {
                     _logger?.Debug("PHCalibrationOperation: RunReadings - Command " + commandNEWREAD64.CommandName + " failed");
                 }

@@ -18,6 +18,7 @@ namespace LorraVex.Devices.Calibration.WaterDepth
     public class ReferenceWaterLevelOperation : Common.Operation
     {
         private readonly ILogger _logger;
+        private Device _telnotroDevice;
 
         public ReferenceWaterLevelOperation(ILogger logger)
         {

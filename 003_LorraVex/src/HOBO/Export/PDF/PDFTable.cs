@@ -85,7 +85,7 @@ namespace LorraVex.HOBO.Export.PDF
         private readonly bool _redColor;
         private readonly PDFCellAlignment _alignment;
 
-        public PDFTableCell(string value, bool bold, bool redColor, PDFCellAlignment alignment)
+        public PDFTableCell(string value, bool bold = false, bool redColor = false, PDFCellAlignment alignment = PDFCellAlignment.LEFT)
         {
             this._value = value;
             this._bold = bold;
