@@ -13,6 +13,7 @@ using LorraVex.Platform.BLE;
 using LorraVex.Platform.BLE.Mock;
 using LorraVex.Platform.Network;
 using LorraVex.Platform.Devices;
+using LorraVex.Platform.Devices.BLE;
 using LorraVex.Sensors;
 using LorraVex.Devices.Manager;
 using LorraVex.Logs;
@@ -56,6 +57,13 @@ namespace LorraVex
 		/// Defines the currentSystem
 		/// </summary>
 		private string currentSystem;
+
+		/// <summary>
+		/// Byte lengths of the numbers that logger replies carry.
+		/// </summary>
+		public const int Int16Len = 2;
+		public const int UInt32Len = 4;
+		public const int FloatLen = 4;
 
 		/// <summary>
 		/// Gets or sets the Launcher

@@ -12,6 +12,7 @@ using LorraVex.Platform.Devices.BLE;
 
 using static LorraVex.Utilities.UtilityMethods;
 using LorraVex.Platform;
+using BLE = LorraVex.Platform.BLE;
 
 namespace LorraVex.Commands
 {
@@ -698,7 +699,7 @@ namespace LorraVex.Commands
 				// The reply is only logged as hex. No calibration values are stored from it.
 				if (((CommandResponse)commandResponse).CommandStatus == STATUS_CODES.STATUS_OK)
 				{
-					_logger.Verbose("CommandGETPHCAL.ProcessCommandResults: Data " + ByteArrayToHexString(((CommandResponse)commandResponse).ResponseData));
+					_logger.Verbose("CommandGETPHCAL.ProcessCommandResults: Data " + Utilities.UtilityMethods.ByteArrayToHexString(((CommandResponse)commandResponse).ResponseData));
 					return true;
 				}
 				else
@@ -761,7 +762,7 @@ namespace LorraVex.Commands
                 byte[] offsetBytes = ConvertShortToBytes((short)(calibration.Offset * -1000.0));    // Value units = offset x 1000 and polarity swapped
                 // The calibration date goes out as the integer seconds returned by
                 // secondsSinceIOSReference, starting at byte 9.
-                byte[] dateBytes = ConvertIntegerToBytes(secondsSinceIOSReference(calibration.Date)); 
+                byte[] dateBytes = ConvertIntegerToBytes(Utilities.UtilityMethods.secondsSinceIOSReference(calibration.Date)); 
                 _commandBytes = InitializeCommandBytes(10);
                 _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
 				_commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;

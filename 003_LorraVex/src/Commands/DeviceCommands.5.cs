@@ -227,7 +227,7 @@ namespace LorraVex.Commands
                 var solutionBytes = ConvertShortToBytes((Int16)(calibration.ConductivitySolution * -1000));
                 // The calibration date is sent as a 4-byte count of seconds from the reference
                 // epoch used by secondsSinceIOSReference.
-                var dateBytes = ConvertIntegerToBytes(secondsSinceIOSReference(calibration.Date));
+                var dateBytes = ConvertIntegerToBytes(UtilityMethods.secondsSinceIOSReference(calibration.Date));
                 _commandBytes = InitializeCommandBytes(10, true);
                 _commandBytes[3] = CommandByte;
                 _commandBytes[4] = SubCommandByte;

@@ -86,12 +86,22 @@ namespace LorraVex.Common
                 : base(code, message)
             {
             }
+
+            public CONFIGURE_EXCEPTION(uint code, string message)
+                : base((short)code, message)
+            {
+            }
         }
 
         public class CONNECT_EXCEPTION : APIExceptions
         {
             public CONNECT_EXCEPTION(short code, string message)
                 : base(code, message)
+            {
+            }
+
+            public CONNECT_EXCEPTION(uint code, string message)
+                : base((short)code, message)
             {
             }
         }
@@ -118,12 +128,12 @@ namespace LorraVex.Common
         public class COMMAND_EXCEPTION : APIExceptions
         {
 
-            public COMMAND_EXCEPTION(short code, string message)
-                : base(code, message)
+            public COMMAND_EXCEPTION(short exception_command_id, string message)
+                : base(exception_command_id, message)
             { }
 
-            public COMMAND_EXCEPTION(short code, string message, System.Exception ex)
-                : base(code, message, ex)
+            public COMMAND_EXCEPTION(short exception_command_id, string message, System.Exception ex)
+                : base(exception_command_id, message, ex)
             { }
         }
 
@@ -181,6 +191,19 @@ namespace LorraVex.Common
             public FIRMWARE_NOT_FOUND_EXCEPTION(short code, string message)
              : base(code, message)
             {
+            }
+
+            public FIRMWARE_NOT_FOUND_EXCEPTION(STATUS_CODES code, string message)
+             : base((short)code, message)
+            {
+            }
+
+            /// <summary>
+            /// Why no firmware could be had.
+            /// </summary>
+            public enum ERRORS
+            {
+                NO_FIRMWARE_FILE = 1
             }
         }
 

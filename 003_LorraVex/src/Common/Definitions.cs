@@ -35,6 +35,16 @@ namespace LorraVex.Common
         }
 
         /// <summary>
+        /// When logging stops; the header's StopType holds the number.
+        /// </summary>
+        public enum StopOptions
+        {
+            Manual = 0,
+            AfterDelay = 1,
+            OnDate = 2
+        }
+
+        /// <summary>
         /// What the logger's button does to a running log.
         /// </summary>
         public enum StopButtonOptions

@@ -39,6 +39,8 @@ namespace LorraVex.Devices
         private bool _isRecoveryMode;
         private string _serialNumber;
         private short _modelNumber;
+        private DeviceType? _deviceType;
+        private string _deviceName;
 
         public Device(ILogger logger, INativeDevice nativeDevice)
         {
@@ -49,6 +51,17 @@ namespace LorraVex.Devices
             SensorStatuses = new List<ISensorStatus>();
             UpdateDevice(nativeDevice);
         }
+
+        /// <summary>
+        /// A device known only from a data file read off it; it has no link.
+        /// </summary>
+        public Device(ILogger logger, bool isFromFile)
+            : this(logger, (INativeDevice)null)
+        {
+            IsFromFile = isFromFile;
+        }
+
+        public bool IsFromFile { get; }
 
         #region Identity and advertisement
 
@@ -62,15 +75,31 @@ namespace LorraVex.Devices
         /// From the advertisement; kept from the last one that had it, since a logger in DFU
         /// mode advertises none.
         /// </summary>
-        public string SerialNumber => _serialNumber;
+        public string SerialNumber
+        {
+            get => _serialNumber;
+            set => _serialNumber = value;
+        }
 
-        public short ModelNumber => _modelNumber;
+        public short ModelNumber
+        {
+            get => _modelNumber;
+            set => _modelNumber = value;
+        }
 
-        public DeviceType DeviceType => ModelNumber.GetDeviceType();
+        public DeviceType DeviceType
+        {
+            get => _deviceType ?? ModelNumber.GetDeviceType();
+            set => _deviceType = value;
+        }
 
         public bool IsGateway => UtilityMethods.IsGateway(ModelNumber.ToString());
 
-        public string DeviceName => GetProperty("DeviceName")?.GetPropertyValue()?.AsString ?? UtilityMethods.ModelNameFromNumber(ModelNumber);
+        public string DeviceName
+        {
+            get => _deviceName ?? GetProperty("DeviceName")?.GetPropertyValue()?.AsString ?? UtilityMethods.ModelNameFromNumber(ModelNumber);
+            set => _deviceName = value;
+        }
 
         public short Rssi { get; set; }
 
@@ -417,7 +446,12 @@ namespace LorraVex.Devices
         /// Sends one command and hands its response back to it to decode. A device that is not
         /// connected answers DEVICE_LOST_LINK without sending.
         /// </summary>
-        public async Task<CommandResponse> ExecuteCommand(IDeviceCommand command, CancellationToken token)
+        public Task<CommandResponse> ExecuteCommand<T>(T command, CancellationToken token = default) where T : DeviceCommands
+        {
+            return ExecuteCommand((IDeviceCommand)command, token);
+        }
+
+        public async Task<CommandResponse> ExecuteCommand(IDeviceCommand command, CancellationToken token = default)
         {
             var stream = _dataStream;
             if (!IsConnected || stream == null)

@@ -587,7 +587,7 @@ namespace LorraVex.Utilities
         /// <param name="inputValue"></param>
         /// <param name="index"></param>
         /// <returns></returns>
-        public static ushort ConvertBytesToUInt16(this byte[] inputValue, int index)
+        public static ushort ConvertBytesToUInt16(this byte[] inputValue, int index = 0)
         {
             byte[] temp = new byte[] { inputValue[index + 0], inputValue[index + 1] };
             if (BitConverter.IsLittleEndian)
@@ -785,7 +785,7 @@ namespace LorraVex.Utilities
         /// </summary>
         /// <param name="dateTime"></param>
         /// <returns></returns>
-        public static int secondsSinceIOSReference(DateTime dateTime)
+        public static int secondsSinceIOSReference(this DateTime dateTime)
         {
             //Jan 1, 2001 00:00:0.00
             DateTime refTime = new DateTime(2001, 1, 1, 0, 0, 0, 0);
@@ -1428,6 +1428,16 @@ namespace LorraVex.Utilities
             dateTime = DateTime.SpecifyKind(dateTime, DateTimeKind.Unspecified);
             TimeZoneInfo preferredTimeZoneInfo = NorsaFen.Current.GetInstance<ITimeZoneService>().GetTimeZoneInfoById(timeZoneId);
             return TimeZoneInfo.ConvertTime(dateTime, TimeZoneInfo.Utc, preferredTimeZoneInfo);
+        }
+
+        /// <summary>
+        /// Model numbers that the data file reader treats apart.
+        /// </summary>
+        public enum HoboPIDs : ushort
+        {
+            CO2_LOGGER = 0x2403,
+            CXO_PEN_GTH = 0x2901,
+            CXO_PEN_GTH_SS = 0x2902
         }
 
         public static DeviceType GetDeviceType(this short modelNumber)

@@ -48,7 +48,7 @@ namespace LorraVex.Devices.Connection
             var commandGetName = new CommandGETGATEWAYNAME(_logger);
             var commandResponse = await gateway.ExecuteCommand(commandGetName, token);
 
-            if (commandResponse.CommandStatus != STATUS.NORMAL)
+            if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger.Error("GatwayPropertiesOperation.GetGatewayProperties: Throwing exception while fetching the gateway name");
 
@@ -62,7 +62,7 @@ namespace LorraVex.Devices.Connection
             var commandGetWebserviceUri = new CommandGETGATEWAYWEBSERVICEURL(_logger);
             commandResponse = await gateway.ExecuteCommand(commandGetWebserviceUri, token);
 
-            if (commandResponse.CommandStatus != STATUS.NORMAL)
+            if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger.Error("GatwayPropertiesOperation.GetGatewayProperties: Throwing exception while fetching the gateway webservice url");
 
@@ -76,7 +76,7 @@ namespace LorraVex.Devices.Connection
             //Get network type - wi-fi or ethernet
             var commandGetNetworkType = new CommandGATEWAYNETWORKTYPE(_logger);
             commandResponse = await gateway.ExecuteCommand(commandGetNetworkType, token);
-            if (commandResponse.CommandStatus != STATUS.NORMAL)
+            if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger.Error("GatwayPropertiesOperation.GetGatewayProperties: Throwing exception while fetching the gateway network Type");
 
@@ -88,7 +88,7 @@ namespace LorraVex.Devices.Connection
             //Get gateway Wi-Fi Network settings
             var commandGetWifiConfig = new CommandGETWIFICONFIG(_logger, device.PrivateKey);
             commandResponse = await gateway.ExecuteCommand(commandGetWifiConfig, token);
-            if (commandResponse.CommandStatus != STATUS.NORMAL)
+            if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger.Error("GatwayPropertiesOperation.GetGatewayProperties: Throwing exception while fetching the gateway Wi-Fi network configuration");
 
@@ -105,7 +105,7 @@ namespace LorraVex.Devices.Connection
             var commandGETETHERNETCONFIG = new CommandGETETHERNETCONFIG(_logger);
             commandResponse = await gateway.ExecuteCommand(commandGETETHERNETCONFIG, token);
 
-            if (commandResponse.CommandStatus != STATUS.NORMAL)
+            if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
             {
                 _logger.Error("GatwayPropertiesOperation.GetGatewayProperties: Throwing exception while fetching the gateway ethernet network configuration");
 

@@ -17,6 +17,7 @@ namespace LorraVex.Devices.Connection
         private static readonly int LOOP_PERIOD_SECONDS = 1;
 
         private readonly ILogger _logger;
+        private readonly Device _telnotroDevice;
         private readonly bool Publish;
 
         private Timer loopTimer = null;

@@ -18,7 +18,7 @@ namespace LorraVex.Devices.Manager
         bool IsScanning { get; }
 
         void SetScanningMode(ScanningMode scanningMode);
-        void StartScanning(string[] addresses);
+        void StartScanning(string[] addresses = null);
         void StopScanning();
         Task<IDataStream> Connect(IDevice device, DeviceConnectionMode connectionMode, CancellationToken cancellationToken);
         Task<bool> Disconnect(IDevice device);

@@ -105,7 +105,7 @@ namespace LorraVex.Platform.BLE.Mock
 
                         if (NorsaFen.Current.IsRebooting)
                         {
-                            NativeDevice nd = new NativeDevice(item.Device, null, DeviceConnectionType.BLE, null);
+                            NativeDevice nd = new NativeDevice(item.Ref, null, DeviceConnectionType.BLE, null);
                             devices.Add(nd);
                             continue;
                         }
@@ -121,7 +121,7 @@ namespace LorraVex.Platform.BLE.Mock
                             {
                                 _logger.Debug("OnAdvertisedDevice: Telnotro supported device - sending it to DeviceManager via event");
                                 {
-                                    NativeDevice nd = new NativeDevice(item.Device, advertisement, DeviceConnectionType.BLE, item.Device.DeviceAddress);
+                                    NativeDevice nd = new NativeDevice(item.Ref, advertisement, DeviceConnectionType.BLE, item.DeviceAddress);
                                     devices.Add(nd);
                                 }
                             }
@@ -221,13 +221,13 @@ namespace LorraVex.Platform.BLE.Mock
                         if (indexEntry.IsRecent)
                             return;
 
-                        indexEntry.Refresh(rawData, rssi, isRecoveryMode);
+                        indexEntry.Refresh(device, rawData, rssi, isRecoveryMode);
                     }
                     else
                     {
                         var address = device.DeviceAddress;
 
-                        var advertisment = new AdvertisementIndex(device, rawData, isRecoveryMode,rssi);
+                        var advertisment = new AdvertisementIndex(device, address, rawData, DeviceConnectionType.BLE, isRecoveryMode, rssi);
 
                         // Entries without an address are never indexed.
                         if (!string.IsNullOrEmpty(address) && advertisment != null)
