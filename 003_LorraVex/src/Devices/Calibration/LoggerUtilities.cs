@@ -61,12 +61,12 @@ namespace LorraVex.Devices
         public const double ValidMvWindow = 60.0;
 
         /// <summary>
-        /// True when the mV fits the buffer of the calibration step: pH 7 for the offset and first
-        /// point, pH 4 for the second.
+        /// True when the mV fits the buffer of the calibration step: pH 7 for the offset, pH 4 for
+        /// the first point and pH 10 for the second.
         /// </summary>
         public static bool IsCalibrationReadingValid(double mv, Calibration.pH.CalibrationState state)
         {
-            double expectedPH = state == Calibration.pH.CalibrationState.Point2 ? 4.0 : 7.0;
+            double expectedPH = state == Calibration.pH.CalibrationState.Point1 ? 4.0 : state == Calibration.pH.CalibrationState.Point2 ? 10.0 : 7.0;
             double expectedMv = (7.0 - expectedPH) * NernstSlopePerKelvin * (25.0 + KelvinOffset);
             return Math.Abs(mv - expectedMv) <= ValidMvWindow;
         }
@@ -98,6 +98,22 @@ namespace LorraVex.Devices
         /// pressure of the water column of the alarm's level change.
         /// </summary>
         public static double PressureAlarmValue(double levelDelta, double waterDensity, double referencePressureKPa) => referencePressureKPa + waterDensity * Gravity * levelDelta / 1000.0;
+
+        /// <summary>
+        /// Water level at which a water level alarm trips: the reference level plus the alarm's
+        /// distance from it.
+        /// </summary>
+        public static double WaterLevelAlarmValue(double levelDelta, double referenceWaterLevel) => referenceWaterLevel + levelDelta;
+
+        /// <summary>
+        /// Days after which a sensor calibration is due again.
+        /// </summary>
+        public const int CalibrationValidDays = 30;
+
+        /// <summary>
+        /// True when the calibration is older than CalibrationValidDays.
+        /// </summary>
+        public static bool IsCalibrationOld(DateTime calibrationDate, short modelNumber) => (DateTime.UtcNow - calibrationDate.ToUniversalTime()).TotalDays > CalibrationValidDays;
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using LorraVex.Commands;
 using static LorraVex.Commands.DeviceCommands;
 using LorraVex.Common;
 using static LorraVex.Common.APIExceptions;

@@ -8,10 +8,15 @@ namespace LorraVex.Devices.Calibration.Conductivity
     public enum CalibrationPointType
     {
         Offset = 0,
+        Buffer0 = Offset,
         Point1 = 1,
+        Buffer1 = Point1,
         Point2 = 2,
+        Buffer2 = Point2,
         Point3 = 3,
-        Point4 = 4
+        Buffer3 = Point3,
+        Point4 = 4,
+        Buffer4 = Point4
     }
 
     public enum CalibrationPointStatus

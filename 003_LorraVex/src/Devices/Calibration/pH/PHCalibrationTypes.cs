@@ -1,18 +1,21 @@
 namespace LorraVex.Devices.Calibration.pH
 {
     /// <summary>
-    /// The points of a pH calibration: the offset point and the pH 7 and pH 4 buffers, measured at
-    /// the calibration steps Point1 and Point2.
+    /// The points of a pH calibration, in the order of the buffer types: the offset point in the
+    /// pH 7 buffer, then the pH 4 and pH 10 buffers, measured at the steps Point1 and Point2.
     /// </summary>
     public enum CalibrationPointType
     {
         Offset = 0,
+        Calibration7 = Offset,
+        Ph7 = Offset,
         Mid = 1,
         Point1 = Mid,
-        Ph7 = Mid,
+        Calibration4 = Mid,
+        Ph4 = Mid,
         Low = 2,
         Point2 = Low,
-        Ph4 = Low
+        Calibration10 = Low
     }
 
     /// <summary>

@@ -697,7 +697,7 @@ namespace LorraVex.HOBO.Export.PDF
             var allChannels = parsedFile.ChannelDataList;
             var eventChannels = allChannels.Where(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Event).ToList();
             var data = eventChannels
-                .SelectMany(e => e.DataAndEventsPair().Select(d => (ChannelData: e, DataPoint: d.Data, Event: d.Event)))
+                .SelectMany(e => e.DataAndEventsPair().Select(d => (ChannelData: e, DataPoint: d.chartPoint, Event: d.eventEntry)))
                 .Where(d => d.Event.SubCode == HOBOEvent.STARTED || d.Event.SubCode == HOBOEvent.STOPPED || d.Event.SubCode== 47 || d.Event.SubCode == 7 || d.Event is CXUserHOBOEventExportEntry)
                 .OrderBy(d => d.DataPoint.time);
             var eventsChannels = data.ToList();
