@@ -1,5 +1,6 @@
 using System;
 using LorraVex.Common;
+using LorraVex.Devices.Metadata;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices.BLE;
@@ -10,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorraVex.Common;
+using LorraVex.Devices.Metadata;
 using LorraVex.Devices.Properties;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
