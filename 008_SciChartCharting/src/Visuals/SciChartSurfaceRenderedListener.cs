@@ -5,7 +5,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 
-using SciChart.Charting.Model.Collections;
 using SciChart.Charting.Visuals.Annotations;
 using SciChart.Charting.Visuals.Axes;
 using SciChart.Charting.Visuals.RenderableSeries;

@@ -32,10 +32,16 @@ namespace SciChart.Core.Framework {
 	}
 
 	[Register ("com/scichart/core/framework/IInvalidatableElement", "", "SciChart.Core.Framework.IInvalidatableElementInvoker")]
-	public interface IInvalidatableElement : IJavaObject { }
+	public interface IInvalidatableElement : IJavaObject {
+		void InvalidateElement ();
+	}
 
 	[Register ("com/scichart/core/framework/IAttachable", "", "SciChart.Core.Framework.IAttachableInvoker")]
-	public interface IAttachable : IJavaObject { }
+	public interface IAttachable : IJavaObject {
+		bool IsAttached { get; }
+		void AttachTo (global::SciChart.Core.IServiceContainer services);
+		void Detach ();
+	}
 
 	[Register ("com/scichart/core/framework/ICleanable", "", "SciChart.Core.Framework.ICleanableInvoker")]
 	public interface ICleanable : IJavaObject { }
@@ -70,6 +76,19 @@ namespace SciChart.Core.Observable {
 	[Register ("com/scichart/core/observable/ObservableCollection", DoNotGenerateAcw = true)]
 	public class ObservableCollection : Java.Util.ArrayList {
 		protected ObservableCollection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>Walks the list by index, converting each Java item to T.</summary>
+		protected class Enumerator<T> : System.Collections.Generic.IEnumerator<T> {
+			readonly ObservableCollection list;
+			readonly Func<Java.Lang.Object, T> convert;
+			int index = -1;
+			public Enumerator (ObservableCollection list, Func<Java.Lang.Object, T> convert) { this.list = list; this.convert = convert; }
+			public T Current => convert (list.Get (index));
+			object System.Collections.IEnumerator.Current => Current;
+			public bool MoveNext () => ++index < list.Size ();
+			public void Reset () => index = -1;
+			public void Dispose () { }
+		}
 	}
 
 	[Register ("com/scichart/core/observable/CollectionChangedEventArgs", DoNotGenerateAcw = true)]

@@ -118,6 +118,7 @@ namespace Android.Views {
 		public Android.Content.Context Context { get; }
 		public virtual int Width { get; protected set; }
 		public virtual int Height { get; protected set; }
+		public virtual bool Selected { get; set; }
 	}
 
 	public abstract partial class ViewGroup : View {
@@ -138,7 +139,12 @@ namespace Android.Views {
 	}
 }
 
-namespace Android.Views.Animations { }
+namespace Android.Views.Animations {
+	/// <summary>Progress that follows time one to one.</summary>
+	public partial class LinearInterpolator : Java.Lang.Object, Android.Animation.ITimeInterpolator {
+		public float GetInterpolation (float input) => input;
+	}
+}
 
 namespace Android.Widget {
 	public partial class FrameLayout : Android.Views.ViewGroup {
@@ -168,15 +174,30 @@ namespace Android.Opengl {
 }
 
 namespace Android.Animation {
+	/// <summary>An animation of the host: with no Java animation clock here, Start and Cancel only raise their events.</summary>
 	public abstract partial class Animator : Java.Lang.Object {
 		protected Animator () { }
 		protected Animator (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public event EventHandler AnimationStart;
+		public event EventHandler AnimationCancel;
+		public virtual void Start () => AnimationStart?.Invoke (this, EventArgs.Empty);
+		public virtual void Cancel () => AnimationCancel?.Invoke (this, EventArgs.Empty);
 	}
 
-	public interface ITimeInterpolator : IJavaObject { }
-	public interface ITypeEvaluator : IJavaObject { }
+	/// <summary>Linear interpolation between two boxed floats.</summary>
+	public partial class FloatEvaluator : Java.Lang.Object, ITypeEvaluator {
+		public Java.Lang.Object Evaluate (float fraction, Java.Lang.Object startValue, Java.Lang.Object endValue)
+		{
+			float start = ((Java.Lang.Number) startValue).FloatValue ();
+			return new Java.Lang.Float (start + fraction * (((Java.Lang.Number) endValue).FloatValue () - start));
+		}
+	}
+
+	public interface ITimeInterpolator : IJavaObject {
+		float GetInterpolation (float input);
+	}
+	public interface ITypeEvaluator : IJavaObject {
+		Java.Lang.Object Evaluate (float fraction, Java.Lang.Object startValue, Java.Lang.Object endValue);
+	}
 }
 
-namespace Android.OS { }
-namespace Android.App { }
-namespace Android.Annotation { }

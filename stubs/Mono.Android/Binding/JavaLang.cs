@@ -135,6 +135,16 @@ namespace Java.Lang {
 		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 
+	[Register ("java/lang/Float", DoNotGenerateAcw = true)]
+	public sealed partial class Float : Number, IComparable {
+		readonly float value;
+		public Float (float value) { this.value = value; }
+		public override float FloatValue () => value;
+		public override double DoubleValue () => value;
+		public int CompareTo (Object o) => value.CompareTo (((Number) o).FloatValue ());
+		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
+	}
+
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
 	public partial class Throwable : System.Exception, IJavaObject {
 		IntPtr handle;

@@ -21,6 +21,13 @@ namespace Java.Util {
 		public virtual bool AddAll (int location, System.Collections.ICollection collection) => false;
 		public virtual bool AddAll (System.Collections.ICollection collection) => false;
 		public virtual Java.Lang.Object Set (int location, Java.Lang.Object @object) => null;
+		public virtual void Clear () { }
+		public virtual bool Contains (Java.Lang.Object @object) => false;
+		public virtual bool Remove (Java.Lang.Object @object) => false;
+		public virtual Java.Lang.Object Remove (int location) => null;
+		public virtual int IndexOf (Java.Lang.Object @object) => -1;
+		public virtual Java.Lang.Object Get (int location) => null;
+		public virtual int Size () => 0;
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]

@@ -25,6 +25,13 @@ namespace Android.Runtime {
 		public int ApiSince { get; set; }
 	}
 
+	[AttributeUsage (AttributeTargets.Assembly)]
+	public sealed class AssemblyTargetFrameworkAttribute : Attribute {
+		public AssemblyTargetFrameworkAttribute (string frameworkName) { FrameworkName = frameworkName; }
+		public string FrameworkName { get; }
+		public string FrameworkDisplayName { get; set; }
+	}
+
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public sealed class GeneratedEnumAttribute : Attribute { }
 
@@ -75,6 +82,8 @@ namespace Android.Runtime {
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
@@ -236,7 +245,7 @@ namespace Android.Runtime {
 namespace Java.Interop {
 	using Android.Runtime;
 
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
 	public sealed class JavaTypeParametersAttribute : Attribute {
 		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
 		public string[] TypeParameters { get; }

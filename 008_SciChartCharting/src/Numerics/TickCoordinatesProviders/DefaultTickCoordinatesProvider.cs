@@ -6,7 +6,7 @@ namespace SciChart.Charting.Numerics.TickCoordinatesProviders
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.scichart.charting.numerics.tickCoordinatesProviders']/class[@name='DefaultTickCoordinatesProvider']"
 	[global::Android.Runtime.Register("com/scichart/charting/numerics/tickCoordinatesProviders/DefaultTickCoordinatesProvider", DoNotGenerateAcw = true)]
-	public class DefaultTickCoordinatesProvider : global::SciChart.Charting.Numerics.TickCoordinatesProviders.TickCoordinatesProviderBase, global::SciChart.Charting.Numerics.TickCoordinatesProviders.ITickCoordinatesProvider, global::SciChart.Charting.Numerics.TickProviders.IAxisProviderBase, global::SciChart.Core.Framework.IAttachable
+	public class DefaultTickCoordinatesProvider : global::SciChart.Charting.Numerics.TickCoordinatesProviders.TickCoordinatesProviderBase, global::SciChart.Charting.Numerics.TickCoordinatesProviders.ITickCoordinatesProvider, global::SciChart.Charting.Numerics.IAxisProviderBase, global::SciChart.Core.Framework.IAttachable
 	{
 		/// <summary>
 		/// Lazily filled by FindClass through class_ref and shared by every instance.

@@ -9,7 +9,7 @@ namespace SciChart.Charting.Numerics.TickProviders
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.scichart.charting.numerics.tickProviders']/class[@name='TickProvider']"
 	[global::Android.Runtime.Register("com/scichart/charting/numerics/tickProviders/TickProvider", DoNotGenerateAcw = true)]
-	public unsafe abstract class TickProvider : global::SciChart.Charting.Numerics.TickProviders.AxisProviderBase, global::SciChart.Charting.Numerics.TickProviders.ITickProvider, global::SciChart.Charting.Numerics.TickProviders.IAxisProviderBase, global::SciChart.Core.Framework.IAttachable
+	public unsafe abstract class TickProvider : global::SciChart.Charting.Numerics.AxisProviderBase, global::SciChart.Charting.Numerics.TickProviders.ITickProvider, global::SciChart.Charting.Numerics.IAxisProviderBase, global::SciChart.Core.Framework.IAttachable
 	{
 		/// <summary>
 		/// Cached JNI class reference, filled lazily by JNIEnv.FindClass on the first read of

@@ -1,5 +1,4 @@
 using System;
-using Android.Annotation;
 using Android.Content;
 using Android.Util;
 using Android.Views;
@@ -16,7 +15,6 @@ using SciChart.Core.Framework;
 using SciChart.Data.Model;
 using SciChart.Charting.StrategyManager;
 using SciChart.Drawing;
-using SciChart.Drawing.Utility;
 
 
 namespace SciChart.Charting.Visuals.Annotations

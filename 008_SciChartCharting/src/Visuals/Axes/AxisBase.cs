@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Android.App;
 using Android.Content;
 using Android.Graphics;
-using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
@@ -11,8 +9,6 @@ using Android.Widget;
 using Java.Interop;
 using Java.Lang;
 using SciChart.Charting.LayoutManagers;
-using SciChart.Charting.Model.ChartSeries;
-using SciChart.Charting.Model.DataModel;
 using SciChart.Charting.Numerics.CoordinateCalculators;
 using SciChart.Charting.Themes;
 using SciChart.Charting.Utility;
@@ -29,7 +25,7 @@ namespace SciChart.Charting.Visuals.Axes
 	[global::Java.Interop.JavaTypeParameters (new string[] {
 		"T extends java.lang.Comparable<T>",
 	})]
-	public unsafe abstract class AxisBase : global::SciChart.Charting.Visuals.Axes.AxisCore, global::SciChart.Charting.Visuals.ISciChartSurfaceProvider, global::SciChart.Charting.Visuals.Axes.IAxis, global::SciChart.Charting.LayoutManagers.ILayoutable, global::SciChart.Charting.Utility.IChartResizeListener, global::SciChart.Charting.Visuals.Axes.IAxisCore, global::SciChart.Charting.Themes.IThemeable, global::SciChart.Core.IServiceProvider, global::SciChart.Core.Framework.IAttachable, global::SciChart.Core.Framework.IInvalidatableElement, global::SciChart.Core.Framework.ISuspendable, global::SciChart.Charting.Visuals.Axes.IAxisGridLinesDrawable, global::SciChart.Charting.Visuals.Rendering.IRenderSurfaceChangedListener, global::SciChart.Charting.Visuals.Rendering.IUpdatable, global::SciChart.Core.Framework.IContextProvider, global::SciChart.Core.Framework.IHitTestable, global::SciChart.Drawing.Common.IDrawable {
+	public unsafe abstract class AxisBase : global::SciChart.Charting.Visuals.Axes.AxisCore, global::SciChart.Charting.Visuals.ISciChartSurfaceProvider, global::SciChart.Charting.Visuals.Axes.IAxis, global::SciChart.Charting.LayoutManagers.ILayoutable, global::SciChart.Charting.Visuals.IChartResizeListener, global::SciChart.Charting.Visuals.Axes.IAxisCore, global::SciChart.Charting.Themes.IThemeable, global::SciChart.Core.IServiceProvider, global::SciChart.Core.Framework.IAttachable, global::SciChart.Core.Framework.IInvalidatableElement, global::SciChart.Core.Framework.ISuspendable, global::SciChart.Charting.Visuals.Axes.IAxisGridLinesDrawable, global::SciChart.Charting.Visuals.Rendering.IRenderSurfaceChangedListener, global::SciChart.Charting.Visuals.Rendering.IUpdatable, global::SciChart.Core.Framework.IContextProvider, global::SciChart.Core.Framework.IHitTestable, global::SciChart.Drawing.Common.IDrawable {
 		// This is a compile-time constant and is copied into any assembly that uses it. It is not
 		// read from the Java field at run time.
 		[Register ("DEFAULT_AXIS_ID")]

@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using SciChart.Charting.Util;
 
 namespace SciChart.Charting.Visuals.Axes
 {

@@ -4,7 +4,7 @@ using System;
 
 namespace SciChart.Charting.Visuals.RenderableSeries {
 	[Register ("com/scichart/charting/visuals/renderableSeries/PieSegmentLabelFormatterBase", DoNotGenerateAcw=true)]
-	public abstract class PieSegmentLabelFormatterBase : Java.Lang.Object, IPieSegmentLabelFormatter, IAttachable, IJavaObject, IDisposable {
+	public abstract class PieSegmentLabelFormatterBase : Java.Lang.Object, IPieSegmentLabelFormatter, IAttachable, IJavaObject, global::System.IDisposable {
 
 		/// <summary>
 		/// JNI IDs are looked up lazily on first use and cached. IntPtr.Zero means not yet

@@ -8,7 +8,6 @@ using Java.Lang;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Core;
-using SciChart.Core.Extensions;
 using SciChart.Core.Framework;
 using SciChart.Drawing.Common;
 

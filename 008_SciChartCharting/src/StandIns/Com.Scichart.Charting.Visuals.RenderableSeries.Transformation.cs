@@ -1,0 +1,16 @@
+// Stand-in of binding types of the charting library's charting package (com.scichart.charting.*) that the parts use and no part
+// holds: written from their callers, with the members that are called, overridden or implemented
+// explicitly. Like the rest of the binding they reach no Java here (see stubs/Mono.Android).
+using System;
+using Android.Runtime;
+
+namespace Com.Scichart.Charting.Visuals.RenderableSeries.Transformation {
+	[Register ("com/scichart/charting/visuals/renderableSeries/transformation/IRenderPassDataTransformation", DoNotGenerateAcw = true)]
+	public interface IRenderPassDataTransformation : global::SciChart.Core.Framework.IAttachable {
+		void OnRenderPassDataChanged ();
+		void Transform ();
+		bool IsAttached { get; }
+		void AttachTo (global::SciChart.Core.IServiceContainer services);
+		void Detach ();
+	}
+}

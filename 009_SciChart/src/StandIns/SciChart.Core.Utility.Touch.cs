@@ -1,0 +1,13 @@
+// Stand-in of binding types of the charting library's core (com.scichart.core.*) that the parts use and no part
+// holds: written from their callers, with the members that are called, overridden or implemented
+// explicitly. Like the rest of the binding they reach no Java here (see stubs/Mono.Android).
+using System;
+using Android.Runtime;
+
+namespace SciChart.Core.Utility.Touch {
+	[Register ("com/scichart/core/utility/touch/IMotionEventDispatcher", DoNotGenerateAcw = true)]
+	public interface IMotionEventDispatcher : IJavaObject { }
+
+	[Register ("com/scichart/core/utility/touch/IReceiveMotionEventGroup", DoNotGenerateAcw = true)]
+	public interface IReceiveMotionEventGroup : IJavaObject { }
+}
