@@ -42,7 +42,7 @@ namespace NordeTor.UI.Popups
         /// </summary>
         private void OnStepperControlStepperValueChanged(object sender, StepperControlEventArgs e)
         {
-            OnsetStepper onsetStepper = (OnsetStepper)sender;
+            TelnotroStepper onsetStepper = (TelnotroStepper)sender;
 
             var itemArray = BindableLayout.GetItemsSource(loggingIntervalLayout);
 
