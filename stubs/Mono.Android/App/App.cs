@@ -52,6 +52,25 @@ namespace Android.App {
 		public virtual void OnBackPressed () => Finish ();
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) { }
 
+		/// <summary>
+		/// Asks the user for the permissions. The user of this host allows them: on the main thread the
+		/// permissions become granted and OnRequestPermissionsResult reports it.
+		/// </summary>
+		public void RequestPermissions (string[] permissions, int requestCode)
+		{
+			new Handler (Looper.MainLooper).Post (() => {
+				var results = new Android.Content.PM.Permission [permissions.Length];
+				for (int i = 0; i < permissions.Length; i++) {
+					Grant (permissions [i]);
+					results [i] = Android.Content.PM.Permission.Granted;
+				}
+				OnRequestPermissionsResult (requestCode, permissions, results);
+			});
+		}
+
+		/// <summary>True when the app should explain why it asks: after the user turned the permission down.</summary>
+		public bool ShouldShowRequestPermissionRationale (string permission) => false;
+
 		public void RunOnUiThread (Action action)
 		{
 			if (Looper.MainLooper.IsCurrentThread)

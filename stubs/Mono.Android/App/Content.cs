@@ -73,6 +73,17 @@ namespace Android.Content {
 				handler.Post (() => receiver.OnReceive (this, intent));
 		}
 
+		static readonly HashSet<string> granted = new HashSet<string> ();
+
+		/// <summary>Granted once the user allowed it (see Activity.RequestPermissions), else denied.</summary>
+		public virtual Android.Content.PM.Permission CheckSelfPermission (string permission)
+		{
+			lock (granted)
+				return granted.Contains (permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+		}
+
+		protected static void Grant (string permission) { lock (granted) granted.Add (permission); }
+
 		public virtual Android.Graphics.Drawables.Drawable GetDrawable (int id) => new Android.Graphics.Drawables.Drawable ();
 	}
 
@@ -129,6 +140,12 @@ namespace Android.Content {
 		protected BroadcastReceiver () { }
 		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public abstract void OnReceive (Context context, Intent intent);
+	}
+
+	/// <summary>Which button of a dialog was pressed.</summary>
+	public partial class DialogClickEventArgs : EventArgs {
+		public DialogClickEventArgs (int which) { Which = which; }
+		public int Which { get; }
 	}
 
 	/// <summary>Manifest entry of a receiver: read by the Android build, unused here.</summary>
