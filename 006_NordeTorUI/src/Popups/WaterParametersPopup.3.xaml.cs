@@ -1,14 +1,11 @@
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.MarkupExtensions;
-using Onset.BL.ViewModelHelpers;
-using NordeTor.UI.Utils;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace NordeTor.UI.Popups
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WaterParametersPopup : BasePopupPage
     {
         #region Content

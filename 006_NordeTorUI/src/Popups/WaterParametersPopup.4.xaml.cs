@@ -52,26 +52,5 @@ namespace NordeTor.UI.Popups {
             item.Children.Add(separator);
             return item;
         }
-
-        private void OnWaterDensitiesTapped(object sender, System.EventArgs e) {
-            bool isAutomationId = true;
-            // The handler depends on this exact tree: outer stack, row at index 0, radio button at
-            // index 1 of the row. Reordering children in the builder breaks the lookup.
-            if (sender is StackLayout stackLayout && stackLayout.Children.Count > 0 && stackLayout.Children[0] is StackLayout row
-                && row.Children.Count > 1 && row.Children[1] is TelnotroRadioButton radioButton) { 
-                // A row whose option text is empty reports nothing.
-                if (string.IsNullOrEmpty(radioButton.AutomationId)) { 
-                    return; 
-                }
-
-                if (radioButton.AutomationId == "Fresh Water") { 
-                    isAutomationId = false; 
-                }
-            }
-
-            // True means salt water; any sender not matching the expected layout also reports
-            // true.
-            CallbackInvokeHandle?.Invoke(isAutomationId, false);
-        }
     }
 }

@@ -1,9 +1,5 @@
-using Telnotro.Api.Abstractions;
-using NordeTor.BL.Enums;
 using NordeTor.BL.Helpers;
-using NordeTor.UI.Controls.Actions;
 using NordeTor.UI.Controls.Components;
-using NordeTor.UI.Controls.Popups;
 using NordeTor.UI.MarkupExtensions;
 using NordeTor.UI.Resources;
 using NordeTor.UI.ViewModels;
@@ -15,7 +11,7 @@ namespace NordeTor.UI.Popups
 {
 	public partial class WaterParametersPopup : BasePopupPage
 	{
-		private sealed partial class wo
+		private sealed partial class WaterDensityUnitTemplate
 		{
 			/// <summary>
 			/// Builds one row of the option list: a label bound to Option and a radio button bound

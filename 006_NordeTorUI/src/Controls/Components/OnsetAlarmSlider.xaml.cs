@@ -1,17 +1,22 @@
 using System;
 using System.Windows.Input;
-using NordeTor.UI.Helper;
 using NordeTor.UI.Resources;
-using NordeTor.UI.ViewModels.BaseVM;
 using Syncfusion.XForms.Buttons;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace NordeTor.UI.Controls.Components
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class OnsetAlarmSlider : ContentView
+    public partial class TelnotroAlarmSlider : ContentView
     {
+        // The named parts of the view that InitializeComponent builds.
+        private TelnotroAlarmSlider Self;
+        private CheckBox lowcheckbox;
+        private CheckBox highcheckbox;
+        private Entry AlarmLowEntry;
+        private Entry AlarmHighEntry;
+        private TelnotroRangeSlider rangeslider;
+
         private double _oldLowValue;
         private double _oldHighValue;
 
@@ -129,7 +134,7 @@ namespace NordeTor.UI.Controls.Components
         /// </summary>
         private static void LowAlarmValueChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            (bindable as OnsetAlarmSlider).ValueUpdated?.Execute(new Tuple<double, double>((double)newValue, (bindable as OnsetAlarmSlider).HighValue));
+            (bindable as TelnotroAlarmSlider).ValueUpdated?.Execute(new Tuple<double, double>((double)newValue, (bindable as TelnotroAlarmSlider).HighValue));
         }
         public double LowValue
         {
@@ -164,7 +169,7 @@ namespace NordeTor.UI.Controls.Components
         /// </summary>
         private static void HighAlarmValueChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            (bindable as OnsetAlarmSlider).ValueUpdated?.Execute(new Tuple<double, double>((bindable as OnsetAlarmSlider).LowValue, (double)newValue));
+            (bindable as TelnotroAlarmSlider).ValueUpdated?.Execute(new Tuple<double, double>((bindable as TelnotroAlarmSlider).LowValue, (double)newValue));
         }
         public double HighValue
         {
@@ -189,7 +194,7 @@ namespace NordeTor.UI.Controls.Components
 
         public bool IsSyncFusionSupported { get; set; }
 
-        public OnsetAlarmSlider()
+        public TelnotroAlarmSlider()
         {
             // The SfCheckBox-based layout is off on macOS.
             IsSyncFusionSupported = Device.RuntimePlatform == "macOS" ? false : true;
@@ -259,7 +264,7 @@ namespace NordeTor.UI.Controls.Components
             else HighValue = oldHighValue;
         }
 
-        void lowcheckbox_StateChanged(System.Object sender, Syncfusion.XForms.Buttons.StateChangedEventArgs e)
+        void lowcheckbox_StateChanged(System.Object sender, System.EventArgs e)
         {
             var isEnable = IsLowEnabled;
 
@@ -280,7 +285,7 @@ namespace NordeTor.UI.Controls.Components
             }
         }
 
-        void highcheckbox_StateChanged(System.Object sender, Syncfusion.XForms.Buttons.StateChangedEventArgs e)
+        void highcheckbox_StateChanged(System.Object sender, System.EventArgs e)
         {
             var isEnable = IsHighEnabled;
 
