@@ -296,6 +296,14 @@ namespace LorraVex.Devices
             DeviceProperties.Merge(properties);
         }
 
+        /// <summary>
+        /// Drops the property changes made since the properties were last read or written.
+        /// </summary>
+        public void Rollback()
+        {
+            DeviceProperties.Rollback();
+        }
+
         public List<PropertyEntry> GetSensorPropertiesOrdered()
         {
             return UtilityMethods.GetSensorPropertiesOrdered(GetProperties(PROPERTY_CATEGORY.SENSOR));
