@@ -12,47 +12,47 @@ namespace Com.Scichart.Core.Cpp {
 }
 
 namespace SciChart.Core.Common {
-	[Register ("com/scichart/core/common/Func1", "", "SciChart.Core.Common.IFunc1Invoker")]
+	[Register ("com/scichart/core/common/Func1", DoNotGenerateAcw = true)]
 	public interface IFunc1 : IJavaObject { }
 }
 
 namespace SciChart.Core.Framework {
-	[Register ("com/scichart/core/framework/IHitTestable", "", "SciChart.Core.Framework.IHitTestableInvoker")]
+	[Register ("com/scichart/core/framework/IHitTestable", DoNotGenerateAcw = true)]
 	public interface IHitTestable : IJavaObject { }
 
-	[Register ("com/scichart/core/framework/IView", "", "SciChart.Core.Framework.IViewInvoker")]
+	[Register ("com/scichart/core/framework/IView", DoNotGenerateAcw = true)]
 	public interface IView : IJavaObject {
 		int Height { get; }
 		int Width { get; }
 	}
 
-	[Register ("com/scichart/core/framework/IContextProvider", "", "SciChart.Core.Framework.IContextProviderInvoker")]
+	[Register ("com/scichart/core/framework/IContextProvider", DoNotGenerateAcw = true)]
 	public interface IContextProvider : IJavaObject {
 		Android.Content.Context Context { get; }
 	}
 
-	[Register ("com/scichart/core/framework/IInvalidatableElement", "", "SciChart.Core.Framework.IInvalidatableElementInvoker")]
+	[Register ("com/scichart/core/framework/IInvalidatableElement", DoNotGenerateAcw = true)]
 	public interface IInvalidatableElement : IJavaObject {
 		void InvalidateElement ();
 	}
 
-	[Register ("com/scichart/core/framework/IAttachable", "", "SciChart.Core.Framework.IAttachableInvoker")]
+	[Register ("com/scichart/core/framework/IAttachable", DoNotGenerateAcw = true)]
 	public interface IAttachable : IJavaObject {
 		bool IsAttached { get; }
 		void AttachTo (global::SciChart.Core.IServiceContainer services);
 		void Detach ();
 	}
 
-	[Register ("com/scichart/core/framework/ICleanable", "", "SciChart.Core.Framework.ICleanableInvoker")]
+	[Register ("com/scichart/core/framework/ICleanable", DoNotGenerateAcw = true)]
 	public interface ICleanable : IJavaObject { }
 
-	[Register ("com/scichart/core/framework/IUpdateSuspender", "", "SciChart.Core.Framework.IUpdateSuspenderInvoker")]
+	[Register ("com/scichart/core/framework/IUpdateSuspender", DoNotGenerateAcw = true)]
 	public interface IUpdateSuspender : Java.Lang.IAutoCloseable {
 		bool IsSuspended { get; }
 		bool ResumeTargetOnClose { get; set; }
 	}
 
-	[Register ("com/scichart/core/framework/ISuspendable", "", "SciChart.Core.Framework.ISuspendableInvoker")]
+	[Register ("com/scichart/core/framework/ISuspendable", DoNotGenerateAcw = true)]
 	public interface ISuspendable : IJavaObject {
 		bool IsSuspended { get; }
 		Java.Util.Concurrent.Atomic.AtomicInteger UpdateSuspenderCount { get; }
@@ -61,14 +61,14 @@ namespace SciChart.Core.Framework {
 		IUpdateSuspender SuspendUpdates ();
 	}
 
-	[Register ("com/scichart/core/framework/ISuspendableWithLock", "", "SciChart.Core.Framework.ISuspendableWithLockInvoker")]
+	[Register ("com/scichart/core/framework/ISuspendableWithLock", DoNotGenerateAcw = true)]
 	public interface ISuspendableWithLock : ISuspendable {
 		Java.Util.Concurrent.Locks.IReadWriteLock Lock { get; }
 	}
 }
 
 namespace SciChart.Core.Model {
-	[Register ("com/scichart/core/model/IValues", "", "SciChart.Core.Model.IValuesInvoker")]
+	[Register ("com/scichart/core/model/IValues", DoNotGenerateAcw = true)]
 	public interface IValues<T> : IJavaObject { }
 }
 
@@ -96,17 +96,17 @@ namespace SciChart.Core.Observable {
 		protected CollectionChangedEventArgs (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	[Register ("com/scichart/core/observable/ICollectionObserver", "", "SciChart.Core.Observable.ICollectionObserverInvoker")]
+	[Register ("com/scichart/core/observable/ICollectionObserver", DoNotGenerateAcw = true)]
 	public interface ICollectionObserver : IJavaObject { }
 }
 
 namespace SciChart.Core.Utility {
-	[Register ("com/scichart/core/utility/ISciChartDebugLoggerFacade", "", "SciChart.Core.Utility.ISciChartDebugLoggerFacadeInvoker")]
+	[Register ("com/scichart/core/utility/ISciChartDebugLoggerFacade", DoNotGenerateAcw = true)]
 	public interface ISciChartDebugLoggerFacade : IJavaObject { }
 }
 
 namespace SciChart.Core.Utility.Touch {
-	[Register ("com/scichart/core/utility/touch/IReceiveMotionEvents", "", "SciChart.Core.Utility.Touch.IReceiveMotionEventsInvoker")]
+	[Register ("com/scichart/core/utility/touch/IReceiveMotionEvents", DoNotGenerateAcw = true)]
 	public interface IReceiveMotionEvents : IJavaObject {
 		bool InternalReceiveHandledEvents { get; }
 		bool IsEnabled { get; }
@@ -115,9 +115,9 @@ namespace SciChart.Core.Utility.Touch {
 		void OnTouch (ModifierTouchEventArgs args);
 	}
 
-	[Register ("com/scichart/core/utility/touch/IPublishMotionEvents", "", "SciChart.Core.Utility.Touch.IPublishMotionEventsInvoker")]
+	[Register ("com/scichart/core/utility/touch/IPublishMotionEvents", DoNotGenerateAcw = true)]
 	public interface IPublishMotionEvents : IJavaObject { }
 
-	[Register ("com/scichart/core/utility/touch/IMotionEventManager", "", "SciChart.Core.Utility.Touch.IMotionEventManagerInvoker")]
+	[Register ("com/scichart/core/utility/touch/IMotionEventManager", DoNotGenerateAcw = true)]
 	public interface IMotionEventManager : IJavaObject { }
 }

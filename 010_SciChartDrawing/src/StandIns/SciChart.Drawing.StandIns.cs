@@ -51,9 +51,9 @@ namespace SciChart.Drawing.Common {
 		protected TextureBrushStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	[Register ("com/scichart/drawing/common/IRenderSurface", "", "SciChart.Drawing.Common.IRenderSurfaceInvoker")]
+	[Register ("com/scichart/drawing/common/IRenderSurface", DoNotGenerateAcw = true)]
 	public interface IRenderSurface : IJavaObject { }
 
-	[Register ("com/scichart/drawing/common/IRenderSurfaceRenderer", "", "SciChart.Drawing.Common.IRenderSurfaceRendererInvoker")]
+	[Register ("com/scichart/drawing/common/IRenderSurfaceRenderer", DoNotGenerateAcw = true)]
 	public interface IRenderSurfaceRenderer : IJavaObject { }
 }

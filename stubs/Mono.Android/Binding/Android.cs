@@ -30,9 +30,6 @@ namespace Android.Util {
 		public float Density = 1f;
 		public float ScaledDensity = 1f;
 		public float Xdpi = 160f;
-		public float Ydpi = 160f;
-		public int WidthPixels = 1080;
-		public int HeightPixels = 1920;
 	}
 
 	public static partial class TypedValue {
@@ -59,25 +56,18 @@ namespace Android.Graphics {
 		public float Y;
 		public PointF () { }
 		public PointF (float x, float y) { X = x; Y = y; }
-		public void Set (float x, float y) { X = x; Y = y; }
 	}
 
 	public partial class Rect : Java.Lang.Object {
 		public int Left, Top, Right, Bottom;
 		public Rect () { }
-		public Rect (int left, int top, int right, int bottom) { Set (left, top, right, bottom); }
-		public void Set (int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public int Width () => Right - Left;
-		public int Height () => Bottom - Top;
+		public Rect (int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
 	}
 
 	public partial class RectF : Java.Lang.Object {
 		public float Left, Top, Right, Bottom;
 		public RectF () { }
-		public RectF (float left, float top, float right, float bottom) { Set (left, top, right, bottom); }
-		public void Set (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public float Width () => Right - Left;
-		public float Height () => Bottom - Top;
+		public RectF (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
 	}
 
 	public partial struct Color {
@@ -140,10 +130,7 @@ namespace Android.Views {
 }
 
 namespace Android.Views.Animations {
-	/// <summary>Progress that follows time one to one.</summary>
-	public partial class LinearInterpolator : Java.Lang.Object, Android.Animation.ITimeInterpolator {
-		public float GetInterpolation (float input) => input;
-	}
+	public partial class LinearInterpolator : Java.Lang.Object, Android.Animation.ITimeInterpolator { }
 }
 
 namespace Android.Widget {
@@ -174,30 +161,18 @@ namespace Android.Opengl {
 }
 
 namespace Android.Animation {
-	/// <summary>An animation of the host: with no Java animation clock here, Start and Cancel only raise their events.</summary>
+	/// <summary>An animation of the host: with no Java animation clock here, Start only raises AnimationStart.</summary>
 	public abstract partial class Animator : Java.Lang.Object {
 		protected Animator () { }
 		protected Animator (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public event EventHandler AnimationStart;
-		public event EventHandler AnimationCancel;
 		public virtual void Start () => AnimationStart?.Invoke (this, EventArgs.Empty);
-		public virtual void Cancel () => AnimationCancel?.Invoke (this, EventArgs.Empty);
+		public virtual void Cancel () { }
 	}
 
-	/// <summary>Linear interpolation between two boxed floats.</summary>
-	public partial class FloatEvaluator : Java.Lang.Object, ITypeEvaluator {
-		public Java.Lang.Object Evaluate (float fraction, Java.Lang.Object startValue, Java.Lang.Object endValue)
-		{
-			float start = ((Java.Lang.Number) startValue).FloatValue ();
-			return new Java.Lang.Float (start + fraction * (((Java.Lang.Number) endValue).FloatValue () - start));
-		}
-	}
+	public partial class FloatEvaluator : Java.Lang.Object, ITypeEvaluator { }
 
-	public interface ITimeInterpolator : IJavaObject {
-		float GetInterpolation (float input);
-	}
-	public interface ITypeEvaluator : IJavaObject {
-		Java.Lang.Object Evaluate (float fraction, Java.Lang.Object startValue, Java.Lang.Object endValue);
-	}
+	public interface ITimeInterpolator : IJavaObject { }
+	public interface ITypeEvaluator : IJavaObject { }
 }
 

@@ -18,7 +18,6 @@ namespace Java.Lang {
 		public IntPtr Handle => handle;
 		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 		protected virtual Type ThresholdType => typeof (Object);
-		public Class Class => Class.FromType (GetType ());
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { handle = value; }
 
@@ -48,23 +47,13 @@ namespace Java.Lang {
 	/// <summary>Marker of Java interfaces bound as .NET interfaces.</summary>
 	public interface IObject : IJavaObject { }
 
-	public interface IComparable : IJavaObject {
-		int CompareTo (Object o);
-	}
+	public interface IComparable : IJavaObject { }
 
-	public interface IIterable : IJavaObject {
-		Java.Util.IIterator Iterator ();
-	}
+	public interface IIterable : IJavaObject { }
 
 	public interface IAutoCloseable : IJavaObject {
 		void Close ();
 	}
-
-	public interface IRunnable : IJavaObject {
-		void Run ();
-	}
-
-	public interface ICloneable : IJavaObject { }
 
 	public interface ICharSequence : IJavaObject, IEnumerable<char> {
 		char CharAt (int index);
@@ -77,17 +66,12 @@ namespace Java.Lang {
 	public sealed partial class Class : Object {
 		public Class (Type type) { Type = type; }
 		public Type Type { get; }
-		public string Name => Type?.FullName;
 		public static Class FromType (Type type) => new Class (type);
-		public override string ToString () => "class " + Name;
 	}
 
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
 	public abstract partial class Enum : Object, IComparable {
 		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public virtual int CompareTo (Object o) => 0;
-		public virtual string Name () => null;
-		public virtual int Ordinal () => 0;
 	}
 
 	/// <summary>A Java string holding a .NET string.</summary>
@@ -98,7 +82,6 @@ namespace Java.Lang {
 		public char CharAt (int index) => value [index];
 		public int Length () => value.Length;
 		public ICharSequence SubSequenceFormatted (int start, int end) => new String (value.Substring (start, end - start));
-		public int CompareTo (Object o) => string.CompareOrdinal (value, o?.ToString ());
 		public override string ToString () => value;
 		public IEnumerator<char> GetEnumerator () => value.GetEnumerator ();
 		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
@@ -108,10 +91,6 @@ namespace Java.Lang {
 	public abstract partial class Number : Object {
 		protected Number () { }
 		protected Number (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public abstract double DoubleValue ();
-		public virtual int IntValue () => (int) DoubleValue ();
-		public virtual long LongValue () => (long) DoubleValue ();
-		public virtual float FloatValue () => (float) DoubleValue ();
 	}
 
 	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
@@ -119,29 +98,7 @@ namespace Java.Lang {
 		readonly int value;
 		public Integer (int value) { this.value = value; }
 		public static Integer ValueOf (int i) => new Integer (i);
-		public override int IntValue () => value;
-		public override double DoubleValue () => value;
-		public int CompareTo (Object o) => value.CompareTo (((Number) o).IntValue ());
-		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
-	}
-
-	[Register ("java/lang/Double", DoNotGenerateAcw = true)]
-	public sealed partial class Double : Number, IComparable {
-		readonly double value;
-		public Double (double value) { this.value = value; }
-		public static Double ValueOf (double d) => new Double (d);
-		public override double DoubleValue () => value;
-		public int CompareTo (Object o) => value.CompareTo (((Number) o).DoubleValue ());
-		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
-	}
-
-	[Register ("java/lang/Float", DoNotGenerateAcw = true)]
-	public sealed partial class Float : Number, IComparable {
-		readonly float value;
-		public Float (float value) { this.value = value; }
-		public override float FloatValue () => value;
-		public override double DoubleValue () => value;
-		public int CompareTo (Object o) => value.CompareTo (((Number) o).FloatValue ());
+		public int IntValue () => value;
 		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 
@@ -149,7 +106,6 @@ namespace Java.Lang {
 	public partial class Throwable : System.Exception, IJavaObject {
 		IntPtr handle;
 		public Throwable () { }
-		public Throwable (string message) : base (message) { }
 		public Throwable (IntPtr javaReference, JniHandleOwnership transfer) { handle = javaReference; }
 		public IntPtr Handle => handle;
 		public void Dispose () { handle = IntPtr.Zero; }
@@ -158,14 +114,6 @@ namespace Java.Lang {
 	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
 	public partial class Exception : Throwable {
 		public Exception () { }
-		public Exception (string message) : base (message) { }
 		public Exception (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
-	public partial class RuntimeException : Exception {
-		public RuntimeException () { }
-		public RuntimeException (string message) : base (message) { }
-		public RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

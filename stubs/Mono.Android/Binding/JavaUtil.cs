@@ -5,12 +5,6 @@ using Android.Runtime;
 
 namespace Java.Util {
 
-	public interface IIterator : IJavaObject {
-		bool HasNext ();
-		Java.Lang.Object Next ();
-		void Remove ();
-	}
-
 	/// <summary>A java.util.ArrayList peer: the list lives in Java, so with no Java here its calls change nothing and return defaults.</summary>
 	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
 	public partial class ArrayList : Java.Lang.Object {
@@ -47,33 +41,14 @@ namespace Java.Util {
 }
 
 namespace Java.Util.Concurrent.Atomic {
-	/// <summary>An int that threads change atomically.</summary>
 	[Register ("java/util/concurrent/atomic/AtomicInteger", DoNotGenerateAcw = true)]
-	public partial class AtomicInteger : Java.Lang.Number {
-		int value;
-		public AtomicInteger () { }
-		public AtomicInteger (int initialValue) { value = initialValue; }
+	public partial class AtomicInteger : Java.Lang.Object {
 		protected AtomicInteger (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public int Get () => System.Threading.Volatile.Read (ref value);
-		public void Set (int newValue) => System.Threading.Volatile.Write (ref value, newValue);
-		public int IncrementAndGet () => System.Threading.Interlocked.Increment (ref value);
-		public int DecrementAndGet () => System.Threading.Interlocked.Decrement (ref value);
-		public override int IntValue () => Get ();
-		public override double DoubleValue () => Get ();
-		public override string ToString () => Get ().ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 }
 
 namespace Java.Util.Concurrent.Locks {
-	public interface ILock : IJavaObject {
-		void Lock ();
-		void Unlock ();
-	}
-
-	public interface IReadWriteLock : IJavaObject {
-		ILock ReadLock ();
-		ILock WriteLock ();
-	}
+	public interface IReadWriteLock : IJavaObject { }
 }
 
 namespace Java.Text {

@@ -35,21 +35,11 @@ namespace Android.Runtime {
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public sealed class GeneratedEnumAttribute : Attribute { }
 
-	[AttributeUsage (AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]
-	public sealed class PreserveAttribute : Attribute {
-		public bool AllMembers;
-		public bool Conditional;
-	}
-
 	/// <summary>One JNI argument: a primitive value or an object handle.</summary>
 	public struct JValue {
 		readonly long value;
 		readonly IntPtr handle;
-		public static JValue Zero = new JValue (IntPtr.Zero);
 		public JValue (bool value) : this ((long) (value ? 1 : 0)) { }
-		public JValue (sbyte value) : this ((long) value) { }
-		public JValue (char value) : this ((long) value) { }
-		public JValue (short value) : this ((long) value) { }
 		public JValue (int value) : this ((long) value) { }
 		public JValue (long value) { this.value = value; handle = IntPtr.Zero; }
 		public JValue (float value) : this ((long) BitConverter.SingleToInt32Bits (value)) { }
@@ -66,7 +56,6 @@ namespace Android.Runtime {
 	public static unsafe class JNIEnv {
 		public static IntPtr FindClass (string classname) => IntPtr.Zero;
 		public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
-		public static IntPtr FindClass (Type type) => IntPtr.Zero;
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
@@ -166,54 +155,23 @@ namespace Android.Runtime {
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double value) { }
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
-		public static IntPtr ToJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 		public static IntPtr NewString (string text) => IntPtr.Zero;
-		public static IntPtr NewString (Java.Lang.ICharSequence text) => IntPtr.Zero;
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => null;
 		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }
 		public static void CopyArray<T> (T[] src, IntPtr dest) { }
-		public static T[] GetArray<T> (IntPtr array_ptr) => null;
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) => null;
 	}
 
 	/// <summary>Java collections seen from .NET: an empty handle converts to null and back.</summary>
-	public class JavaList : Java.Lang.Object, IList {
-		readonly ArrayList items = new ArrayList ();
-		public JavaList () { }
-		public JavaList (IEnumerable items) { foreach (var item in items) this.items.Add (item); }
-		public static IList FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
-		public static IntPtr ToLocalJniHandle (IList items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
-		public object this [int index] { get => items [index]; set => items [index] = value; }
-		public bool IsFixedSize => false;
-		public bool IsReadOnly => false;
-		public int Count => items.Count;
-		public bool IsSynchronized => false;
-		public object SyncRoot => items.SyncRoot;
-		public int Add (object value) => items.Add (value);
-		public void Clear () => items.Clear ();
-		public bool Contains (object value) => items.Contains (value);
-		public void CopyTo (Array array, int index) => items.CopyTo (array, index);
-		public IEnumerator GetEnumerator () => items.GetEnumerator ();
-		public int IndexOf (object value) => items.IndexOf (value);
-		public void Insert (int index, object value) => items.Insert (index, value);
-		public void Remove (object value) => items.Remove (value);
-		public void RemoveAt (int index) => items.RemoveAt (index);
+	public static class JavaList {
+		public static System.Collections.IList FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+		public static IntPtr ToLocalJniHandle (System.Collections.IList items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
 	}
 
-	public class JavaList<T> : JavaList, IList<T> {
-		public JavaList () { }
-		public JavaList (IEnumerable<T> items) : base (items) { }
-		public static new IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
+	public static class JavaList<T> {
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => null;
 		public static IntPtr ToLocalJniHandle (IList<T> items) => (items as IJavaObject)?.Handle ?? IntPtr.Zero;
-		public new T this [int index] { get => (T) base [index]; set => base [index] = value; }
-		public void Add (T item) => base.Add (item);
-		public bool Contains (T item) => base.Contains (item);
-		public void CopyTo (T[] array, int arrayIndex) => base.CopyTo (array, arrayIndex);
-		public int IndexOf (T item) => base.IndexOf (item);
-		public void Insert (int index, T item) => base.Insert (index, item);
-		public bool Remove (T item) { int i = IndexOf (item); if (i < 0) return false; RemoveAt (i); return true; }
-		public new IEnumerator<T> GetEnumerator () => this.Cast<T> ().GetEnumerator ();
 	}
 
 	public static class JavaCollection {
@@ -272,15 +230,6 @@ namespace Java.Interop {
 				if (entry.StartsWith (prefix, StringComparison.Ordinal))
 					return entry.Substring (prefix.Length);
 			return null;
-		}
-
-		/// <summary>The managed type for a Java class name ("com/x/Y"), asking the lookup of its package.</summary>
-		public static Type GetJavaToManagedType (string javaType)
-		{
-			int slash = javaType.LastIndexOf ('/');
-			string package = slash < 0 ? "" : javaType.Substring (0, slash);
-			lock (packages)
-				return packages.Where (p => p.Key == package).Select (p => p.Value (javaType)).FirstOrDefault (t => t != null);
 		}
 	}
 
