@@ -1,5 +1,4 @@
 using LorraVex.Common;
-using NordeTor.UI.Validators;
 using LorraVex.Cloud;
 using Xamarin.Forms;
 

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using NordeTor.BL.Helpers;
 using NordeTor.BL.Messages;
-using NordeTor.UI.Busyness;
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Enums;
 using Syncfusion.XForms.ProgressBar;

@@ -4,15 +4,12 @@ using NordeTor.UI.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Services;
-using Onset.Api.Common.Extensions;
 using NordeTor.BL.Helpers;
 using NordeTor.BL.Messages;
 using NordeTor.BL.Models;
 using NordeTor.UI.Controls;
 using NordeTor.UI.Controls.Components;
-using NordeTor.UI.Controls.Renderer;
 using NordeTor.UI.Views.Abstracts.BasesPages;
-using NordeTor.UI.Views.Custom;
 using NordeTor.UI.ViewModels.ConfigViewModels;
 
 namespace NordeTor.UI.Popups

@@ -1,4 +1,3 @@
-using NordeTor.BL.Managers;
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Resources;
 using NordeTor.UI.ViewModels;

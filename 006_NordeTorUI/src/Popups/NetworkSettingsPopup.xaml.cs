@@ -1,4 +1,3 @@
-using NordeTor.Common.Localization.Resources;
 using NordeTor.UI.ViewModels;
 using Rg.Plugins.Popup.Pages;
 using Syncfusion.XForms.Buttons;

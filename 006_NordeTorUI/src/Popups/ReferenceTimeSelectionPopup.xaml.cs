@@ -1,4 +1,3 @@
-using Telnotro.Api.Common;
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Models.Options;
 using NordeTor.UI.ViewModels;

@@ -1,9 +1,7 @@
 namespace NordeTor.UI.Popups
 {
-    using LorraVex.LogHandling;
-    using LorraVex.Sensors.SensorDefProperties.SensorInfo;
+    using static LorraVex.Sensors.SensorDefProperties;
     using NordeTor.UI.Controls.Components;
-    using NordeTor.UI.Models.Analytics;
     using NordeTor.UI.Models.Options;
     using NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration;
     using System;

@@ -1,5 +1,4 @@
 using System;
-using NordeTor.UI.Navigation;
 using NordeTor.UI.ViewModels;
 using Xamarin.Forms;
 

@@ -2,26 +2,16 @@ using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Animations.Base;
 using Rg.Plugins.Popup.Enums;
 using Rg.Plugins.Popup.Interfaces.Animations;
-using Rg.Plugins.Popup.Mobile.Extensions;
 using Rg.Plugins.Popup.Pages;
 using Syncfusion.XForms.Buttons;
 using Syncfusion.XForms.ComboBox;
 using System;
 using NordeTor.UI.ViewModels;
-using NordeTor.UI.ViewModels.Config;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Onset.PubSub.Messages;
 using PubSub;
-using NordeTor.API;
 using NordeTor.BL;
-using Onset.PubSub.Messages.Loggers;
-using Onset.PubSub.Messages.ViewManager;
-using NordeTor.UI.Helpers;
-using NordeTor.Common;
-using NordeTor.UI.Models.Loggers;
-using NordeTor.API.V1_0;
 using NordeTor.UI.Controls.Components;
 
 namespace NordeTor.UI.Popups

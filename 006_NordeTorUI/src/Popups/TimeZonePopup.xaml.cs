@@ -4,7 +4,6 @@ using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Animations.Base;
 using Rg.Plugins.Popup.Enums;
 using Rg.Plugins.Popup.Interfaces.Animations;
-using Rg.Plugins.Popup.Mobile.Extensions;
 using Syncfusion.XForms.Buttons;
 using Syncfusion.XForms.ComboBox;
 using System.Linq;

@@ -1,4 +1,3 @@
-using NordeTor.Helpers;
 using LorraVex.Devices;
 using LorraVex.Devices.Properties;
 using System;

@@ -1,7 +1,5 @@
-using NordeTor.Core.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using NordeTor.BL.Util;
 
 namespace NordeTor.UI.Controls.Components
 {

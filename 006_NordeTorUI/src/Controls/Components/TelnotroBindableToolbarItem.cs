@@ -1,8 +1,5 @@
 using System;
 using Xamarin.Forms;
-using NordeTor.Core.Base;
-using NordeTor.BL.Telephony;
-using NordeTor.BL.Util;
 using System.Linq.Expressions;
 
 namespace NordeTor.UI.Controls.Components

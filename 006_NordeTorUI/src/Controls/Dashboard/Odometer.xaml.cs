@@ -9,7 +9,6 @@ using NordeTor.UI.Controls.Components;
 
 using LorraVex.Sensors;
 using LorraVex.HOBO;
-using LorraVex.Helpers;
 
 
 using Xamarin.Forms;

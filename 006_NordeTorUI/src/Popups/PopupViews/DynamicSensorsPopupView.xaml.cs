@@ -6,7 +6,7 @@ using NordeTor.UI.Models.Options;
 using NordeTor.UI.Utilities;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration;
-using LorraVex.Sensors.SensorDefProperties;
+using static LorraVex.Sensors.SensorDefProperties;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using LightInject;
-using NordeTor.BL.Api.Enums;
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Models.Chart;
 using NordeTor.UI.Services.NavigationService;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.ConfigViewModels;
 using NordeTor.UI.Controls.Components;
-using NordeTor.UI.CustomControls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Collections.ObjectModel;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using NordeTor.BL.Helpers;
-using NordeTor.BL.Model;
 using NordeTor.UI.Enums;
 using NordeTor.UI.Popups;
 using NordeTor.UI.Services.DialogService;

@@ -12,7 +12,6 @@ using NordeTor.UI.Constants;
 using NordeTor.UI.Enums;
 using NordeTor.UI.Models;
 using NordeTor.UI.Models.Chart;
-using NordeTor.UI.Repositories;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Services.DialogService;
 using NordeTor.UI.Services.NavigationService;

@@ -16,7 +16,6 @@ using LorraVex.Platform.Network;
 
 using PubSub;
 using Xamarin.Forms;
-using NordeTor.UI.Analytics;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Services.LoginService;
 using NordeTor.UI.Utilities;

@@ -5,7 +5,6 @@ using NordeTor.UI.Controls.Components;
 using NordeTor.UI.ViewModels.Devices;
 using PubSub;
 using Syncfusion.ListView.XForms;
-using Syncfusion.SfProgressBar.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,5 @@
 using NordeTor.UI.Behaviors;
 using NordeTor.UI.Converters;
-using NordeTor.UI.Converters.SIDConverters;
 using NordeTor.UI.MarkupExtensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
