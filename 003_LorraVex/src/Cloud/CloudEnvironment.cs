@@ -2,8 +2,9 @@ namespace LorraVex.Cloud
 {
     /// <summary>
     /// The server set the cloud services talk to. Each service names the environments in its own
-    /// way; names of the same environment share one value. Custom takes its base URL from the
-    /// caller.
+    /// way; names of the same environment share one value. Custom (AUT for InTemp, LORRAVEX_CLOUD
+    /// for InTempVerify) takes its base URL from the caller, so one call can point every service
+    /// at the same server.
     /// </summary>
     public enum CloudEnvironment
     {
@@ -20,9 +21,9 @@ namespace LorraVex.Cloud
         PRODUCTION = Production,
         QA,
         STAGING,
-        AUT,
-        LORRAVEX_CLOUD,
         STAND_BY,
-        Custom
+        Custom,
+        AUT = Custom,
+        LORRAVEX_CLOUD = Custom
     }
 }
