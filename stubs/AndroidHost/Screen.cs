@@ -1,0 +1,352 @@
+// Stand-in for the Android OS starting the app: the phone's screen, as text. It shows the page on top (open
+// popups and modal pages over the navigation stack over the selected tab): the tabs, the title, then each
+// visible label, button, entry, switch, check box, picker and list item with a number. Typed commands reach
+// those elements as a touch would: tap N, type N text, back, tab N, quit. As the screen brings a page to the
+// front it sends the page Appearing (and the page it covers Disappearing), as a shown page gets them.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+
+namespace AndroidHost
+{
+    public class Screen
+    {
+        class Item
+        {
+            public string Line;
+            public Action Tap;
+            public Action<string> Type;
+        }
+
+        readonly TextWriter _output;
+        readonly Func<Android.App.Activity> _front;
+        readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> _itemViews = new ConditionalWeakTable<ItemsView, Dictionary<object, View>>();
+        List<Item> _items = new List<Item>();
+        List<Item> _shownItems = new List<Item>();
+        string _shownHeader;
+        Page _appeared;
+
+        public Screen(TextWriter output, Func<Android.App.Activity> front)
+        {
+            _output = output;
+            _front = front;
+        }
+
+        /// <summary>The page the user sees: the last popup or modal page, else down the navigation stack and the selected tab.</summary>
+        public static Page TopPage(Page root) => Leaf(root?.Navigation.ModalStack.LastOrDefault() ?? root);
+
+        static Page Leaf(Page page)
+        {
+            while (true)
+            {
+                var inner = page switch
+                {
+                    NavigationPage navigation => navigation.CurrentPage,
+                    TabbedPage tabs => tabs.CurrentPage,
+                    CarouselPage carousel => carousel.CurrentPage,
+                    FlyoutPage flyout => flyout.IsPresented ? flyout.Flyout : flyout.Detail,
+                    _ => null,
+                };
+                if (inner == null)
+                    return page;
+                page = inner;
+            }
+        }
+
+        /// <summary>Runs one typed line on the main thread.</summary>
+        public void Run(string line)
+        {
+            var words = (line ?? "").Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            var command = words.Length > 0 ? words[0].ToLowerInvariant() : "";
+            int.TryParse(words.Length > 1 ? words[1] : "", out var number);
+            var item = number >= 1 && number <= _shownItems.Count ? _shownItems[number - 1] : null;
+            var activity = _front();
+            if (command != "" && command != "quit")
+                new Android.App.Instrumentation().CallActivityOnUserInteraction(activity);
+            switch (command)
+            {
+                case "":
+                    break;
+                case "tap" when item?.Tap != null:
+                    item.Tap();
+                    break;
+                case "type" when item?.Type != null:
+                    item.Type(words.Length > 2 ? words[2] : "");
+                    break;
+                case "back":
+                    activity.OnBackPressed();
+                    break;
+                case "tab" when Tabs() is TabbedPage tabs && number >= 1 && number <= tabs.Children.Count:
+                    tabs.CurrentPage = tabs.Children[number - 1];
+                    break;
+                case "quit":
+                    activity.Finish();
+                    return;
+                default:
+                    _output.WriteLine("? tap N | type N text | back | tab N | quit");
+                    return;
+            }
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(() => Show(), 200);
+        }
+
+        /// <summary>Prints the screen.</summary>
+        public void Show() => Show(true);
+
+        /// <summary>Prints the screen when another page came on top or the number of its elements changed.</summary>
+        public void ShowIfChanged() => Show(false);
+
+        void Show(bool always)
+        {
+            var root = Application.Current?.MainPage;
+            if (root == null)
+                return;
+            BringToFront(root);
+            var top = TopPage(root);
+            var header = Header(root, top);
+            _items = new List<Item>();
+            foreach (var tool in Chain(root).SelectMany(p => p.ToolbarItems))
+                Add("[" + tool.Text + "]", () => ((IMenuItemController)tool).Activate());
+            if (NavigationPage.GetTitleView(top) is View titleView)
+                Walk(titleView, null);
+            Walk(top, null);
+            if (!always && header == _shownHeader && _items.Count == _shownItems.Count)
+                return;
+            _shownHeader = header;
+            _shownItems = _items;
+            _output.WriteLine();
+            _output.WriteLine(header);
+            for (int i = 0; i < _items.Count; i++)
+                _output.WriteLine($"{i + 1,3} {_items[i].Line}");
+        }
+
+        /// <summary>The pages from the root (or the top modal page) down to the page on top.</summary>
+        static IEnumerable<Page> Chain(Page root)
+        {
+            var page = root.Navigation.ModalStack.LastOrDefault() ?? root;
+            var top = TopPage(root);
+            while (page != null)
+            {
+                yield return page;
+                if (page == top)
+                    yield break;
+                page = page switch
+                {
+                    NavigationPage n => n.CurrentPage,
+                    MultiPage<Page> m => m.CurrentPage,
+                    FlyoutPage f => f.IsPresented ? f.Flyout : f.Detail,
+                    _ => null,
+                };
+            }
+        }
+
+        /// <summary>The tab bar in view: a tabbed page on the way to the page on top.</summary>
+        TabbedPage Tabs()
+        {
+            var root = Application.Current?.MainPage;
+            return root == null ? null : Chain(root).OfType<TabbedPage>().LastOrDefault();
+        }
+
+        string Header(Page root, Page top)
+        {
+            var lines = new List<string> { "=== " + Title(top) + " ===" };
+            if (Tabs() is TabbedPage tabs)
+                lines.Add("tabs: " + string.Join("  ", tabs.Children.Select((p, i) => $"{i + 1} {(p == tabs.CurrentPage ? "*" : "")}{Title(p)}")));
+            var stack = Chain(root).OfType<NavigationPage>().FirstOrDefault()?.Navigation.NavigationStack;
+            if (stack != null && stack.Count > 1)
+                lines.Add("stack: " + string.Join(" > ", stack.Select(Title)));
+            var modals = root.Navigation.ModalStack;
+            if (modals.Count > 0)
+                lines.Add($"over it: {modals.Count(m => m is PopupPage)} popup(s), {modals.Count(m => !(m is PopupPage))} modal page(s)");
+            return string.Join(Environment.NewLine, lines);
+        }
+
+        static string Title(Page page) => string.IsNullOrEmpty(page.Title) ? page.GetType().Name : page.Title;
+
+        /// <summary>The page shown under any popups gets Appearing, the one it replaced Disappearing.</summary>
+        void BringToFront(Page root)
+        {
+            var page = root.Navigation.ModalStack.LastOrDefault(m => !(m is PopupPage)) ?? root;
+            var leaf = Leaf(page);
+            if (leaf == _appeared)
+                return;
+            if (_appeared != null)
+                ((IPageController)_appeared).SendDisappearing();
+            _appeared = leaf;
+            for (var p = page; p != null; p = p == leaf ? null : p switch { NavigationPage n => n.CurrentPage, MultiPage<Page> m => m.CurrentPage, FlyoutPage f => f.Detail, _ => null })
+                ((IPageController)p).SendAppearing();
+        }
+
+        void Add(string line, Action tap, Action<string> type = null) =>
+            _items.Add(new Item { Line = line, Tap = tap, Type = type });
+
+        /// <summary>Texts of a tappable thing (a list item, a view with a tap gesture) are one line; its controls are numbered on their own.</summary>
+        void Group(string mark, Action tap, Action<List<string>> fill)
+        {
+            int at = _items.Count;
+            var item = new Item { Tap = tap };
+            _items.Add(item);
+            var texts = new List<string>();
+            fill(texts);
+            item.Line = mark + " " + string.Join(" | ", texts.Where(t => !string.IsNullOrWhiteSpace(t)));
+            if (texts.Count == 0 && tap == null)
+                _items.RemoveAt(at);
+        }
+
+        void Walk(Element element, List<string> texts)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                return;
+            var gesture = (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+            Action tap = gesture == null ? null : () => gesture.SendTapped((View)element);
+            switch (element)
+            {
+                case Label label:
+                    var text = (label.FormattedText?.ToString() ?? label.Text)?.Replace('\n', ' ');
+                    if (tap == null && texts != null)
+                        texts.Add(text);
+                    else if (!string.IsNullOrWhiteSpace(text) || tap != null)
+                        Add((tap != null ? "> " : "") + text, tap);
+                    return;
+                case Button button:
+                    Add("[" + (string.IsNullOrEmpty(button.Text) ? button.AutomationId ?? "button" : button.Text) + "]" + (button.IsEnabled ? "" : " (disabled)"),
+                        button.IsEnabled ? () => ((IButtonController)button).SendClicked() : (Action)null);
+                    return;
+                case Entry entry:
+                    Add($"<{entry.Placeholder}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}>", null,
+                        entry.IsEnabled && !entry.IsReadOnly ? value => { entry.Text = value; entry.SendCompleted(); } : (Action<string>)null);
+                    return;
+                case Switch toggle:
+                    Add($"({(toggle.IsToggled ? "on" : "off")})", () => toggle.IsToggled = !toggle.IsToggled);
+                    return;
+                case CheckBox check:
+                    Add($"[{(check.IsChecked ? "x" : " ")}]", () => check.IsChecked = !check.IsChecked);
+                    return;
+                case Picker picker:
+                    Add($"{{{picker.Title}: {picker.Items.ElementAtOrDefault(picker.SelectedIndex)}}} ({picker.Items.Count} choices)",
+                        () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count,
+                        value => picker.SelectedIndex = int.TryParse(value, out var n) ? n - 1 : picker.Items.IndexOf(value));
+                    return;
+                case ListView list:
+                    Walk(list.Header as View, null);
+                    ListItems(list);
+                    Walk(list.Footer as View, null);
+                    return;
+                case TableView table:
+                    var model = ((ITableViewController)table).Model;
+                    for (int s = 0; s < model.GetSectionCount(); s++)
+                    {
+                        Add("-- " + model.GetSectionTitle(s), null);
+                        for (int r = 0; r < model.GetRowCount(s); r++)
+                        {
+                            var (section, row) = (s, r);
+                            Cell(model.GetCell(s, r), () => model.RowSelected(section, row));
+                        }
+                    }
+                    return;
+                case ItemsView items:
+                    CollectionItems(items);
+                    return;
+            }
+            if (tap != null)
+            {
+                Group(">", tap, own => WalkChildren(element, own));
+                return;
+            }
+            WalkChildren(element, texts);
+        }
+
+        void WalkChildren(Element element, List<string> texts)
+        {
+            if (element == null)
+                return;
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child, texts);
+        }
+
+        void ListItems(ListView list)
+        {
+            var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            if (!list.IsGroupingEnabled)
+            {
+                for (int i = 0; i < templated.Count; i++)
+                {
+                    var (index, cell) = (i, templated[i]);
+                    Cell(cell, () => list.NotifyRowTapped(index, cell));
+                }
+                return;
+            }
+            for (int g = 0; g < templated.Count; g++)
+            {
+                var group = templated.GetGroup(g);
+                if (group.HeaderContent != null)
+                    Cell(group.HeaderContent, null);
+                for (int i = 0; i < group.Count; i++)
+                {
+                    var (groupIndex, index, cell) = (g, i, group[i]);
+                    Cell(cell, () => list.NotifyRowTapped(groupIndex, index, cell));
+                }
+            }
+        }
+
+        void Cell(Cell cell, Action tap)
+        {
+            switch (cell)
+            {
+                case TextCell text:
+                    Add("* " + text.Text + (string.IsNullOrEmpty(text.Detail) ? "" : " | " + text.Detail), tap);
+                    break;
+                case SwitchCell toggle:
+                    Add($"* {toggle.Text} ({(toggle.On ? "on" : "off")})", () => toggle.On = !toggle.On);
+                    break;
+                case EntryCell entry:
+                    Add($"* {entry.Label} <{entry.Placeholder}: {entry.Text}>", tap, value => { entry.Text = value; entry.SendCompleted(); });
+                    break;
+                case ViewCell view:
+                    Group("*", tap, texts => Walk(view.View, texts));
+                    break;
+            }
+        }
+
+        void CollectionItems(ItemsView view)
+        {
+            var items = view.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            if (items.Count == 0)
+            {
+                if (view.EmptyView is View empty)
+                    Walk(empty, null);
+                else if (view.EmptyView != null)
+                    Add(view.EmptyView.ToString(), null);
+                return;
+            }
+            var selectable = view as SelectableItemsView;
+            foreach (var item in items)
+            {
+                Action tap = null;
+                if (selectable?.SelectionMode == SelectionMode.Single)
+                    tap = () => selectable.SelectedItem = item;
+                else if (selectable?.SelectionMode == SelectionMode.Multiple)
+                    tap = () => selectable.UpdateSelectedItems(selectable.SelectedItems.Contains(item)
+                        ? selectable.SelectedItems.Where(i => !Equals(i, item)).ToList() : selectable.SelectedItems.Append(item).ToList());
+                Group("*", tap, texts => Walk(ItemView(view, item), texts));
+            }
+        }
+
+        /// <summary>The view of one item, made from the item template once, as the list makes it when it comes into view.</summary>
+        View ItemView(ItemsView view, object item)
+        {
+            var views = _itemViews.GetOrCreateValue(view);
+            if (views.TryGetValue(item, out var made))
+                return made;
+            var template = view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, view) : view.ItemTemplate;
+            made = template?.CreateContent() as View ?? new Label { Text = item?.ToString() };
+            made.BindingContext = item;
+            view.AddLogicalChild(made);
+            return views[item] = made;
+        }
+    }
+}
