@@ -13,7 +13,7 @@ namespace LorraVex.Cloud
         Uploaded,
         Success = Uploaded,
         ServerConnectionInProgress,
-        Validating,
+        Validating = ServerConnectionInProgress,
         Disconnected,
         LOGGED_OUT = Disconnected,
         LOGOUT = Disconnected,
