@@ -367,6 +367,10 @@ namespace LorraVex.Devices
                 KeepAliveOperation = new KeepConnectionAliveOperation(this, _logger, true);
                 SensorInfoOperation = new SensorInfoOperation(this, _logger, true);
                 await PublishConnectionState(STATUS_CODES.OK, STATUS_CODES.CONNECTED, statusHandler);
+
+                // Status and readings are polled for as long as the link lasts.
+                await KeepAliveOperation.StartTask();
+                await SensorInfoOperation.StartTask();
                 return this;
             }
             catch (OperationCanceledException)
