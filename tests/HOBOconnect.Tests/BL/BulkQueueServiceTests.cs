@@ -91,6 +91,32 @@ namespace HOBOconnect.Tests.BL
         }
 
         [Fact]
+        public async Task A_readout_added_for_upload_is_kept_in_the_queue_folder_and_uploaded()
+        {
+            _files.CreateFile(new byte[] { 6, 7 }, "logger4.hobo", "");
+            var readouts = new UploadReadoutQueueService(_files, NewUploadService());
+
+            readouts.AddReadoutToQueue("logger4.hobo", 1, "user", "secret");
+            await Sdk.Until(() => Sdk.Uploads.Uploaded.Count > 0);
+
+            Assert.True(_files.FileExist(Path.Combine(".ReadoutUploadQueue", "logger4.hobo")));
+            Assert.Equal(("logger4.hobo", "user"), (Sdk.Uploads.Uploaded[0].FileName, Sdk.Uploads.Uploaded[0].Username));
+        }
+
+        [Fact]
+        public async Task Readouts_left_in_the_queue_folder_are_queued_again_with_the_given_account()
+        {
+            QueueReadout("logger5.hobo", new byte[] { 1 });
+            var readouts = new UploadReadoutQueueService(_files, NewUploadService());
+
+            var queued = readouts.PopulateReadoutFilesQueue("user", "secret");
+            await Sdk.Until(() => Sdk.Uploads.Uploaded.Count > 0);
+
+            Assert.Single(queued);
+            Assert.Equal(("logger5.hobo", "user", "secret"), (Sdk.Uploads.Uploaded[0].FileName, Sdk.Uploads.Uploaded[0].Username, Sdk.Uploads.Uploaded[0].Password));
+        }
+
+        [Fact]
         public async Task Configuration_items_added_during_a_run_are_run_when_it_completes()
         {
             var first = new GatedItem("first");
