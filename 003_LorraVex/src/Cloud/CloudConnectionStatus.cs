@@ -2,7 +2,8 @@ namespace LorraVex.Cloud
 {
     /// <summary>
     /// State of a cloud connection or the outcome of a cloud call. The services of the different
-    /// clouds name some states differently; such names share one value.
+    /// clouds name some states differently; such names share one value (an upload done is
+    /// Uploaded, Success or ACCOUNT_ACTIVATED; no network is Failed, NetworkError or NO_INTERNET).
     /// </summary>
     public enum CloudConnectionStatus
     {
@@ -12,6 +13,7 @@ namespace LorraVex.Cloud
         CreatedSuccessfully,
         Uploaded,
         Success = Uploaded,
+        ACCOUNT_ACTIVATED = Uploaded,
         ServerConnectionInProgress,
         Validating = ServerConnectionInProgress,
         Disconnected,
@@ -30,13 +32,12 @@ namespace LorraVex.Cloud
         UnknownError,
         Failed,
         NetworkError = Failed,
-        NO_INTERNET,
-        NoInternetConnection = NO_INTERNET,
+        NO_INTERNET = Failed,
+        NoInternetConnection = Failed,
         COMMUNICATION_ERROR,
         RESPONSE_PARSE_ERROR,
         DEVICE_IN_USE_OR_NOT_RESPONDING,
         HARDWARE_OR_OS_ISSUE,
-        ACCOUNT_ACTIVATED,
         ACCOUNT_RESEND_ACTIVATION_CODE,
         EMAIL_PASSWORD_VERIFICATION_CODE_SENT,
         RESET_PASSWORD,
