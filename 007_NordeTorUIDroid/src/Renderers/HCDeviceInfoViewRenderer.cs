@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using NordeTor.BL.Models;
 using NordeTor.UI.Droid.Renderers;
-using NordeTor.UI.Helpers;
 using NordeTor.UI.Views;
 using NordeTor.UI.Views.Devices;
 using Xamarin.Forms;

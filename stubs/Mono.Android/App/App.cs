@@ -38,6 +38,7 @@ namespace Android.App {
 
 		public Intent Intent { get; set; }
 		public Android.Views.Window Window { get; } = new Android.Views.Window ();
+		public Android.Views.View CurrentFocus => Window.CurrentFocus;
 		public bool IsFinishing { get; private set; }
 		public bool IsDestroyed { get; private set; }
 

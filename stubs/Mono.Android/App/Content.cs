@@ -15,6 +15,7 @@ namespace Android.Content {
 		public const string AlarmService = "alarm";
 		public const string NotificationService = "notification";
 		public const string InputMethodService = "input_method";
+		public const string LocationService = "location";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> ();
 		static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)> ();
@@ -34,6 +35,7 @@ namespace Android.Content {
 					AlarmService => new Android.App.AlarmManager (),
 					NotificationService => new Android.App.NotificationManager (),
 					InputMethodService => new Android.Views.InputMethods.InputMethodManager (),
+					LocationService => new Android.Locations.LocationManager (),
 					_ => null,
 				};
 				if (service != null)
@@ -72,6 +74,22 @@ namespace Android.Content {
 			foreach (var receiver in targets)
 				handler.Post (() => receiver.OnReceive (this, intent));
 		}
+
+		/// <summary>
+		/// Starts an activity of the app (an intent naming its class) through its lifecycle; an intent for a
+		/// system screen (such as a settings page) is announced through SystemActivityRequested, as no such screen runs here.
+		/// </summary>
+		public virtual void StartActivity (Intent intent)
+		{
+			if (intent.Component != null && typeof (Android.App.Activity).IsAssignableFrom (intent.Component))
+				new Android.App.Instrumentation ().StartActivitySync (intent);
+			else
+				SystemActivityRequested?.Invoke (this, intent);
+		}
+
+		public static event EventHandler<Intent> SystemActivityRequested;
+
+		public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager ();
 
 		static readonly HashSet<string> granted = new HashSet<string> ();
 
@@ -158,6 +176,22 @@ namespace Android.Content {
 	}
 }
 
+namespace Android.Provider {
+	/// <summary>Actions of the system settings screens.</summary>
+	public static partial class Settings {
+		public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+		public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
+		public const string ActionManageAppAllFilesAccessPermission = "android.settings.MANAGE_APP_ALL_FILES_ACCESS_PERMISSION";
+	}
+}
+
+namespace Android.Locations {
+	/// <summary>The phone's location switch; it is on.</summary>
+	public partial class LocationManager : Java.Lang.Object {
+		public bool IsLocationEnabled { get; set; } = true;
+	}
+}
+
 namespace Android.Content.Res {
 	[Flags]
 	public enum UiMode {
@@ -195,6 +229,25 @@ namespace Android.Content.PM {
 	public enum ConfigChanges { Mcc = 1, Mnc = 2, Locale = 4, Touchscreen = 8, Keyboard = 16, KeyboardHidden = 32, Navigation = 64, Orientation = 128, ScreenLayout = 256, UiMode = 512, ScreenSize = 1024, SmallestScreenSize = 2048, Density = 4096, LayoutDirection = 8192 }
 
 	public enum Permission { Denied = -1, Granted = 0 }
+
+	public partial class PackageInfo : Java.Lang.Object {
+		public string PackageName { get; internal set; }
+		public string VersionName { get; internal set; }
+		public long LongVersionCode { get; internal set; }
+	}
+
+	/// <summary>The installed app's package: its version is the version of the app's start assembly.</summary>
+	public partial class PackageManager : Java.Lang.Object {
+		public PackageInfo GetPackageInfo (string packageName, int flags)
+		{
+			var version = (System.Reflection.Assembly.GetEntryAssembly ()?.GetName ().Version) ?? new Version (1, 0);
+			return new PackageInfo {
+				PackageName = packageName,
+				VersionName = $"{version.Major}.{version.Minor}.{Math.Max (0, version.Build)}",
+				LongVersionCode = Math.Max (0, version.Revision),
+			};
+		}
+	}
 
 	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
 }

@@ -48,3 +48,11 @@ namespace Android.Views.InputMethods {
 		}
 	}
 }
+
+namespace Android.Util {
+	/// <summary>The host's screen: a 1080 x 1920 pixel phone.</summary>
+	public partial class DisplayMetrics {
+		public int WidthPixels = 1080;
+		public int HeightPixels = 1920;
+	}
+}

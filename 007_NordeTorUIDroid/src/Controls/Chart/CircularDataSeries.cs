@@ -1,5 +1,3 @@
-using NordeTor.UI.Drawables;
-using NordeTor.UI.ViewModel.TestRecording.SensorChart;
 using SciChart.Charting.ChartModifiers;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Visuals.Annotations;

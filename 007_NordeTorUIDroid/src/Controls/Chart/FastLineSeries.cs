@@ -1,5 +1,4 @@
 using NordeTor.UI.Models.Chart;
-using NordeTor.UI.Models.Enums;
 using NordeTor.UI.Utilities;
 using LorraVex.HOBO;
 using SciChart.Charting.Model.DataSeries;
