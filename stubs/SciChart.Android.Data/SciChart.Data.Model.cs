@@ -17,7 +17,25 @@ namespace SciChart.Data.Model {
 	}
 
 	[Register ("com/scichart/data/model/RangeClipMode", DoNotGenerateAcw = true)]
-	public class RangeClipMode : Java.Lang.Object {
+	public sealed class RangeClipMode : global::Java.Lang.Enum {
 		protected RangeClipMode (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/data/model/RangeClipMode", ref java_class_handle);
+		public static RangeClipMode MinMax => global::Java.Lang.Object.GetObject<RangeClipMode> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "MinMax", "Lcom/scichart/data/model/RangeClipMode;")), JniHandleOwnership.TransferLocalRef);
+	}
+}
+
+namespace SciChart.Data.Model {
+	[Register ("com/scichart/data/model/DoubleRange", DoNotGenerateAcw = true)]
+	public partial class DoubleRange : Java.Lang.Object, IRange {
+		protected DoubleRange (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public DoubleRange (double min, double max) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			const string __id = "(Ljava/lang/Double;Ljava/lang/Double;)V";
+			var __args = new [] { new JValue (new Java.Lang.Double (min)), new JValue (new Java.Lang.Double (max)) };
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), __id, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, __id, __args);
+		}
 	}
 }

@@ -6,13 +6,29 @@ using Android.Runtime;
 
 namespace SciChart.Charting.Model {
 	[Register ("com/scichart/charting/model/AnnotationCollection", DoNotGenerateAcw = true)]
-	public class AnnotationCollection : Java.Lang.Object {
+	public class AnnotationCollection : global::SciChart.Core.Observable.ObservableCollection, System.Collections.Generic.IEnumerable<global::SciChart.Charting.Visuals.Annotations.IAnnotation> {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/model/AnnotationCollection", ref java_class_handle);
 		protected AnnotationCollection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public int Count => Size ();
+		public void Add (global::SciChart.Charting.Visuals.Annotations.IAnnotation item) => Add ((Java.Lang.Object) item);
+		public bool Remove (global::SciChart.Charting.Visuals.Annotations.IAnnotation item) => Remove ((Java.Lang.Object) item);
+		public System.Collections.Generic.IEnumerator<global::SciChart.Charting.Visuals.Annotations.IAnnotation> GetEnumerator () => new Enumerator<global::SciChart.Charting.Visuals.Annotations.IAnnotation> (this, o => (global::SciChart.Charting.Visuals.Annotations.IAnnotation) o);
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
 	}
 
 	[Register ("com/scichart/charting/model/AxisCollection", DoNotGenerateAcw = true)]
-	public class AxisCollection : Java.Lang.Object {
+	public class AxisCollection : global::SciChart.Core.Observable.ObservableCollection, System.Collections.Generic.IEnumerable<global::SciChart.Charting.Visuals.Axes.IAxis> {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/model/AxisCollection", ref java_class_handle);
 		protected AxisCollection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public int Count => Size ();
+		public void Add (global::SciChart.Charting.Visuals.Axes.IAxis item) => Add ((Java.Lang.Object) item);
+		public bool Remove (global::SciChart.Charting.Visuals.Axes.IAxis item) => Remove ((Java.Lang.Object) item);
+		public System.Collections.Generic.IEnumerator<global::SciChart.Charting.Visuals.Axes.IAxis> GetEnumerator () => new Enumerator<global::SciChart.Charting.Visuals.Axes.IAxis> (this, o => (global::SciChart.Charting.Visuals.Axes.IAxis) o);
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
+		public global::SciChart.Charting.Visuals.Axes.IAxis GetAxisById (string axisId)
+			=> global::Java.Lang.Object.GetObject<global::SciChart.Charting.Visuals.Axes.IAxis> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getAxisById", "(Ljava/lang/String;)Lcom/scichart/charting/visuals/axes/IAxis;"), new JValue (JNIEnv.NewString (axisId))), JniHandleOwnership.TransferLocalRef);
 	}
 
 	[Register ("com/scichart/charting/model/ChartModifierCollectionBase", DoNotGenerateAcw = true)]
@@ -35,7 +51,14 @@ namespace SciChart.Charting.Model {
 	}
 
 	[Register ("com/scichart/charting/model/RenderableSeriesCollection", DoNotGenerateAcw = true)]
-	public class RenderableSeriesCollection : Java.Lang.Object {
+	public class RenderableSeriesCollection : global::SciChart.Core.Observable.ObservableCollection, System.Collections.Generic.IEnumerable<global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries> {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/model/RenderableSeriesCollection", ref java_class_handle);
 		protected RenderableSeriesCollection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public int Count => Size ();
+		public void Add (global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries item) => Add ((Java.Lang.Object) item);
+		public bool Remove (global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries item) => Remove ((Java.Lang.Object) item);
+		public System.Collections.Generic.IEnumerator<global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries> GetEnumerator () => new Enumerator<global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries> (this, o => (global::SciChart.Charting.Visuals.RenderableSeries.IRenderableSeries) o);
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
 	}
 }

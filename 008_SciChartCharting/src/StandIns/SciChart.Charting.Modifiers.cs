@@ -14,7 +14,7 @@ namespace SciChart.Charting.Modifiers {
 	}
 
 	[Register ("com/scichart/charting/modifiers/ChartModifierBase", DoNotGenerateAcw = true)]
-	public abstract class ChartModifierBase : global::SciChart.Charting.Modifiers.ChartModifierCore {
+	public abstract class ChartModifierBase : global::SciChart.Charting.Modifiers.ChartModifierCore, global::SciChart.Charting.Modifiers.IChartModifier {
 		protected ChartModifierBase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public override global::Android.Content.Context Context => global::Java.Lang.Object.GetObject<global::Android.Content.Context> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getContext", "()Landroid/content/Context;")), JniHandleOwnership.TransferLocalRef);
 		public override global::SciChart.Charting.Visuals.IChartModifierSurface ModifierSurface => global::Java.Lang.Object.GetObject<global::SciChart.Charting.Visuals.IChartModifierSurface> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getModifierSurface", "()Lcom/scichart/charting/visuals/IChartModifierSurface;")), JniHandleOwnership.TransferLocalRef);
@@ -76,6 +76,15 @@ namespace SciChart.Charting.Modifiers {
 	[Register ("com/scichart/charting/modifiers/TouchModifierBase", DoNotGenerateAcw = true)]
 	public abstract class TouchModifierBase : global::SciChart.Charting.Modifiers.ChartModifierBase {
 		protected TouchModifierBase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected TouchModifierBase () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, "()V");
+		}
+		protected virtual bool OnTouchDown (global::SciChart.Core.Utility.Touch.ModifierTouchEventArgs args) => JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onTouchDown", "(Lcom/scichart/core/utility/touch/ModifierTouchEventArgs;)Z"), new JValue (args));
+		protected virtual bool OnTouchUp (global::SciChart.Core.Utility.Touch.ModifierTouchEventArgs args) => JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, "onTouchUp", "(Lcom/scichart/core/utility/touch/ModifierTouchEventArgs;)Z"), new JValue (args));
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/modifiers/TouchModifierBase", ref java_class_handle);
 	}
 
 	[Register ("com/scichart/charting/modifiers/IPieChartModifier", DoNotGenerateAcw = true)]

@@ -38,4 +38,20 @@ namespace SciChart.Charting.Visuals.Annotations {
 
 	[Register ("com/scichart/charting/visuals/annotations/IAnnotationContainer", DoNotGenerateAcw = true)]
 	public interface IAnnotationContainer : IJavaObject { }
+
+	[Register ("com/scichart/charting/visuals/annotations/HorizontalAnchorPoint", DoNotGenerateAcw = true)]
+	public sealed class HorizontalAnchorPoint : global::Java.Lang.Enum {
+		protected HorizontalAnchorPoint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/visuals/annotations/HorizontalAnchorPoint", ref java_class_handle);
+		public static HorizontalAnchorPoint Center => global::Java.Lang.Object.GetObject<HorizontalAnchorPoint> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Center", "Lcom/scichart/charting/visuals/annotations/HorizontalAnchorPoint;")), JniHandleOwnership.TransferLocalRef);
+	}
+
+	[Register ("com/scichart/charting/visuals/annotations/VerticalAnchorPoint", DoNotGenerateAcw = true)]
+	public sealed class VerticalAnchorPoint : global::Java.Lang.Enum {
+		protected VerticalAnchorPoint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/visuals/annotations/VerticalAnchorPoint", ref java_class_handle);
+		public static VerticalAnchorPoint Center => global::Java.Lang.Object.GetObject<VerticalAnchorPoint> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Center", "Lcom/scichart/charting/visuals/annotations/VerticalAnchorPoint;")), JniHandleOwnership.TransferLocalRef);
+	}
 }

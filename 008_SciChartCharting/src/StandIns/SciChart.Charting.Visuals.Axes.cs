@@ -6,8 +6,12 @@ using Android.Runtime;
 
 namespace SciChart.Charting.Visuals.Axes {
 	[Register ("com/scichart/charting/visuals/axes/AxisAlignment", DoNotGenerateAcw = true)]
-	public class AxisAlignment : Java.Lang.Object {
+	public sealed class AxisAlignment : global::Java.Lang.Enum {
 		protected AxisAlignment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/visuals/axes/AxisAlignment", ref java_class_handle);
+		public static AxisAlignment Left => global::Java.Lang.Object.GetObject<AxisAlignment> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Left", "Lcom/scichart/charting/visuals/axes/AxisAlignment;")), JniHandleOwnership.TransferLocalRef);
+		public static AxisAlignment Right => global::Java.Lang.Object.GetObject<AxisAlignment> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Right", "Lcom/scichart/charting/visuals/axes/AxisAlignment;")), JniHandleOwnership.TransferLocalRef);
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/AxisInfo", DoNotGenerateAcw = true)]
@@ -31,8 +35,12 @@ namespace SciChart.Charting.Visuals.Axes {
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/AxisTitleOrientation", DoNotGenerateAcw = true)]
-	public class AxisTitleOrientation : Java.Lang.Object {
+	public sealed class AxisTitleOrientation : global::Java.Lang.Enum {
 		protected AxisTitleOrientation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/visuals/axes/AxisTitleOrientation", ref java_class_handle);
+		public static AxisTitleOrientation Vertical => global::Java.Lang.Object.GetObject<AxisTitleOrientation> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Vertical", "Lcom/scichart/charting/visuals/axes/AxisTitleOrientation;")), JniHandleOwnership.TransferLocalRef);
+		public static AxisTitleOrientation VerticalFlipped => global::Java.Lang.Object.GetObject<AxisTitleOrientation> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "VerticalFlipped", "Lcom/scichart/charting/visuals/axes/AxisTitleOrientation;")), JniHandleOwnership.TransferLocalRef);
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/AxisTitlePlacement", DoNotGenerateAcw = true)]
@@ -50,7 +58,10 @@ namespace SciChart.Charting.Visuals.Axes {
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/IAxis", DoNotGenerateAcw = true)]
-	public interface IAxis : IJavaObject { }
+	public interface IAxis : IJavaObject {
+		string AxisId { get; set; }
+		global::SciChart.Data.Model.IRange DataRange { get; }
+	}
 
 	[Register ("com/scichart/charting/visuals/axes/IAxisCore", DoNotGenerateAcw = true)]
 	public interface IAxisCore : IJavaObject { }
@@ -107,7 +118,10 @@ namespace SciChart.Charting.Visuals.Axes {
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/AutoRange", DoNotGenerateAcw = true)]
-	public class AutoRange : Java.Lang.Object {
+	public sealed class AutoRange : global::Java.Lang.Enum {
 		protected AutoRange (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/charting/visuals/axes/AutoRange", ref java_class_handle);
+		public static AutoRange Once => global::Java.Lang.Object.GetObject<AutoRange> (JNIEnv.GetStaticObjectField (class_ref, JNIEnv.GetStaticFieldID (class_ref, "Once", "Lcom/scichart/charting/visuals/axes/AutoRange;")), JniHandleOwnership.TransferLocalRef);
 	}
 }

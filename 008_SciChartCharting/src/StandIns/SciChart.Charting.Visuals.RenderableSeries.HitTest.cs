@@ -11,8 +11,18 @@ namespace SciChart.Charting.Visuals.RenderableSeries.HitTest {
 	}
 
 	[Register ("com/scichart/charting/visuals/renderableSeries/hitTest/DefaultXySeriesInfoProvider", DoNotGenerateAcw = true)]
-	public class DefaultXySeriesInfoProvider : Java.Lang.Object {
+	public class DefaultXySeriesInfoProvider : global::SciChart.Charting.Visuals.RenderableSeries.HitTest.SeriesInfoProviderBase {
 		protected DefaultXySeriesInfoProvider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected override global::Java.Lang.Object RawSeriesInfoInternal => global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getSeriesInfoInternal", "()Lcom/scichart/charting/visuals/renderableSeries/hitTest/SeriesInfo;")), JniHandleOwnership.TransferLocalRef);
+		public DefaultXySeriesInfoProvider () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, "()V");
+		}
+		protected sealed override global::SciChart.Charting.Visuals.RenderableSeries.Tooltips.ISeriesTooltip GetSeriesTooltipInternal (global::Android.Content.Context context, global::Java.Lang.Object seriesInfo, global::Java.Lang.Class modifierType)
+			=> GetSeriesTooltipInternal (context, (XySeriesInfo) seriesInfo, modifierType);
+		protected virtual global::SciChart.Charting.Visuals.RenderableSeries.Tooltips.ISeriesTooltip GetSeriesTooltipInternal (global::Android.Content.Context context, XySeriesInfo seriesInfo, global::Java.Lang.Class modifierType)
+			=> global::Java.Lang.Object.GetObject<global::SciChart.Charting.Visuals.RenderableSeries.Tooltips.ISeriesTooltip> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getSeriesTooltipInternal", "(Landroid/content/Context;Lcom/scichart/charting/visuals/renderableSeries/hitTest/XySeriesInfo;Ljava/lang/Class;)Lcom/scichart/charting/visuals/renderableSeries/tooltips/ISeriesTooltip;"), new JValue (context), new JValue (seriesInfo), new JValue (modifierType)), JniHandleOwnership.TransferLocalRef);
 	}
 
 	[Register ("com/scichart/charting/visuals/renderableSeries/hitTest/HitProviderBase", DoNotGenerateAcw = true)]

@@ -15,7 +15,7 @@ namespace SciChart.Charting.Visuals.RenderableSeries.Tooltips {
 	public interface ISeriesTooltipCore : IJavaObject { }
 
 	[Register ("com/scichart/charting/visuals/renderableSeries/tooltips/TooltipBase", DoNotGenerateAcw = true)]
-	public class TooltipBase : Java.Lang.Object {
+	public abstract class TooltipBase : global::Android.Widget.TextView {
 		protected TooltipBase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

@@ -8,6 +8,18 @@ namespace SciChart.Charting.Visuals.RenderableSeries {
 	[Register ("com/scichart/charting/visuals/renderableSeries/BaseBandRenderableSeries", DoNotGenerateAcw = true)]
 	public abstract class BaseBandRenderableSeries : global::SciChart.Charting.Visuals.RenderableSeries.BaseRenderableSeries {
 		protected BaseBandRenderableSeries (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public global::SciChart.Drawing.Common.PenStyle StrokeY1Style {
+			get => global::Java.Lang.Object.GetObject<global::SciChart.Drawing.Common.PenStyle> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getStrokeY1Style", "()Lcom/scichart/drawing/common/PenStyle;")), JniHandleOwnership.TransferLocalRef);
+			set => JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "setStrokeY1Style", "(Lcom/scichart/drawing/common/PenStyle;)V"), new JValue (value));
+		}
+		public global::SciChart.Drawing.Common.BrushStyle FillBrushStyle {
+			get => global::Java.Lang.Object.GetObject<global::SciChart.Drawing.Common.BrushStyle> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getFillBrushStyle", "()Lcom/scichart/drawing/common/BrushStyle;")), JniHandleOwnership.TransferLocalRef);
+			set => JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "setFillBrushStyle", "(Lcom/scichart/drawing/common/BrushStyle;)V"), new JValue (value));
+		}
+		public global::SciChart.Drawing.Common.BrushStyle FillY1BrushStyle {
+			get => global::Java.Lang.Object.GetObject<global::SciChart.Drawing.Common.BrushStyle> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "getFillY1BrushStyle", "()Lcom/scichart/drawing/common/BrushStyle;")), JniHandleOwnership.TransferLocalRef);
+			set => JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "setFillY1BrushStyle", "(Lcom/scichart/drawing/common/BrushStyle;)V"), new JValue (value));
+		}
 		protected override void InternalUpdateRenderPassData (global::SciChart.Charting.Visuals.RenderableSeries.Data.ISeriesRenderPassData renderPassDataToUpdate, global::SciChart.Charting.Model.DataSeries.IDataSeries dataSeries, global::SciChart.Data.Numerics.ResamplingMode resamplingMode, global::SciChart.Data.Numerics.PointResamplers.IPointResamplerFactory factory) => JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "internalUpdateRenderPassData", "(Lcom/scichart/charting/visuals/renderableSeries/data/ISeriesRenderPassData;Lcom/scichart/charting/model/dataSeries/IDataSeries;Lcom/scichart/data/numerics/ResamplingMode;Lcom/scichart/data/numerics/pointresamplers/IPointResamplerFactory;)V"), new JValue (renderPassDataToUpdate), new JValue (dataSeries), new JValue (resamplingMode), new JValue (factory));
 		protected override bool IsOfValidType (global::SciChart.Charting.Model.DataSeries.IDataSeries dataSeries) => JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (ThresholdClass, "isOfValidType", "(Lcom/scichart/charting/model/dataSeries/IDataSeries;)Z"), new JValue (dataSeries));
 	}
@@ -30,7 +42,10 @@ namespace SciChart.Charting.Visuals.RenderableSeries {
 	public interface IPieSegmentLabelFormatter : IJavaObject { }
 
 	[Register ("com/scichart/charting/visuals/renderableSeries/IRenderableSeries", DoNotGenerateAcw = true)]
-	public interface IRenderableSeries : IJavaObject { }
+	public interface IRenderableSeries : IJavaObject {
+		string YAxisId { get; set; }
+		bool IsVisible { get; set; }
+	}
 
 	[Register ("com/scichart/charting/visuals/renderableSeries/IRenderableSeriesCore", DoNotGenerateAcw = true)]
 	public interface IRenderableSeriesCore : IJavaObject { }

@@ -332,7 +332,7 @@ namespace SciChart.Drawing.Common
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.scichart.drawing.common']/class[@name='SolidPenStyle']/constructor[@name='SolidPenStyle' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='boolean'] and parameter[3][@type='float'] and parameter[4][@type='float[]']]"
 		[Register (".ctor", "(IZF[F)V", "")]
-		public unsafe SolidPenStyle (int color, bool antiAliasing, float thickness, float[] strokeDashArray) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SolidPenStyle (int color, bool antiAliasing, float thickness, float[] strokeDashArray = null) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

@@ -8,6 +8,14 @@ namespace SciChart.Drawing.Common {
 	[Register ("com/scichart/drawing/common/FontStyle", DoNotGenerateAcw = true)]
 	public class FontStyle : Java.Lang.Object {
 		protected FontStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public FontStyle (global::Android.Content.Context context, float textSize, global::System.Drawing.Color textColor, global::Android.Util.ComplexUnitType unit) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// The size is given in the unit and handed to Java in pixels of the context's screen.
+			const string __id = "(FI)V";
+			var __args = new [] { new JValue (global::Android.Util.TypedValue.ApplyDimension (unit, textSize, context.Resources.DisplayMetrics)), new JValue (textColor.ToArgb ()) };
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), __id, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, __id, __args);
+		}
 	}
 
 	[Register ("com/scichart/drawing/common/IAssetManager2D", DoNotGenerateAcw = true)]

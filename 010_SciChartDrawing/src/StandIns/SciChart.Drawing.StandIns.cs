@@ -11,6 +11,10 @@ namespace SciChart.Drawing.Common {
 		static IntPtr java_class_handle;
 		internal static IntPtr class_ref => JNIEnv.FindClass ("com/scichart/drawing/common/PenStyle", ref java_class_handle);
 		protected PenStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public bool AntiAliasing {
+			get => JNIEnv.GetBooleanField (Handle, JNIEnv.GetFieldID (class_ref, "antiAliasing", "Z"));
+			set => JNIEnv.SetField (Handle, JNIEnv.GetFieldID (class_ref, "antiAliasing", "Z"), value);
+		}
 		public abstract int Color { get; }
 	}
 
@@ -52,7 +56,9 @@ namespace SciChart.Drawing.Common {
 	}
 
 	[Register ("com/scichart/drawing/common/IRenderSurface", DoNotGenerateAcw = true)]
-	public interface IRenderSurface : IJavaObject { }
+	public interface IRenderSurface : IJavaObject {
+		void Invalidate ();
+	}
 
 	[Register ("com/scichart/drawing/common/IRenderSurfaceRenderer", DoNotGenerateAcw = true)]
 	public interface IRenderSurfaceRenderer : IJavaObject { }

@@ -109,6 +109,8 @@ namespace Android.Views {
 		public virtual int Width { get; protected set; }
 		public virtual int Height { get; protected set; }
 		public virtual bool Selected { get; set; }
+		/// <summary>Asks for a redraw; nothing is drawn in this stand-in of the host.</summary>
+		public virtual void Invalidate () { }
 	}
 
 	public abstract partial class ViewGroup : View {

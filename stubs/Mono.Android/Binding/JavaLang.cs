@@ -102,6 +102,14 @@ namespace Java.Lang {
 		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 
+	[Register ("java/lang/Double", DoNotGenerateAcw = true)]
+	public sealed partial class Double : Number, IComparable {
+		readonly double value;
+		public Double (double value) { this.value = value; }
+		public double DoubleValue () => value;
+		public override string ToString () => value.ToString (System.Globalization.CultureInfo.InvariantCulture);
+	}
+
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
 	public partial class Throwable : System.Exception, IJavaObject {
 		IntPtr handle;

@@ -25,8 +25,11 @@ namespace Java.Util {
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]
-	public partial class Date : Java.Lang.Object {
+	public partial class Date : Java.Lang.Object, Java.Lang.IComparable {
 		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public Date (long milliseconds) { Time = milliseconds; }
+		/// <summary>Milliseconds since 1970-01-01 UTC.</summary>
+		public long Time { get; }
 	}
 
 	[Register ("java/util/Locale", DoNotGenerateAcw = true)]
