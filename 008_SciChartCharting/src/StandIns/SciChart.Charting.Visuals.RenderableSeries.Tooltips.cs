@@ -14,7 +14,7 @@ namespace SciChart.Charting.Visuals.RenderableSeries.Tooltips {
 	[Register ("com/scichart/charting/visuals/renderableSeries/tooltips/ISeriesTooltipCore", DoNotGenerateAcw = true)]
 	public interface ISeriesTooltipCore : IJavaObject { }
 
-	[Register ("com/scichart/charting/visuals/renderableSeries/tooltips/TooltipBase", DoNotGenerateAcw = true)]
+	[Register ("com/scichart/charting/visuals/TooltipBase", DoNotGenerateAcw = true)]
 	public abstract class TooltipBase : global::Android.Widget.TextView {
 		protected TooltipBase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
