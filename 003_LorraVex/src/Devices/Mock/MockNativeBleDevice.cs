@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using LorraVex.Commands;
 using LorraVex.Common;
 using LorraVex.Devices.Connection;
+using LorraVex.Devices.Metadata;
 using LorraVex.Logs;
 using LorraVex.Platform.Devices;
 using LorraVex.Utilities;
@@ -178,6 +179,23 @@ namespace LorraVex.Devices.Mock
                         PutBigEndian(reply, DeviceCommands.BYTE_INTERVALOFS, 60, 2);
                         PutBigEndian(reply, DeviceCommands.BYTE_PTROFS, HEADER_SIZE, 4);
                         PutBigEndian(reply, DeviceCommands.BYTE_BATVOLTOFS, 3000, 4);
+                        return reply;
+                    }
+
+                case "NEWREAD64":
+                    {
+                        // Two leading bytes, then each channel's raw reading as 4 bytes, in the
+                        // model's NEWREAD order; the first channel mid-scale for a 12-bit
+                        // thermistor, the others mid-scale for 14 bits.
+                        var order = LoggerCatalogue.Loggers.FirstOrDefault(l => l.LoggerPID == ModelNumber)?.NEWREADMap ?? new List<int>();
+                        var reply = new byte[2 + 4 * order.Count];
+                        for (int i = 0; i < order.Count; i++)
+                        {
+                            int raw;
+                            lock (_randomLock)
+                                raw = (order[i] == 1 ? 2048 : 8192) + _random.Next(-40, 41);
+                            PutBigEndian(reply, 2 + 4 * i, raw, 4);
+                        }
                         return reply;
                     }
 
