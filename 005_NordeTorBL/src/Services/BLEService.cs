@@ -33,8 +33,8 @@ namespace NordeTor.BL.Services
             ApplicationLogger._LogInfo(this, $"New Ble State: {obj.State}", nameof(OnBleStateChanged));
             CurrentState = obj.State;
             // The message carries only whether Bluetooth is powered off; every other state is
-            // reported as false.
-            GalraLio.AppMessenger.Publish(new BluetoothStateChangedMessage(BLEState.PoweredOff == CurrentState));
+            // reported as enabled.
+            GalraLio.AppMessenger.Publish(new BluetoothStateChangedMessage(BLEState.PoweredOff != CurrentState));
         }
     }
 }
