@@ -1,0 +1,63 @@
+using System.Threading;
+using LorraVex.Advertisements;
+using LorraVex.Devices;
+using LorraVex.Devices.Connection;
+using LorraVex.Devices.Mock;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices;
+using Xunit;
+
+namespace HOBOconnect.Tests.LorraVex
+{
+    /// <summary>
+    /// The mock scanner's invented loggers as the SDK sees them: their advertisement decoded into
+    /// a device for the device list, and the link to them opened and authenticated.
+    /// </summary>
+    public class MockLoggerTests
+    {
+        private static Device Found(MockNativeBleDevice mock)
+        {
+            var logger = LorraVexSession.Start().GetInstance<ILogger>();
+            var advertisement = new Advertisement(mock.AdvertisementData, -60);
+            return new Device(logger, new NativeDevice(mock, advertisement, DeviceConnectionType.BLE, mock.DeviceAddress));
+        }
+
+        [Fact]
+        public void Advertisement_GivesTheDeviceItsSerialModelAndLoggingState()
+        {
+            var device = Found(new MockNativeBleDevice(20123456, 0x2301, 0x02, 80));
+
+            Assert.Equal("20123456", device.SerialNumber);
+            Assert.Equal(0x2301, device.ModelNumber);
+            Assert.Equal("MX2301", device.DeviceName);
+            Assert.True(device.IsLogging);
+            Assert.Equal(PresenseState.AlreadyLogging, device.PresenceState);
+            Assert.Equal(DeviceType.Logger, device.DeviceType);
+        }
+
+        [Fact]
+        public void AwaitingAStart_IsShownAsReadyForLogging()
+        {
+            var device = Found(new MockNativeBleDevice(20123457, 0x2201, 0x08, 80));
+
+            Assert.False(device.IsLogging);
+            Assert.Equal(PresenseState.ApplicationPossibleLogging, device.PresenceState);
+        }
+
+        [Fact]
+        public void Link_OpensOnTheLoggerItself_AndAuthenticatesThroughItsCommands()
+        {
+            var mock = new MockNativeBleDevice(20123458, 0x2201, 0x00, 80);
+            var device = Found(mock);
+
+            Assert.Same(device, device.Connect(DeviceConnectionMode.Normal, CancellationToken.None).Result);
+            var result = new AuthenticateDeviceOperation(LorraVexSession.Start().GetInstance<ILogger>())
+                .AuthenticateLogger(device, "", CancellationToken.None).Result;
+
+            Assert.True(device.IsConnected);
+            Assert.Equal(LOGGER_AUTHENTICATION_STATUS.AUTHENTICATED, result);
+            Assert.True(mock.CommandCount >= 1);
+        }
+    }
+}
