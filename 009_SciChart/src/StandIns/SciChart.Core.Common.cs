@@ -9,4 +9,7 @@ namespace SciChart.Core.Common {
 	public class Size : Java.Lang.Object {
 		protected Size (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
+
+	[Register ("com/scichart/core/common/Func1", DoNotGenerateAcw = true)]
+	public interface IFunc1 : IJavaObject { }
 }

@@ -64,6 +64,55 @@ namespace SciChart.Core.Framework {
 		[Register ("com/scichart/core/framework/SmartPropertyInteger$IPropertyChangeListener", DoNotGenerateAcw = true)]
 		public interface IPropertyChangeListener : IJavaObject { }
 	}
+
+	[Register ("com/scichart/core/framework/IHitTestable", DoNotGenerateAcw = true)]
+	public interface IHitTestable : IJavaObject { }
+
+	[Register ("com/scichart/core/framework/IView", DoNotGenerateAcw = true)]
+	public interface IView : IJavaObject {
+		int Height { get; }
+		int Width { get; }
+	}
+
+	[Register ("com/scichart/core/framework/IContextProvider", DoNotGenerateAcw = true)]
+	public interface IContextProvider : IJavaObject {
+		Android.Content.Context Context { get; }
+	}
+
+	[Register ("com/scichart/core/framework/IInvalidatableElement", DoNotGenerateAcw = true)]
+	public interface IInvalidatableElement : IJavaObject {
+		void InvalidateElement ();
+	}
+
+	[Register ("com/scichart/core/framework/IAttachable", DoNotGenerateAcw = true)]
+	public interface IAttachable : IJavaObject {
+		bool IsAttached { get; }
+		void AttachTo (global::SciChart.Core.IServiceContainer services);
+		void Detach ();
+	}
+
+	[Register ("com/scichart/core/framework/ICleanable", DoNotGenerateAcw = true)]
+	public interface ICleanable : IJavaObject { }
+
+	[Register ("com/scichart/core/framework/IUpdateSuspender", DoNotGenerateAcw = true)]
+	public interface IUpdateSuspender : Java.Lang.IAutoCloseable {
+		bool IsSuspended { get; }
+		bool ResumeTargetOnClose { get; set; }
+	}
+
+	[Register ("com/scichart/core/framework/ISuspendable", DoNotGenerateAcw = true)]
+	public interface ISuspendable : IJavaObject {
+		bool IsSuspended { get; }
+		Java.Util.Concurrent.Atomic.AtomicInteger UpdateSuspenderCount { get; }
+		void DecrementSuspend ();
+		void ResumeUpdates (IUpdateSuspender suspender);
+		IUpdateSuspender SuspendUpdates ();
+	}
+
+	[Register ("com/scichart/core/framework/ISuspendableWithLock", DoNotGenerateAcw = true)]
+	public interface ISuspendableWithLock : ISuspendable {
+		Java.Util.Concurrent.Locks.IReadWriteLock Lock { get; }
+	}
 }
 
 namespace SciChart.Core.Framework {

@@ -14,4 +14,7 @@ namespace SciChart.Core.Model {
 	public class IntegerValues : Java.Lang.Object {
 		protected IntegerValues (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
+
+	[Register ("com/scichart/core/model/IValues", DoNotGenerateAcw = true)]
+	public interface IValues<T> : IJavaObject { }
 }

@@ -10,4 +10,19 @@ namespace SciChart.Core.Utility.Touch {
 
 	[Register ("com/scichart/core/utility/touch/IReceiveMotionEventGroup", DoNotGenerateAcw = true)]
 	public interface IReceiveMotionEventGroup : IJavaObject { }
+
+	[Register ("com/scichart/core/utility/touch/IReceiveMotionEvents", DoNotGenerateAcw = true)]
+	public interface IReceiveMotionEvents : IJavaObject {
+		bool InternalReceiveHandledEvents { get; }
+		bool IsEnabled { get; }
+		string Name { get; }
+		void OnGenericMotion (ModifierTouchEventArgs args);
+		void OnTouch (ModifierTouchEventArgs args);
+	}
+
+	[Register ("com/scichart/core/utility/touch/IPublishMotionEvents", DoNotGenerateAcw = true)]
+	public interface IPublishMotionEvents : IJavaObject { }
+
+	[Register ("com/scichart/core/utility/touch/IMotionEventManager", DoNotGenerateAcw = true)]
+	public interface IMotionEventManager : IJavaObject { }
 }

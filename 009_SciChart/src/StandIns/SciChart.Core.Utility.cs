@@ -14,4 +14,7 @@ namespace SciChart.Core.Utility {
 			protected RequestLayoutRunnable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		}
 	}
+
+	[Register ("com/scichart/core/utility/ISciChartDebugLoggerFacade", DoNotGenerateAcw = true)]
+	public interface ISciChartDebugLoggerFacade : IJavaObject { }
 }
