@@ -148,6 +148,9 @@ namespace LorraVex
 		{
 			SDKUnits = units;
 			SDKMode = mode;
+			// The app may hand in its own strings in place of the SDK's.
+			if (resourceService != null)
+				Container.RegisterInstance(resourceService);
 
 			Current.Launcher = launcher + " " + currentSystem;
 
@@ -256,6 +259,8 @@ namespace LorraVex
 			Container.Register<IUploadService, InTempVerifyUploadService>(new PerContainerLifetime());
 
 			Container.Register<IShipmentService, InTempShipmentService>(new PerContainerLifetime());
+
+			Container.Register<IResourceService, ResourceService>(new PerContainerLifetime());
 		}
 
 		/// <summary>
