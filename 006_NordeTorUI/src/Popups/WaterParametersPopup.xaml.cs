@@ -1,3 +1,4 @@
+using LightInject;
 using System;
 using NordeTor.UI.Models.Options;
 using NordeTor.UI.Services.NavigationService;

@@ -15,6 +15,7 @@ using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Utilities;
 using Xamarin.Forms;
 using Command = NordeTor.UI.Utilities.Command;
+using Device = Xamarin.Forms.Device;
 
 namespace NordeTor.UI.ViewModels
 {

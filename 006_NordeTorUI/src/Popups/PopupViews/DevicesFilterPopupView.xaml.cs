@@ -1,3 +1,4 @@
+using LightInject;
 using NordeTor.BL.Models;
 using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Services.NavigationService;

@@ -29,7 +29,7 @@ namespace NordeTor.UI.Services.AnalyticsService
         {
             // One key is chosen by platform and passed to every sink. Any platform other than
             // Android gets the iOS key.
-            var key = _platformInfo.CurrentPlatform == Platform.Android ? _nordeTorService.AndroidFlurryApiKey : _nordeTorService.IosFlurryApiKey;
+            var key = _platformInfo.CurrentPlatform == Platform.Android ? AnalyticsConstants.AndroidFlurryApiKey : AnalyticsConstants.IosFlurryApiKey;
             foreach (var analyticsService in _analyticsServices)
             {
                 analyticsService.Initialize(key);

@@ -1,3 +1,4 @@
+using LightInject;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using LorraVex.Devices;
 using NordeTor.BL.Interfaces;
 
-namespace NordeTor.UI.ViewModels.DeviceDetails
+namespace NordeTor.UI.ViewModels
 {
     /// <summary>
     /// The details screen of the connected logger. Its device is the one the device service holds

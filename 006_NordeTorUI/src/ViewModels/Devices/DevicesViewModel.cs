@@ -24,6 +24,7 @@ namespace NordeTor.UI.ViewModels.Devices
 	using System.Windows.Input;
 	using Xamarin.Forms;
 	using Command = NordeTor.UI.Utilities.Command;
+	using Device = Xamarin.Forms.Device;
 
 	public class DevicesViewModel : BaseDevicesViewModel, IDevicesViewModel
 	{
