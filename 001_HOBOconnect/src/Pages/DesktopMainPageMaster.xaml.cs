@@ -6,7 +6,6 @@ using System.Linq;
 using HOBOconnect.ViewModels;
 using LightInject;
 using NordeTor.BL.Helpers;
-using NordeTor.BL.Helpers.Extensions;
 using NordeTor.BL.Messages;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Utilities;
