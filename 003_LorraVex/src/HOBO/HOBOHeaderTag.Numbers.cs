@@ -3,10 +3,10 @@ namespace LorraVex.HOBO
     public partial class HOBOHeaderTag
     {
         // Numbers of the known data file header tags, in the order of m_knownTagList. Tags are
-        // written in reduced byte format: these two-byte numbers start 0x88, and END is 0xFF. The
-        // numbers that the code writes as literals (water level, density, alarm limits,
-        // conductivity calibration, series name) are used as they stand; the others follow in
-        // order.
+        // written in reduced byte format: these two-byte numbers start 0x88. The END tag is
+        // written 0xFF 0xFF and known as 0xFFFF once read (IsKnownTag). The numbers that the code
+        // writes as literals (water level, density, alarm limits, conductivity calibration,
+        // series name) are used as they stand; the others follow in order.
         public const uint kTAG_USB_VID = 34817;
         public const uint kTAG_USB_PID = 34818;
         public const uint kTAG_USB_VERSION = 34819;
@@ -209,6 +209,6 @@ namespace LorraVex.HOBO
         public const uint kTAG_CONDUCTIVITY_CALIBRATION = 35041;
         public const uint kTAG_CALIBRATION_POINTS = 35012;
         public const uint kTAG_LOW_BATT_AUDIBLE_ALARM_ENABLED = 35013;
-        public const uint kTAG_END = 255;
+        public const uint kTAG_END = 0xFFFF;
     }
 }

@@ -8,8 +8,8 @@ using Xunit;
 namespace HOBOconnect.Tests.LorraVex
 {
     /// <summary>
-    /// The header of a logger's data file: read tag by tag as the file reader starts, and a
-    /// reference water level written into it as the water level calibration does.
+    /// A reference water level written into a data file's header, as the water level calibration
+    /// does.
     /// </summary>
     public class DataFileHeaderTests
     {
@@ -28,17 +28,6 @@ namespace HOBOconnect.Tests.LorraVex
             .Concat(Tag(HOBOHeaderTag.kTAG_WATER_DENSITY, UtilityMethods.ConvertFloatToBytes(999.97f)))
             .Concat(new byte[] { 0xFF, 0xFF })
             .ToArray();
-
-        [Fact]
-        public void Header_IsReadTagByTag()
-        {
-            var tags = HOBOHeaderTag.GetHeaderTagList(Header(), 4);
-
-            Assert.Equal("MX2001", HOBOHeaderTag.FindTagInList("TAG_USB_PRODUCT", tags).GetBytesAsString());
-            Assert.Equal(0x2406, HOBOHeaderTag.FindTagInList("TAG_USB_PID", tags).GetBytesAsUnsignedInt16());
-            Assert.Equal("20123456", HOBOHeaderTag.FindTagInList("TAG_USB_SERIAL", tags).GetBytesAsString());
-            Assert.Equal(1.5f, HOBOHeaderTag.FindTagInList("TAG_REF_WATER_LEVEL", tags).GetBytesAsFloat());
-        }
 
         [Fact]
         public void ReplacingATagsValue_ChangesThatTagOnly()

@@ -42,6 +42,7 @@ namespace HOBOconnect.Tests.LorraVex
                     NorsaFen.RegisterService(typeof(IFirmwareManager), typeof(FirmwareManager));
                     NorsaFen.RegisterService(typeof(ICloudManager), typeof(CloudManager));
                     NorsaFen.RegisterService(typeof(IBLEInfo), typeof(BLEInfo));
+                    NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
                     NorsaFen.Current.GetInstance<IBLEInfo>().CurrentState = BLEState.On;
                     _started = true;
                 }
