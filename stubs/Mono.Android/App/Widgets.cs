@@ -146,6 +146,33 @@ namespace Android.Views {
 		}
 	}
 
+	public static partial class Gravity {
+		/// <summary>The gravity with start/end turned into left/right (a left-to-right layout).</summary>
+		public static GravityFlags GetAbsoluteGravity (GravityFlags gravity, GravityFlags layoutDirection)
+		{
+			if ((gravity & GravityFlags.Start) == GravityFlags.Start)
+				gravity = (gravity & ~GravityFlags.Start) | GravityFlags.Left;
+			if ((gravity & GravityFlags.End) == GravityFlags.End)
+				gravity = (gravity & ~GravityFlags.End) | GravityFlags.Right;
+			return gravity;
+		}
+	}
+
+	public abstract partial class ViewGroup {
+		/// <summary>The size a view asks of its parent.</summary>
+		public partial class LayoutParams : Java.Lang.Object {
+			public const int MatchParent = -1;
+			public const int WrapContent = -2;
+			public LayoutParams (int width, int height) { Width = width; Height = height; }
+			public int Width { get; set; }
+			public int Height { get; set; }
+		}
+	}
+
+	public partial class View {
+		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+	}
+
 	public partial class LayoutInflater : Java.Lang.Object {
 		readonly Context context;
 		LayoutInflater (Context context) { this.context = context; }
@@ -165,6 +192,8 @@ namespace Android.Widget {
 		public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
 		public void SetTextColor (Android.Graphics.Color color) => CurrentTextColor = color;
 		public void SetTextColor (ColorStateList colors) => CurrentTextColor = new Android.Graphics.Color (colors.DefaultColor);
+		public void SetWidth (int pixels) => LayoutParameters = new ViewGroup.LayoutParams (pixels, LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent);
+		public void SetHeight (int pixels) => LayoutParameters = new ViewGroup.LayoutParams (LayoutParameters?.Width ?? ViewGroup.LayoutParams.WrapContent, pixels);
 	}
 
 	public partial class EditText : TextView {
@@ -186,6 +215,12 @@ namespace Android.Widget {
 
 	public partial class LinearLayout : ViewGroup {
 		public LinearLayout (Context context) : base (context) { }
+		public LinearLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+		public LinearLayout (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+
+		public new partial class LayoutParams : ViewGroup.LayoutParams {
+			public LayoutParams (int width, int height) : base (width, height) { }
+		}
 	}
 
 	public partial class SearchView : LinearLayout {
@@ -247,8 +282,13 @@ namespace Android.Widget {
 	/// <summary>A short message; shown here through the Shown event.</summary>
 	public partial class Toast : Java.Lang.Object {
 		Toast (Context context, string text) { Text = text; View = new TextView (context) { Text = text, Background = new ColorDrawable (Android.Graphics.Color.Black) }; }
-		public string Text { get; }
+		public string Text { get; private set; }
 		public View View { get; set; }
+		public GravityFlags Gravity { get; private set; } = GravityFlags.Bottom | GravityFlags.CenterHorizontal;
+		public int XOffset { get; private set; }
+		public int YOffset { get; private set; }
+		public void SetText (string s) { Text = s; if (View is TextView t) t.Text = s; }
+		public void SetGravity (GravityFlags gravity, int xOffset, int yOffset) { Gravity = gravity; XOffset = xOffset; YOffset = yOffset; }
 		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (context, text);
 		public void Show () => Shown?.Invoke (this, EventArgs.Empty);
 		public static event EventHandler Shown;

@@ -34,6 +34,8 @@ using SciChart.Drawing.Common;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Color = Android.Graphics.Color;
+using Path = System.IO.Path;
+using View = Android.Views.View;
 
 namespace NordeTor.UI.Droid.Controls.Chart
 {
