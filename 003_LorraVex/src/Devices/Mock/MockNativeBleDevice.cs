@@ -17,7 +17,8 @@ namespace LorraVex.Devices.Mock
     /// An invented logger for the mock scanner. It advertises like a logger (serial and model
     /// number, logging state, battery) and is its own link: commands written to it are answered
     /// in the packets a logger sends, which go through the same response decoding as a real
-    /// reply. Its memory holds an erased header, as a logger never launched does.
+    /// reply. Its memory starts with an erased header, as a logger never launched has; writes
+    /// change it and reads return it, and launching or stopping changes what it advertises.
     /// </summary>
     public class MockNativeBleDevice : IDataStream
     {
@@ -198,6 +199,26 @@ namespace LorraVex.Devices.Mock
                         }
                         return reply;
                     }
+
+                case "WRITE":
+                case "WRITE12":
+                    {
+                        // Address in bytes 5 and 6, data from byte 7 to the end of the packet.
+                        int address = UtilityMethods.ExtractInteger(bytes, 5, 2);
+                        int length = Math.Max(0, Math.Min(bytes.Length - 7, _memory.Length - address));
+                        Array.Copy(bytes, 7, _memory, address, length);
+                        return Echo(bytes, 0);
+                    }
+
+                case "ERASEHEADER":
+                    for (int i = 0; i < HEADER_SIZE; i++)
+                        _memory[i] = 0xFF;
+                    return Echo(bytes, 0);
+
+                case "LAUNCH":
+                    // A launched logger logs and has data not yet read out.
+                    StatusBits = 0x12;
+                    return Echo(bytes, 0);
 
                 case "STOPLGR":
                     StatusBits = (byte)(StatusBits & ~0x0E);
