@@ -30,6 +30,7 @@ namespace AndroidHost
         List<Item> _shownItems = new List<Item>();
         string _shownHeader;
         Page _appeared;
+        bool _touched;
 
         public Screen(TextWriter output, Func<Android.App.Activity> front)
         {
@@ -38,7 +39,10 @@ namespace AndroidHost
         }
 
         /// <summary>The page the user sees: the last popup or modal page, else down the navigation stack and the selected tab.</summary>
-        public static Page TopPage(Page root) => Leaf(root?.Navigation.ModalStack.LastOrDefault() ?? root);
+        public static Page TopPage(Page root) => Leaf(Front(root));
+
+        /// <summary>The last popup or modal page, else the main page.</summary>
+        static Page Front(Page root) => root?.Navigation.ModalStack.LastOrDefault() ?? root;
 
         static Page Leaf(Page page)
         {
@@ -91,13 +95,15 @@ namespace AndroidHost
                     _output.WriteLine("? tap N | type N text | back | tab N | quit");
                     return;
             }
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(() => Show(), 200);
+            // The screen is printed once what the touch started has had a moment to run.
+            _touched = true;
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).PostDelayed(ShowIfChanged, 200);
         }
 
         /// <summary>Prints the screen.</summary>
         public void Show() => Show(true);
 
-        /// <summary>Prints the screen when another page came on top or the number of its elements changed.</summary>
+        /// <summary>Prints the screen after a touch, or when another page came on top or the number of its elements changed.</summary>
         public void ShowIfChanged() => Show(false);
 
         void Show(bool always)
@@ -109,13 +115,19 @@ namespace AndroidHost
             var top = TopPage(root);
             var header = Header(root, top);
             _items = new List<Item>();
-            foreach (var tool in Chain(root).SelectMany(p => p.ToolbarItems))
-                Add("[" + tool.Text + "]", () => ((IMenuItemController)tool).Activate());
-            if (NavigationPage.GetTitleView(top) is View titleView)
-                Walk(titleView, null);
+            // The navigation bar, unless the page in the navigation page hides it: title view and toolbar items.
+            var bar = Chain(Front(root)).OfType<NavigationPage>().LastOrDefault();
+            if (bar?.CurrentPage != null && NavigationPage.GetHasNavigationBar(bar.CurrentPage))
+            {
+                var pages = Chain(bar).Skip(1).ToList();
+                Walk(pages.Select(NavigationPage.GetTitleView).LastOrDefault(v => v != null), null);
+                foreach (var tool in pages.SelectMany(p => p.ToolbarItems))
+                    Add("[" + tool.Text + "]", () => ((IMenuItemController)tool).Activate());
+            }
             Walk(top, null);
-            if (!always && header == _shownHeader && _items.Count == _shownItems.Count)
+            if (!always && !_touched && header == _shownHeader && _items.Count == _shownItems.Count)
                 return;
+            _touched = false;
             _shownHeader = header;
             _shownItems = _items;
             _output.WriteLine();
@@ -124,11 +136,10 @@ namespace AndroidHost
                 _output.WriteLine($"{i + 1,3} {_items[i].Line}");
         }
 
-        /// <summary>The pages from the root (or the top modal page) down to the page on top.</summary>
-        static IEnumerable<Page> Chain(Page root)
+        /// <summary>The pages from the given one down to the page on top of it.</summary>
+        static IEnumerable<Page> Chain(Page page)
         {
-            var page = root.Navigation.ModalStack.LastOrDefault() ?? root;
-            var top = TopPage(root);
+            var top = Leaf(page);
             while (page != null)
             {
                 yield return page;
@@ -148,7 +159,7 @@ namespace AndroidHost
         TabbedPage Tabs()
         {
             var root = Application.Current?.MainPage;
-            return root == null ? null : Chain(root).OfType<TabbedPage>().LastOrDefault();
+            return root == null ? null : Chain(Front(root)).OfType<TabbedPage>().LastOrDefault();
         }
 
         string Header(Page root, Page top)
@@ -156,7 +167,7 @@ namespace AndroidHost
             var lines = new List<string> { "=== " + Title(top) + " ===" };
             if (Tabs() is TabbedPage tabs)
                 lines.Add("tabs: " + string.Join("  ", tabs.Children.Select((p, i) => $"{i + 1} {(p == tabs.CurrentPage ? "*" : "")}{Title(p)}")));
-            var stack = Chain(root).OfType<NavigationPage>().FirstOrDefault()?.Navigation.NavigationStack;
+            var stack = Chain(Front(root)).OfType<NavigationPage>().FirstOrDefault()?.Navigation.NavigationStack;
             if (stack != null && stack.Count > 1)
                 lines.Add("stack: " + string.Join(" > ", stack.Select(Title)));
             var modals = root.Navigation.ModalStack;
@@ -177,7 +188,7 @@ namespace AndroidHost
             if (_appeared != null)
                 ((IPageController)_appeared).SendDisappearing();
             _appeared = leaf;
-            for (var p = page; p != null; p = p == leaf ? null : p switch { NavigationPage n => n.CurrentPage, MultiPage<Page> m => m.CurrentPage, FlyoutPage f => f.Detail, _ => null })
+            foreach (var p in Chain(page))
                 ((IPageController)p).SendAppearing();
         }
 
