@@ -1,0 +1,87 @@
+using System.Threading.Tasks;
+using HOBOconnect.Tests.LorraVex;
+using LightInject;
+using LorraVex;
+using LorraVex.Advertisements;
+using LorraVex.Devices.Manager;
+using NordeTor.BL.Interfaces;
+using NordeTor.UI.Interfaces;
+using NordeTor.UI.Pages;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.Services.PermissionService;
+using NordeTor.UI.Utilities;
+using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.Devices;
+
+namespace HOBOconnect.Tests.UI
+{
+    /// <summary>
+    /// Builds the UI container as the app does: the shared UI's services (Bootstrapper.Init), the
+    /// host's platform services (here: Bluetooth and location on, permissions granted), and the
+    /// view models and page mapping that the app's bootstrapper adds.
+    /// </summary>
+    public static class UISession
+    {
+        private static readonly object Gate = new object();
+        private static bool _started;
+
+        public static IServiceContainer Start()
+        {
+            lock (Gate)
+            {
+                if (!_started)
+                {
+                    LorraVexSession.Start();
+                    // The SDK's device manager, as the platform bootstrapper registers it.
+                    NorsaFen.RegisterService(typeof(AdvertisementDispatcher), typeof(AdvertisementDispatcher));
+                    NorsaFen.RegisterService(typeof(IDeviceManager), typeof(DeviceManager));
+                    FormsTestPlatform.Start();
+                    Bootstrapper.Init();
+                    var container = Bootstrapper.Container;
+                    container.Register<IAppVersion, HostAppVersion>(new PerContainerLifetime());
+                    container.Register<IPermissionService, GrantingPermissionService>(new PerContainerLifetime());
+                    container.Register<IPlatformService, HostPlatformService>(new PerContainerLifetime());
+                    container.Register<IKeyboardService, HostKeyboardService>(new PerContainerLifetime());
+                    container.Register<BaseViewModel>(new PerContainerLifetime());
+                    container.Register<DevicesViewModel>(new PerContainerLifetime());
+                    container.Register<DeviceDetailsViewModel>(new PerContainerLifetime());
+                    container.GetInstance<INavigationService>().ConfigureMapping(typeof(DevicesViewModel), typeof(DevicesPage));
+                    _started = true;
+                }
+            }
+            return Bootstrapper.Container;
+        }
+
+        private class HostAppVersion : IAppVersion
+        {
+            public string GetVersion() => "1.0";
+            public string GetBuild() => "1";
+        }
+
+        private class GrantingPermissionService : IPermissionService
+        {
+            public Task<AppPermissionStatus> CurrentPermissionStatus(AppPermission appPermission) => Task.FromResult(AppPermissionStatus.Granted);
+            public Task<bool> ShouldShowRationale(AppPermission appPermission) => Task.FromResult(false);
+            public Task<bool> RequestPermissionAsync(AppPermission appPermission) => Task.FromResult(true);
+            public Task<System.Collections.Generic.Dictionary<AppPermission, AppPermissionStatus>> RequestPermissionsAsync(params AppPermission[] permissions)
+                => Task.FromResult(new System.Collections.Generic.Dictionary<AppPermission, AppPermissionStatus>());
+        }
+
+        private class HostPlatformService : IPlatformService
+        {
+            public bool IsBluetoothEnabled() => true;
+            public void EnableBluetooth() { }
+            public bool IsLocationServiceEnabled() => true;
+            public void OpenLocationSettings() { }
+            public void OpenPermissionsSettings() { }
+            public Task OpenFileSystemSettings() => Task.CompletedTask;
+            public Task OpenUriAsync(string uri) => Task.CompletedTask;
+            public string GetRootOnsetDirectory() => LorraVexSession.Folder;
+        }
+
+        private class HostKeyboardService : IKeyboardService
+        {
+            public void HideKeyboard() { }
+        }
+    }
+}
