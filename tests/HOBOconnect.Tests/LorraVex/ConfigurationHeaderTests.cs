@@ -1,0 +1,28 @@
+using System.Linq;
+using System.Threading.Tasks;
+using LorraVex.HOBO;
+using LorraVex.Logs;
+using Xunit;
+
+namespace HOBOconnect.Tests.LorraVex
+{
+    /// <summary>
+    /// The header that configuring a logger writes to it, built from the logger's settings.
+    /// </summary>
+    public class ConfigurationHeaderTests
+    {
+        [Fact]
+        public async Task Header_CarriesTheLoggersSettings_AsTheReaderReadsThem()
+        {
+            var session = LorraVexSession.Start();
+            var device = (await new HOBOBufferParser().Parse(DataFileTests.Mx2201File())).Device;
+
+            var header = new TagHOBOHeader(device, null, session.GetInstance<ILogger>()).BuildHOBOHeader();
+
+            var tags = HOBOHeaderTag.GetHeaderTagList(header, 4);
+            Assert.Equal(60u, HOBOHeaderTag.FindTagInList("TAG_INTERVAL", tags).GetBytesAsUnsignedInt32());
+            Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", tags));
+            Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_STOP_TYPE", tags));
+        }
+    }
+}
