@@ -1,12 +1,9 @@
-using SciChart.Charting.ChartModifiers;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Visuals.Annotations;
 using SciChart.Charting.Visuals.Axes;
-using SciChart.Charting.Visuals.Events;
 using SciChart.Charting.Visuals.PointMarkers;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Charting.Visuals.RenderableSeries.Tooltips;
-using SciChart.Core.Extensions;
 using SciChart.Data.Model;
 using System;
 

@@ -1,5 +1,4 @@
 using LorraVex.HOBO;
-using SciChart.Charting.DataPointLabels;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Modifiers;
 using SciChart.Charting.Visuals.RenderableSeries.Tooltips;
@@ -9,7 +8,6 @@ using Java.Lang;
 using System;
 using Color = Android.Graphics.Color;
 using SciChart.Charting.Visuals.Annotations;
-using SciChart.Charting.Model.AnnotationData;
 using SciChart.Charting.Visuals;
 using System.Timers;
 
