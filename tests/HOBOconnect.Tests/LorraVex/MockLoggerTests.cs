@@ -1,11 +1,16 @@
+using System.Linq;
 using System.Threading;
+using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Devices;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Mock;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
+using LorraVex.Devices.States;
 using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
 using Xunit;
 
 namespace HOBOconnect.Tests.LorraVex
@@ -58,6 +63,33 @@ namespace HOBOconnect.Tests.LorraVex
             Assert.True(device.IsConnected);
             Assert.Equal(LOGGER_AUTHENTICATION_STATUS.AUTHENTICATED, result);
             Assert.True(mock.CommandCount >= 1);
+        }
+
+        [Fact]
+        public void Connect_ReadsTheDefinitionAndHeader_ThenPollsTheLoggersReadings()
+        {
+            LorraVexSession.Start();
+            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var device = Found(new MockNativeBleDevice(20123459, 0x2301, 0x00, 80));
+
+            try
+            {
+                Assert.Same(device, device.Connect("", CancellationToken.None).Result);
+
+                Assert.Equal(HEADER_STATE.HEADER_TAG_VALID, device.HeaderState);
+                Assert.Equal(2048, device.GetProperty("StartOfData").GetPropertyValue().AsInteger32);
+                Assert.Equal(new[] { 1, 2 }, device.GetSensorPropertiesOrdered().Select(p => (int)p.GetSensorProperties().PropSensorOrdinal.AsInteger8));
+                var temperature = device.SensorReadings.Single(r => r.Ordinal == 1).Value;
+                var humidity = device.SensorReadings.Single(r => r.Ordinal == 2).Value;
+                Assert.InRange(temperature, 20.0, 30.0);
+                Assert.InRange(humidity, 45.0, 55.0);
+            }
+            finally
+            {
+                device.Disconnect().Wait();
+            }
+            Assert.False(device.IsConnected);
         }
     }
 }
