@@ -126,10 +126,12 @@ namespace Xamarin.Forms.Platform.Android {
 
 		public IIsolatedStorageFile GetUserStoreForApplication () => new FolderStore (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), context.PackageName, "IsolatedStorage"));
 
-		/// <summary>No browser runs here: the address is announced through Forms' OpenUri event.</summary>
-		public void OpenUriAction (Uri uri) => UriOpened?.Invoke (this, uri);
-
-		public static event EventHandler<Uri> UriOpened;
+		/// <summary>Asks Android to view the address (a browser there; here Context.SystemActivityRequested tells of it).</summary>
+		public void OpenUriAction (Uri uri)
+		{
+			var intent = new Intent (Intent.ActionView, global::Android.Net.Uri.Parse (uri.AbsoluteUri));
+			context.StartActivity (intent);
+		}
 
 		public void QuitApplication () => (Forms.Context as global::Android.App.Activity)?.Finish ();
 

@@ -117,14 +117,18 @@ namespace Android.Content {
 	public partial class Intent : Java.Lang.Object {
 		public const string ActionConfigurationChanged = "android.intent.action.CONFIGURATION_CHANGED";
 		public const string ActionMain = "android.intent.action.MAIN";
+		public const string ActionView = "android.intent.action.VIEW";
 
 		public Intent () { }
 		public Intent (string action) { Action = action; }
 		public Intent (Context packageContext, Type type) { Component = type; }
+		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 
 		public string Action { get; set; }
 		public Type Component { get; private set; }
 		public Bundle Extras { get; private set; }
+		public Android.Net.Uri Data { get; set; }
+		public string DataString => Data?.ToString ();
 
 		public Intent SetAction (string action) { Action = action; return this; }
 

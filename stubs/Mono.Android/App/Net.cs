@@ -6,6 +6,14 @@ using System.Linq;
 using System.Net.NetworkInformation;
 
 namespace Android.Net {
+	/// <summary>A URI reference, kept as written.</summary>
+	public sealed partial class Uri : Java.Lang.Object {
+		readonly string text;
+		Uri (string text) { this.text = text; }
+		public static Uri Parse (string uriString) => new Uri (uriString);
+		public override string ToString () => text;
+	}
+
 	public partial class Network : Java.Lang.Object {
 		internal Network (string name) { Name = name; }
 		internal string Name { get; }
