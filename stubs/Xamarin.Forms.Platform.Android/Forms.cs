@@ -32,11 +32,14 @@ namespace Xamarin.Forms {
 		/// <summary>The activity Forms was started with.</summary>
 		public static Context Context { get; private set; }
 
-		/// <summary>Flags (such as experimental features) that Init hands to Device; set them before Init.</summary>
+		/// <summary>
+		/// Flags (such as experimental features) that Init hands to Device. They take effect only before the
+		/// first Init; a recreated activity that sets them again changes nothing.
+		/// </summary>
 		public static void SetFlags (params string[] flags)
 		{
 			if (IsInitialized)
-				throw new InvalidOperationException ("SetFlags must be called before Init");
+				return;
 			Forms.flags = flags ?? Array.Empty<string> ();
 		}
 
