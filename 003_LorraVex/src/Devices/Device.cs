@@ -520,8 +520,8 @@ namespace LorraVex.Devices
         }
 
         /// <summary>
-        /// Reads the data the logger has written since its header (up to its data pointer, as
-        /// STATUS64 reports it) into DeviceMemory.
+        /// Reads the header and the data the logger has written after it (up to its data
+        /// pointer, as STATUS64 reports it) into DeviceMemory.
         /// </summary>
         public async Task<bool> OffloadDeviceMemory(CancellationToken token)
         {
@@ -541,11 +541,17 @@ namespace LorraVex.Devices
             return ReadDeviceMemory((uint)deviceSize, token);
         }
 
+        /// <summary>
+        /// Reads the memory from address 0 up to endAddress: the header region (up to
+        /// StartOfData) becomes the stored header and the rest the logged data, so the pair is
+        /// the memory image a data file holds.
+        /// </summary>
         private async Task<bool> ReadDeviceMemory(uint endAddress, CancellationToken token)
         {
             int start = GetProperty("StartOfData")?.GetPropertyValue()?.AsInteger32 ?? DeviceMemory.GetHeaderData()?.Length ?? 0;
-            var data = new List<byte>();
-            for (int address = start; address < endAddress; address += READ_BLOCK_SIZE)
+            endAddress = Math.Max(endAddress, (uint)start);
+            var image = new List<byte>();
+            for (int address = 0; address < endAddress; address += READ_BLOCK_SIZE)
             {
                 token.ThrowIfCancellationRequested();
                 int size = (int)Math.Min(READ_BLOCK_SIZE, endAddress - address);
@@ -555,9 +561,10 @@ namespace LorraVex.Devices
                     _logger?.Error($"Device.ReadDeviceMemory: DATAREAD at {address} failed with {response.CommandStatus}");
                     return false;
                 }
-                data.AddRange(response.ResponseData.Take(Math.Min(size, response.ResponseLength)));
+                image.AddRange(response.ResponseData.Take(Math.Min(size, response.ResponseLength)));
             }
-            DeviceMemory.StoreDeviceData(data.ToArray());
+            DeviceMemory.StoreNewHeader(image.Take(start).ToArray());
+            DeviceMemory.StoreDeviceData(image.Skip(start).ToArray());
             return true;
         }
 
