@@ -1,9 +1,11 @@
+using System;
 using System.Linq;
 using System.Threading;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Devices;
 using LorraVex.Devices.Connection;
+using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
@@ -90,6 +92,36 @@ namespace HOBOconnect.Tests.LorraVex
                 device.Disconnect().Wait();
             }
             Assert.False(device.IsConnected);
+        }
+
+        [Fact]
+        public void MockAdvertisements_ReachTheDeviceListThroughTheDispatcher()
+        {
+            var logger = LorraVexSession.Start().GetInstance<ILogger>();
+            var dispatcher = new AdvertisementDispatcher(logger);
+            var manager = new DeviceManager(dispatcher, logger);
+            var mock = new MockNativeBleDevice(20123460, 0x2302, 0x02, 80);
+            var listed = new ManualResetEventSlim();
+            Action<DeviceDataChangeMessage> handler = m =>
+            {
+                if (m.DiscoveredDevices.Any(d => d.SerialNumber == "20123460"))
+                    listed.Set();
+            };
+            LorraVexSession.Start().Subscribe(handler);
+
+            try
+            {
+                dispatcher.RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60).Wait();
+
+                Assert.True(listed.Wait(TimeSpan.FromSeconds(5)));
+                var device = manager.FindBySerialNumber("20123460");
+                Assert.Equal(0x2302, device.ModelNumber);
+                Assert.Same(mock, device.NativeDevice.Ref);
+            }
+            finally
+            {
+                LorraVexSession.Start().Unsubscribe(handler);
+            }
         }
     }
 }
