@@ -9,7 +9,6 @@ using NordeTor.BL.Messages;
 using NordeTor.BL.Models;
 using NordeTor.UI.Controls;
 using NordeTor.UI.Controls.Components;
-using NordeTor.UI.Views.Abstracts.BasesPages;
 using NordeTor.UI.ViewModels.ConfigViewModels;
 
 namespace NordeTor.UI.Popups

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using LightInject;
+using LorraVex.Devices.Properties;
+using NordeTor.BL.Helpers;
+using NordeTor.BL.Interfaces;
+using NordeTor.BL.Messages;
+using NordeTor.UI.Utilities;
+
+namespace NordeTor.UI.ViewModels
+{
+    /// <summary>
+    /// One setting of the connected logger on its configuration page. Config is the setting's
+    /// description from the model's configuration file (its "Type", "PropertyName" and further
+    /// keys); PropertyEntry holds the logger properties it edits. The value shown
+    /// (ConfigurationValue) is refreshed whenever the configuration values of the logger change.
+    /// </summary>
+    public class ConfigViewCellViewModel : BaseViewModel
+    {
+        private string _configurationValue;
+        private bool _isEnabled = true;
+        private string _title;
+
+        public ConfigViewCellViewModel(Dictionary<string, object> config, List<PropertyEntry> propertyEntry)
+        {
+            Config = config ?? new Dictionary<string, object>();
+            PropertyEntry = propertyEntry ?? new List<PropertyEntry>();
+            Config.TryGetValue("Title", out var title);
+            Title = title?.ToString() ?? PropertyEntry.FirstOrDefault()?.PropertyName;
+            GalraLio.AppMessenger.Subscribe<DeviceConfigurationValuesUpdatedMessage>(OnConfigurationValuesUpdated);
+        }
+
+        public Dictionary<string, object> Config { get; }
+
+        public List<PropertyEntry> PropertyEntry { get; }
+
+        protected IDeviceService DeviceService => Bootstrapper.Container.GetInstance<IDeviceService>();
+
+        public string Title { get => _title; set => SetProperty(ref _title, value); }
+
+        public string ConfigurationValue { get => _configurationValue; set => SetProperty(ref _configurationValue, value); }
+
+        public bool IsEnabled { get => _isEnabled; set => SetProperty(ref _isEnabled, value); }
+
+        /// <summary>
+        /// Reads the setting again from the connected logger; the base only re-reads the edited
+        /// properties, the settings show their value in their own way.
+        /// </summary>
+        public virtual void UpdateValues(DeviceConfigurationValuesUpdatedMessage message = null)
+        {
+            for (int i = 0; i < PropertyEntry.Count; i++)
+            {
+                var current = DeviceService.GetProperty(PropertyEntry[i].PropertyName);
+                if (current != null)
+                    PropertyEntry[i] = current;
+            }
+        }
+
+        private void OnConfigurationValuesUpdated(DeviceConfigurationValuesUpdatedMessage message)
+        {
+            UpdateValues(message);
+        }
+
+        public override void Takedown()
+        {
+            GalraLio.AppMessenger.Unsubscribe<DeviceConfigurationValuesUpdatedMessage>(OnConfigurationValuesUpdated);
+            base.Takedown();
+        }
+    }
+}
