@@ -51,11 +51,11 @@ namespace NordeTor.UI.Enums
         Stop
     }
 
-    /// <summary>What the user chose in the stop-logging popup of a logger started by push button.</summary>
+    /// <summary>What the user chose in the stop-or-pause popup of a logger that can be restarted by its button.</summary>
     public enum StopLoggerBtnRestartUserChoice
     {
         Cancel,
         Stop,
-        StopAndAllowButtonRestart
+        Pause
     }
 }

@@ -29,6 +29,14 @@ namespace NordeTor.UI.Utilities
             Container.Register<TelnotroAnalyticService>(factory => new TelnotroAnalyticService(new List<IAnalyticsService> { factory.GetInstance<IAnalyticsService>() }), new PerContainerLifetime());
             Container.Register<IDeviceService, DeviceService>(new PerContainerLifetime());
             Container.Register<IFilterService, FilterOrderByService>(new PerContainerLifetime());
+            Container.Register<IBLEService, BLEService>(new PerContainerLifetime());
+            Container.Register<IWorkItemSerialization, WorkItemSerialization>(new PerContainerLifetime());
+            Container.Register<IWorkItemFactory, WorkItemFactory>(new PerContainerLifetime());
+            Container.Register<IBulkUploadService, BulkUploadService>(new PerContainerLifetime());
+            Container.Register<IBulkConfigurationService, BulkConfigurationService>(new PerContainerLifetime());
+            Container.Register<IBulkOffloadService, BulkOffloadService>(new PerContainerLifetime());
+            Container.Register<IUploadReadoutQueueService, UploadReadoutQueueService>(new PerContainerLifetime());
+            Container.Register<UploadReadoutService>(new PerContainerLifetime());
             // One list tile view model per discovered logger.
             Container.Register<IDevice, IDeviceInfo>((factory, device) => new DeviceInfoViewModel(device));
         }
