@@ -5,6 +5,9 @@ using System;
 using Android.Content;
 
 namespace Android.Views {
+	/// <summary>A view's visibility, as Android numbers it.</summary>
+	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
 	[Flags]
 	public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024, Secure = 8192 }
 
