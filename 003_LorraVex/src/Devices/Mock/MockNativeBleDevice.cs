@@ -7,6 +7,7 @@ using LorraVex.Commands;
 using LorraVex.Common;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Metadata;
+using LorraVex.HOBO;
 using LorraVex.Logs;
 using LorraVex.Platform.Devices;
 using LorraVex.Utilities;
@@ -17,8 +18,9 @@ namespace LorraVex.Devices.Mock
     /// An invented logger for the mock scanner. It advertises like a logger (serial and model
     /// number, logging state, battery) and is its own link: commands written to it are answered
     /// in the packets a logger sends, which go through the same response decoding as a real
-    /// reply. Its memory starts with an erased header, as a logger never launched has; writes
-    /// change it and reads return it, and launching or stopping changes what it advertises.
+    /// reply. Its memory starts with the header a logger leaves the factory with; writes
+    /// change it and reads return it. Once launched it logs a record every interval until
+    /// stopped, and what it advertises follows.
     /// </summary>
     public class MockNativeBleDevice : IDataStream
     {
@@ -35,8 +37,31 @@ namespace LorraVex.Devices.Mock
         private static readonly Random _random = new Random();
         private static readonly object _randomLock = new object();
 
+        /// <summary>
+        /// Bits of each channel's sample in a logged record, by model, in channel order (as the
+        /// sensor definitions give them).
+        /// </summary>
+        private static readonly Dictionary<short, int[]> ChannelBits = new Dictionary<short, int[]>
+        {
+            { 0x2201, new[] { 12 } },
+            { 0x2202, new[] { 12, 16 } },
+            { 0x2301, new[] { 12, 14 } },
+            { 0x2302, new[] { 12, 14 } }
+        };
+
+        /// <summary>
+        /// Bits of an event code after the event flag; code 15 ends the logged data.
+        /// </summary>
+        private const int EVENT_CODE_BITS = 4;
+        private const uint EVENT_END_OF_FILE = 15;
+
         private readonly byte[] _memory;
         private readonly uint _key;
+        private DateTime? _launchedAt;
+        private DateTime? _stoppedAt;
+        private int _intervalSeconds = 60;
+        private int _delaySeconds;
+        private int _dataEnd = HEADER_SIZE;
 
         public MockNativeBleDevice(int serialNumber, short modelNumber, byte statusBits, byte batteryPercent)
         {
@@ -46,7 +71,34 @@ namespace LorraVex.Devices.Mock
             BatteryPercent = batteryPercent;
             DeviceAddress = string.Join(":", BitConverter.GetBytes(serialNumber).Concat(BitConverter.GetBytes(modelNumber)).Select(b => b.ToString("X2")));
             _memory = Enumerable.Repeat((byte)0xFF, MEMORY_SIZE).ToArray();
+            FactoryHeader().CopyTo(_memory, 0);
             _key = (uint)serialNumber * 2654435761u;
+        }
+
+        /// <summary>
+        /// The header a logger leaves the factory with: the HOBO mark, then its name, model and
+        /// serial number, firmware versions and where its data starts, then the END tag. Each tag
+        /// is its 2-byte number, a length byte and the value (numbers big-endian).
+        /// </summary>
+        private byte[] FactoryHeader()
+        {
+            var header = new List<byte> { (byte)'H', (byte)'O', (byte)'B', (byte)'O' };
+            void Tag(uint number, byte[] value)
+            {
+                header.Add((byte)(number >> 8));
+                header.Add((byte)number);
+                header.Add((byte)value.Length);
+                header.AddRange(value);
+            }
+            Tag(HOBOHeaderTag.kTAG_USB_PRODUCT, System.Text.Encoding.UTF8.GetBytes(UtilityMethods.ModelNameFromNumber(ModelNumber)));
+            Tag(HOBOHeaderTag.kTAG_USB_PID, new[] { (byte)(ModelNumber >> 8), (byte)ModelNumber });
+            Tag(HOBOHeaderTag.kTAG_USB_SERIAL, System.Text.Encoding.UTF8.GetBytes(SerialNumber.ToString()));
+            Tag(HOBOHeaderTag.kTAG_USB_VERSION, new byte[] { 0x01, 0x05 });
+            Tag(HOBOHeaderTag.kTAG_INTERFACE_FW_VERSION, new byte[] { 0x02, 0x03 });
+            Tag(HOBOHeaderTag.kTAG_START_OF_DATA, new byte[] { 0, 0, HEADER_SIZE >> 8, HEADER_SIZE & 0xFF });
+            header.Add(0xFF);
+            header.Add(0xFF);
+            return header.ToArray();
         }
 
         public int SerialNumber { get; }
@@ -164,6 +216,7 @@ namespace LorraVex.Devices.Mock
 
                 case "DATAREAD":
                     {
+                        LogSamples();
                         int address = UtilityMethods.ExtractInteger(bytes, 5, 4);
                         int volume = UtilityMethods.ExtractInteger(bytes, 9, 4);
                         var data = new byte[Math.Max(0, volume)];
@@ -174,11 +227,12 @@ namespace LorraVex.Devices.Mock
 
                 case "STATUS64":
                     {
+                        LogSamples();
                         var reply = Echo(bytes, 60);
                         reply[DeviceCommands.BYTE_SFBITSOFS] = StatusBits;
-                        PutBigEndian(reply, DeviceCommands.BYTE_HPTROFS, HEADER_SIZE, 4);
-                        PutBigEndian(reply, DeviceCommands.BYTE_INTERVALOFS, 60, 2);
-                        PutBigEndian(reply, DeviceCommands.BYTE_PTROFS, HEADER_SIZE, 4);
+                        PutBigEndian(reply, DeviceCommands.BYTE_HPTROFS, _dataEnd, 4);
+                        PutBigEndian(reply, DeviceCommands.BYTE_INTERVALOFS, _intervalSeconds, 2);
+                        PutBigEndian(reply, DeviceCommands.BYTE_PTROFS, _dataEnd, 4);
                         PutBigEndian(reply, DeviceCommands.BYTE_BATVOLTOFS, 3000, 4);
                         return reply;
                     }
@@ -216,17 +270,74 @@ namespace LorraVex.Devices.Mock
                     return Echo(bytes, 0);
 
                 case "LAUNCH":
-                    // A launched logger logs and has data not yet read out.
+                    // A launched logger logs (interval in bytes 6 and 7, delay in bytes 8 to 10)
+                    // and has data not yet read out.
+                    _intervalSeconds = Math.Max(1, UtilityMethods.ExtractInteger(bytes, 6, 2));
+                    _delaySeconds = Math.Max(0, UtilityMethods.ExtractInteger(bytes, 8, 3));
+                    _launchedAt = DateTime.UtcNow;
+                    _stoppedAt = null;
                     StatusBits = 0x12;
                     return Echo(bytes, 0);
 
                 case "STOPLGR":
+                    LogSamples();
+                    if (_launchedAt != null && _stoppedAt == null)
+                        _stoppedAt = DateTime.UtcNow;
                     StatusBits = (byte)(StatusBits & ~0x0E);
                     return Echo(bytes, 0);
 
                 default:
                     return Echo(bytes, 0);
             }
+        }
+
+        /// <summary>
+        /// Writes the records logged since launch into the data region: one sample a channel
+        /// per interval, packed most significant bit first, then the end-of-file event (the
+        /// first channel's width of set bits and event code 15).
+        /// </summary>
+        private void LogSamples()
+        {
+            if (_launchedAt == null || !ChannelBits.TryGetValue(ModelNumber, out var bits))
+                return;
+
+            double elapsed = ((_stoppedAt ?? DateTime.UtcNow) - _launchedAt.Value).TotalSeconds - _delaySeconds;
+            int recordBits = bits.Sum();
+            int endBits = bits[0] + EVENT_CODE_BITS;
+            int count = elapsed < 0 ? 0 : (int)(elapsed / _intervalSeconds) + 1;
+            count = Math.Min(count, ((MEMORY_SIZE - HEADER_SIZE) * 8 - endBits) / recordBits);
+
+            int bit = HEADER_SIZE * 8;
+            for (int record = 0; record < count; record++)
+                for (int channel = 0; channel < bits.Length; channel++)
+                    bit = PutBits(Sample(channel, record), bits[channel], bit);
+            bit = PutBits((1u << bits[0]) - 1, bits[0], bit);
+            bit = PutBits(EVENT_END_OF_FILE, EVENT_CODE_BITS, bit);
+            _dataEnd = (bit + 7) / 8;
+        }
+
+        /// <summary>
+        /// A slowly changing raw reading: about 25 °C on a thermistor channel, mid-scale on the
+        /// others.
+        /// </summary>
+        private static uint Sample(int channel, int record)
+        {
+            return channel == 0
+                ? (uint)(2048 + 60 * Math.Sin(record / 10.0))
+                : (uint)(8192 + 400 * Math.Sin(record / 7.0));
+        }
+
+        private int PutBits(uint value, int count, int bit)
+        {
+            for (int i = count - 1; i >= 0; i--, bit++)
+            {
+                int mask = 0x80 >> (bit % 8);
+                if (((value >> i) & 1) != 0)
+                    _memory[bit / 8] |= (byte)mask;
+                else
+                    _memory[bit / 8] &= (byte)~mask;
+            }
+            return bit;
         }
 
         private static byte[] Echo(byte[] commandBytes, int fieldLength)
