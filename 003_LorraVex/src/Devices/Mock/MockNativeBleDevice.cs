@@ -34,6 +34,12 @@ namespace LorraVex.Devices.Mock
         private const int MEMORY_SIZE = 0x10000;
         private const int HEADER_SIZE = 2048;
 
+        /// <summary>
+        /// One command at a time over every mock link, as over a real one: the response decoding
+        /// keeps the current command in one shared place.
+        /// </summary>
+        private static readonly object _linkLock = new object();
+
         private static readonly Random _random = new Random();
         private static readonly object _randomLock = new object();
 
@@ -168,30 +174,36 @@ namespace LorraVex.Devices.Mock
         {
             return Task.Run(() =>
             {
-                token.ThrowIfCancellationRequested();
-                var command = (DeviceCommands)outboundCommand;
-                var logger = NorsaFen.Current.Logger;
-
-                var response = new CommandResponse(outboundCommand.GetExpectedResponseSize())
-                {
-                    CommandStatus = outboundCommand.IsReponseExpected ? STATUS_CODES.INCOMPLETE : STATUS_CODES.SUCCESS
-                };
-                CommandResponse.CurrentCommand = outboundCommand;
-
-                if (outboundCommand.IsReponseExpected)
-                {
-                    foreach (var packet in BuildPackets(STATUS_CODES.SUCCESS, Answer(command)))
-                    {
-                        (bool complete, STATUS_CODES status) = response.ProcessPacket(packet, logger);
-                        if (complete || status != STATUS_CODES.SUCCESS)
-                            break;
-                    }
-                }
-
-                outboundCommand.ProcessCommandResults(response);
-                CommandCount++;
-                return (ICommandResponse)response;
+                lock (_linkLock)
+                    return Exchange(outboundCommand, token);
             }, token);
+        }
+
+        private ICommandResponse Exchange(IDeviceCommand outboundCommand, CancellationToken token)
+        {
+            token.ThrowIfCancellationRequested();
+            var command = (DeviceCommands)outboundCommand;
+            var logger = NorsaFen.Current.Logger;
+
+            var response = new CommandResponse(outboundCommand.GetExpectedResponseSize())
+            {
+                CommandStatus = outboundCommand.IsReponseExpected ? STATUS_CODES.INCOMPLETE : STATUS_CODES.SUCCESS
+            };
+            CommandResponse.CurrentCommand = outboundCommand;
+
+            if (outboundCommand.IsReponseExpected)
+            {
+                foreach (var packet in BuildPackets(STATUS_CODES.SUCCESS, Answer(command)))
+                {
+                    (bool complete, STATUS_CODES status) = response.ProcessPacket(packet, logger);
+                    if (complete || status != STATUS_CODES.SUCCESS)
+                        break;
+                }
+            }
+
+            outboundCommand.ProcessCommandResults(response);
+            CommandCount++;
+            return response;
         }
 
         public Task<T> GetDeviceRawProperty<T>(IDevice device, DeviceRawProperty rawProperty)
