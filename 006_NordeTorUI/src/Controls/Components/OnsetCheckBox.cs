@@ -56,10 +56,11 @@ namespace NordeTor.UI.Controls.Components
         {
             // Toggling through the property fires its change callback, which redraws and pushes
             // the value back through a two-way binding.
-            var tapGestureRecognizer = new TapGestureRecognizer(tapped: (tapped) => Checked = !Checked)
+            var tapGestureRecognizer = new TapGestureRecognizer
             {
                 NumberOfTapsRequired = 1
             };
+            tapGestureRecognizer.Tapped += (sender, e) => Checked = !Checked;
             GestureRecognizers.Add(tapGestureRecognizer);
         }
         protected override void OnPaintSurface(SKPaintSurfaceEventArgs args)
