@@ -151,6 +151,12 @@ namespace LorraVex.HOBO
                         // branch.
                         switch (item.GetTagNumber())
                         {
+                            case (int)EDeviceTags.HOBO_TAG_ID_EXPANSION:
+                                // Whole tags already, written as they are
+                                byte[] expansion = property_entry.GetPropertyValue().AsByteArray;
+                                Array.Copy(expansion, 0, LoggerHeader, index, expansion.Length);
+                                index += expansion.Length;
+                                break;
                             //// straight passthrough and in outbound verifications
                             case (int)EDeviceTags.HOBO_TAG_ID_START_MODE: // 34999
                                 index = propertyConversions.ConvertOutboundStartType(this, index);
@@ -643,6 +649,25 @@ namespace LorraVex.HOBO
             {
                 TelnotroDevice.SetProperty("UserName", new PropertyValue(TAG_TYPEID.TYPEIDString, NorsaFen.Current.GetInstance<IUtilityService>().GetUserName()));
             }
+
+            // The data file's own tags (name, model, serial, versions, start of data, wrap and the
+            // ones set up above) that no required tag writes expand the header, so that a readout
+            // opens as a data file.
+            var requiredNumbers = FetchRequiredTagsForLogger().Where(t => t != null).Select(t => t.GetTagNumber()).ToList();
+            var expansion = new List<byte>();
+            foreach (var tag in HOBOHeaderTag.m_knownTagList.Values)
+            {
+                if (tag.IsGroupTag() || tag.IsGroupMember() || requiredNumbers.Contains(tag.GetTagNumber()) || tag.GetTagNumber() >= (uint)EDeviceTags.HOBO_TAG_99_THRESHOLD)
+                    continue;
+                byte[] value;
+                try { value = TelnotroDevice.GetProperty(tag.GetPropertyName())?.GetPropertyValue()?.AsByteArray; }
+                catch (DATA_TYPE_EXCEPTION) { continue; }
+                if (value == null || value.Length == 0 || value.Length > 0xFF)
+                    continue;
+                expansion.AddRange(new[] { (byte)(tag.GetTagNumber() >> 8), (byte)tag.GetTagNumber(), (byte)value.Length });
+                expansion.AddRange(value);
+            }
+            TelnotroDevice.SetProperty("Expansion", new PropertyValue(TAG_TYPEID.TYPEIDByteStream, expansion.ToArray()));
         }
 
         #region Tag Utilties

@@ -5,36 +5,39 @@ namespace LorraVex.Sensors
     /// </summary>
     public enum SENSOR_TYPEID
     {
+        // The values index SENSOR_LABELS and SENSOR_LABELS_WITH_UNITS (slot 0 empty, 1 to 26);
+        // slots 8 (State) and 9 (Percent) have no type of their own. The types after
+        // Type_AbsolutePressure have no label slot.
         TYPE_Unknown = 0,
-        EVENT,
-        MULTIVARIATE,
-        TYPE_ACCurrent,
-        TYPE_AirVelocity,
+        TYPE_Temperature = 1,
+        TYPE_Humidity,
+        TYPE_Pressure,
         TYPE_Battery,
         TYPE_CO2,
+        TYPE_Light,
+        TYPE_Event,
+        EVENT = TYPE_Event,
+        TYPE_ACCurrent = 10,
+        TYPE_Voltage,
+        TYPE_AirVelocity,
         TYPE_CompressedAirflow,
+        Type_BarometricPressure,
+        TYPE_DifferentialPressure,
+        TYPE_Power,
+        TYPE_VolatileOgranicCompound,
         TYPE_DCCurrent,
         TYPE_DewPoint,
-        TYPE_DifferentialPressure,
-        TYPE_Event,
-        TYPE_GaugePressure,
-        TYPE_Humidity,
-        TYPE_IFW,
-        TYPE_Light,
-        TYPE_Millivolt,
-        TYPE_Power,
-        TYPE_Pressure,
-        TYPE_RFSignal,
-        TYPE_TempExternal,
-        TYPE_Temperature,
-        TYPE_VolatileOgranicCompound,
-        TYPE_Voltage,
-        TYPE_WaterDensity,
         TYPE_WaterDepth,
+        TYPE_TempExternal,
+        TYPE_Millivolt,
         TYPE_pH,
+        Type_Conductivity,
+        TYPE_WaterDensity,
         Type_AbsolutePressure,
-        Type_BarometricPressure,
-        Type_Conductivity
+        MULTIVARIATE,
+        TYPE_RFSignal,
+        TYPE_GaugePressure,
+        TYPE_IFW
     }
 
     /// <summary>

@@ -23,6 +23,8 @@ namespace HOBOconnect.Tests.LorraVex
             Assert.Equal(60u, HOBOHeaderTag.FindTagInList("TAG_INTERVAL", tags).GetBytesAsUnsignedInt32());
             Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", tags));
             Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_STOP_TYPE", tags));
+            Assert.Equal(new byte[] { 0x48, 0xFF, 0x42, 0xFF }, header.Take(4));
+            Assert.InRange((int)HOBOHeaderTag.FindTagInList("TAG_END_OF_HEADER", tags).GetBytesAsUnsignedInt32(), header.Length - 12, header.Length - 1);
         }
     }
 }

@@ -71,6 +71,7 @@ namespace HOBOconnect.Tests.LorraVex
             Assert.Equal(0x2201, file.Device.ModelNumber);
             Assert.Equal("20123456", file.Device.SerialNumber);
             var temperature = file.ChannelDataList.Single(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature);
+            Assert.Equal("Temperature", temperature.GetChannelName());
             var points = temperature.GetData();
             Assert.Equal(new[] { new DateTime(2024, 5, 1, 8, 0, 0), new DateTime(2024, 5, 1, 8, 1, 0) }, points.Select(p => p.time));
             Assert.InRange(points[0].value, 24.9, 25.0);

@@ -4,7 +4,9 @@ using System.Threading;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Devices;
+using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Connection;
+using LorraVex.HOBO;
 using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
 using LorraVex.Logs;
@@ -92,6 +94,33 @@ namespace HOBOconnect.Tests.LorraVex
                 device.Disconnect().Wait();
             }
             Assert.False(device.IsConnected);
+        }
+
+        [Fact]
+        public void Configured_LaunchedAndReadOut_OpensAsADataFileWithItsChannels()
+        {
+            LorraVexSession.Start();
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var device = Found(new MockNativeBleDevice(20123461, 0x2301, 0x00, 80));
+            try
+            {
+                Assert.Same(device, device.Connect("", CancellationToken.None).Result);
+                var configured = device.ConfigureDevice().Result;
+                Assert.Equal(ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY, configured.ConfigureState);
+                Thread.Sleep(1200); // a start "now" logs its first record a second after launch
+                Assert.True(device.OffloadDeviceMemory(CancellationToken.None).Result);
+            }
+            finally
+            {
+                device.Disconnect().Wait();
+            }
+
+            var file = new HOBOBufferParser().Parse(device.DeviceMemory.GetHeaderAndDeviceData()).Result;
+
+            Assert.Equal("20123461", file.Device.SerialNumber);
+            var channels = file.ChannelDataList.Where(c => c.GetSensorType() != SENSOR_TYPEID.TYPE_Event).ToList();
+            Assert.Equal(new[] { SENSOR_TYPEID.TYPE_Temperature, SENSOR_TYPEID.TYPE_Humidity }, channels.Select(c => c.GetSensorType()));
+            Assert.InRange(channels[0].GetData()[0].value, 20.0, 30.0);
         }
 
         [Fact]

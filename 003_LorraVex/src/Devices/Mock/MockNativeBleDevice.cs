@@ -306,7 +306,7 @@ namespace LorraVex.Devices.Mock
         /// <summary>
         /// Writes the records logged since launch into the data region: one sample a channel
         /// per interval, packed most significant bit first, then the end-of-file event (the
-        /// first channel's width of set bits and event code 15).
+        /// first channel's width of set bits and event code 15) and one byte more.
         /// </summary>
         private void LogSamples()
         {
@@ -325,7 +325,9 @@ namespace LorraVex.Devices.Mock
                     bit = PutBits(Sample(channel, record), bits[channel], bit);
             bit = PutBits((1u << bits[0]) - 1, bits[0], bit);
             bit = PutBits(EVENT_END_OF_FILE, EVENT_CODE_BITS, bit);
-            _dataEnd = (bit + 7) / 8;
+            // The data ends a byte after the event: the reader reads one byte past the bits it
+            // takes.
+            _dataEnd = (bit + 7) / 8 + 1;
         }
 
         /// <summary>
