@@ -652,7 +652,8 @@ namespace LorraVex.HOBO
 
             // The data file's own tags (name, model, serial, versions, start of data, wrap and the
             // ones set up above) that no required tag writes expand the header, so that a readout
-            // opens as a data file.
+            // opens as a data file. The logger-only tags (numbered from HOBO_TAG_99_THRESHOLD) and
+            // the channel tags are not among them.
             var requiredNumbers = FetchRequiredTagsForLogger().Where(t => t != null).Select(t => t.GetTagNumber()).ToList();
             var expansion = new List<byte>();
             foreach (var tag in HOBOHeaderTag.m_knownTagList.Values)
