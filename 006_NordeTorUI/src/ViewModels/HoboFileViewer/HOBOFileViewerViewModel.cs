@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using LorraVex.HOBO;
+using NordeTor.BL.Helpers;
+using NordeTor.BL.Interfaces;
+using NordeTor.BL.Models;
+using NordeTor.UI.Models.Chart;
+using NordeTor.UI.Resources;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.Utilities;
+using Command = NordeTor.UI.Utilities.Command;
+
+namespace NordeTor.UI.ViewModels.HoboFileViewer
+{
+    /// <summary>
+    /// The data file tab: reads a logger's data file with the SDK's parser and charts its channels
+    /// and events. The chart is built again when the unit system has changed since it was built.
+    /// </summary>
+    public class HOBOFileViewerViewModel : BaseViewModel
+    {
+        private readonly IFileService _fileService;
+        private Chart _hoboDataViewModel;
+        private bool _isHoboFileOpened;
+        private bool _isChartRefresing;
+        private string _fileName;
+        private byte[] _fileData;
+        private int _chartUnits;
+
+        public HOBOFileViewerViewModel(IFileService fileService)
+        {
+            _fileService = fileService;
+            OpenDataFileCommand = new Command(async obj => await OpenDataFile());
+            EventsAndAxesCommand = new Command(obj => NavigationService.NavigateToAsync("EventsAndAxesPopup", DisplayType.Popup, this));
+            ExportCommand = new Command(obj => NavigationService.NavigateToAsync("ExportTypePopup", DisplayType.Popup, this));
+        }
+
+        /// <summary>Picks a data file and charts it.</summary>
+        public ICommand OpenDataFileCommand { get; }
+
+        public ICommand EventsAndAxesCommand { get; }
+
+        public ICommand ExportCommand { get; }
+
+        public Chart HOBODataViewModel
+        {
+            get => _hoboDataViewModel;
+            set => SetProperty(ref _hoboDataViewModel, value);
+        }
+
+        public bool IsHoboFileOpened
+        {
+            get => _isHoboFileOpened;
+            set => SetProperty(ref _isHoboFileOpened, value);
+        }
+
+        /// <summary>True while a file is read and its chart built.</summary>
+        public bool IsChartRefresing
+        {
+            get => _isChartRefresing;
+            set => SetProperty(ref _isChartRefresing, value);
+        }
+
+        public string FileName
+        {
+            get => _fileName;
+            set => SetProperty(ref _fileName, value);
+        }
+
+        /// <summary>Lets the user pick a data file through the platform's file service.</summary>
+        public async Task OpenDataFile()
+        {
+            FileData file = await _fileService.PickFile();
+            if (file?.DataArray == null)
+                return;
+
+            await OpenDataFile(file.FileName, file.DataArray);
+        }
+
+        /// <summary>Opens a data file given by its path relative to the app's root folder.</summary>
+        public Task OpenDataFile(string relativePath)
+        {
+            byte[] data = _fileService.ReadFile(relativePath);
+            if (data == null)
+                return Task.CompletedTask;
+
+            return OpenDataFile(Path.GetFileName(relativePath), data);
+        }
+
+        public async Task OpenDataFile(string fileName, byte[] data)
+        {
+            _fileData = data;
+            FileName = fileName;
+            await BuildChart();
+        }
+
+        public async Task RefreshChartIfUnitsAreChanged()
+        {
+            if (_fileData != null && _chartUnits != Preferences.Units)
+                await BuildChart();
+        }
+
+        /// <summary>Shows or hides a channel's series or, for the events entry, the event markers.</summary>
+        public void EventAndChannelVisibilityChanged(EventAndChannelInformation information, bool isVisible)
+        {
+            if (information == null || HOBODataViewModel == null)
+                return;
+
+            information.Visible = isVisible;
+            HOBODataViewModel.ChannelStateChangedHandled(information);
+        }
+
+        private async Task BuildChart()
+        {
+            IsChartRefresing = true;
+            try
+            {
+                _chartUnits = Preferences.Units;
+                // The parser's statistics units: 0 is US, any other value keeps the logged units.
+                HOBOParsedFile parsedFile = await new HOBOBufferParser().Parse(_fileData, _chartUnits == 0 ? 0 : 1);
+                HOBODataViewModel = await Task.Run(() =>
+                    new ChartDataBuilder().BuildChartData(Path.GetFileNameWithoutExtension(FileName), parsedFile,
+                        deviceType: parsedFile.Device.DeviceType));
+                IsHoboFileOpened = true;
+            }
+            catch (Exception ex)
+            {
+                ApplicationLogger._LogError(this, ex.ToString(), "", nameof(BuildChart));
+                await DialogService.ShowMessage(AppResources.TitleSelectHOBOFile, ex.Message, string.Empty, AppResources.ButtonOK);
+            }
+            finally
+            {
+                IsChartRefresing = false;
+            }
+        }
+    }
+}
