@@ -626,5 +626,11 @@ namespace NordeTor.UI.Resources
 
         /// <summary>Looks up "Water Parameter Info".</summary>
         public static string TitleWaterParameterInfo => ResourceManager.GetString("TitleWaterParameterInfo", resourceCulture);
+
+        /// <summary>Looks up "Bulk Configuration".</summary>
+        public static string TitleBulkConfiguration => ResourceManager.GetString("TitleBulkConfiguration", resourceCulture);
+
+        /// <summary>Looks up "{0} loggers queued for configuration.".</summary>
+        public static string MessageBulkConfigurationQueued => ResourceManager.GetString("MessageBulkConfigurationQueued", resourceCulture);
     }
 }

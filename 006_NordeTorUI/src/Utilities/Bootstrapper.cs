@@ -37,6 +37,8 @@ namespace NordeTor.UI.Utilities
             Container.Register<IBulkOffloadService, BulkOffloadService>(new PerContainerLifetime());
             Container.Register<IUploadReadoutQueueService, UploadReadoutQueueService>(new PerContainerLifetime());
             Container.Register<UploadReadoutService>(new PerContainerLifetime());
+            Container.Register<Services.LoginService.HobolinkLoginService>(new PerContainerLifetime());
+            Container.Register<ViewModels.BulkConfiguration.BulkConfigurationSetupViewModel>(new PerContainerLifetime());
             // One list tile view model per discovered logger.
             Container.Register<IDevice, IDeviceInfo>((factory, device) => new DeviceInfoViewModel(device));
         }

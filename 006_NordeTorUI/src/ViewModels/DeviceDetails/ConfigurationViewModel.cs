@@ -1,0 +1,34 @@
+using LorraVex.Devices;
+
+namespace NordeTor.UI.ViewModels.DeviceDetails
+{
+    /// <summary>
+    /// The configuration shown for one logger: a connected one, one in a bulk configuration group,
+    /// or the logger a data file came from (file-view mode, read only).
+    /// </summary>
+    public class ConfigurationViewModel : BaseViewModel
+    {
+        private IDevice _device;
+        private bool _isHoboFileViewMode;
+
+        public IDevice Device
+        {
+            get => _device;
+            private set => SetProperty(ref _device, value);
+        }
+
+        public bool IsHoboFileViewMode
+        {
+            get => _isHoboFileViewMode;
+            set => SetProperty(ref _isHoboFileViewMode, value);
+        }
+
+        /// <summary>
+        /// Shows the given logger's configuration.
+        /// </summary>
+        public void SetupDevice(IDevice device)
+        {
+            Device = device;
+        }
+    }
+}
