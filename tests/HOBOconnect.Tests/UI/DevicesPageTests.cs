@@ -22,6 +22,7 @@ using Device = LorraVex.Devices.Device;
 
 namespace HOBOconnect.Tests.UI
 {
+    [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
     public class DevicesPageTests
     {
         private static IDevice Found(MockNativeBleDevice mock)

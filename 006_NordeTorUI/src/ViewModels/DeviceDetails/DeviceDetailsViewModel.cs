@@ -1,36 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Input;
+using LightInject;
+using LorraVex;
 using LorraVex.Devices;
+using LorraVex.Devices.Configuration;
+using LorraVex.Devices.Connection;
+using LorraVex.Sensors;
 using NordeTor.BL.Interfaces;
+using NordeTor.UI.Enums;
+using NordeTor.UI.Resources;
+using NordeTor.UI.Utilities;
+using Command = Xamarin.Forms.Command;
+using Device = LorraVex.Devices.Device;
 
 namespace NordeTor.UI.ViewModels
 {
     /// <summary>
     /// The details screen of the connected logger. Its device is the one the device service holds
-    /// as connected; leaving the screen (or failing to open it) closes that connection.
+    /// as connected; leaving the screen (or failing to open it) closes that connection. While it is
+    /// open it shows the readings the connection's keep-alive polls, and starts, stops and reads
+    /// out the logger.
     /// </summary>
     public class DeviceDetailsViewModel : BaseViewModel
     {
         private readonly IDeviceService _deviceService;
         private Device _device;
         private bool _isFirmwareUpdating;
+        private bool _isBusy;
+        private string _statusText;
+        private List<SensorReading> _readings = new List<SensorReading>();
+        private bool _subscribed;
 
         public DeviceDetailsViewModel(IDeviceService deviceService)
         {
             _deviceService = deviceService;
+            StartLoggingCommand = new Command(async () => await StartLogging(), () => !IsBusy);
+            StopLoggingCommand = new Command(async () => await StopLogging(), () => !IsBusy);
+            ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
         }
 
-        public Device Device { get => _device; set => SetProperty(ref _device, value); }
+        public Device Device
+        {
+            get => _device;
+            set
+            {
+                SetProperty(ref _device, value);
+                OnPropertyChanged(nameof(Title));
+                UpdateStatus();
+            }
+        }
+
+        public string Title => Device == null ? string.Empty : $"{Device.DeviceName} {Device.SerialNumber}";
+
+        public string StatusText { get => _statusText; set => SetProperty(ref _statusText, value); }
+
+        /// <summary>The latest readings of the logger's sensors.</summary>
+        public List<SensorReading> Readings { get => _readings; set => SetProperty(ref _readings, value); }
+
+        public bool IsBusy
+        {
+            get => _isBusy;
+            set
+            {
+                SetProperty(ref _isBusy, value);
+                (StartLoggingCommand as Command)?.ChangeCanExecute();
+                (StopLoggingCommand as Command)?.ChangeCanExecute();
+                (ReadoutCommand as Command)?.ChangeCanExecute();
+            }
+        }
 
         public bool IsFirmwareUpdating { get => _isFirmwareUpdating; set => SetProperty(ref _isFirmwareUpdating, value); }
 
         /// <summary>Set once the low battery warning was shown during this connection.</summary>
         public bool HasDeviceBatteryLowMessageShownOnDialogue { get; set; }
 
+        public ICommand StartLoggingCommand { get; }
+
+        public ICommand StopLoggingCommand { get; }
+
+        public ICommand ReadoutCommand { get; }
+
+        /// <summary>The data file the last readout wrote, relative to the file service's root.</summary>
+        public string LastReadoutFile { get; private set; }
+
         public override Task InitializeAsync()
         {
             Device = _deviceService.ConnectedDevice;
+            Readings = new List<SensorReading>(Device?.SensorReadings ?? new List<SensorReading>());
             HasDeviceBatteryLowMessageShownOnDialogue = false;
+            if (!_subscribed)
+            {
+                NorsaFen.Current.Subscribe<RealtimeDataMessage>(RealtimeData_Handler);
+                _subscribed = true;
+            }
             return base.InitializeAsync();
+        }
+
+        private void RealtimeData_Handler(RealtimeDataMessage message)
+        {
+            var readings = message.SensorReadings ?? Device?.SensorReadings;
+            if (readings == null)
+                return;
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+            {
+                Readings = new List<SensorReading>(readings);
+                UpdateStatus();
+            });
+        }
+
+        private void UpdateStatus()
+        {
+            if (Device == null)
+                StatusText = string.Empty;
+            else
+                StatusText = ResourceLoader.GetResource(Device.IsLogging ? "LabelDeviceLogging" : "LabelDeviceNotLogging");
+        }
+
+        /// <summary>
+        /// Writes the settings the logger holds now (as the configuration screens left them) and
+        /// launches it with them.
+        /// </summary>
+        public async Task<bool> StartLogging()
+        {
+            var device = Device;
+            if (device == null || IsBusy)
+                return false;
+            IsBusy = true;
+            try
+            {
+                var status = await device.ConfigureDevice();
+                bool started = status?.ProgressState == ConfigurationProgressStatus.PROGRESS_STATE.SUCCESS;
+                if (!started)
+                    await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageStartLoggingFailed"), string.Empty, AppResources.ButtonClose);
+                return started;
+            }
+            finally
+            {
+                IsBusy = false;
+                UpdateStatus();
+            }
+        }
+
+        public async Task<bool> StopLogging()
+        {
+            var device = Device;
+            if (device == null || IsBusy)
+                return false;
+            IsBusy = true;
+            try
+            {
+                bool stopped = await device.StopLogging();
+                if (!stopped)
+                    await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageStopLoggingFailed"), string.Empty, AppResources.ButtonClose);
+                return stopped;
+            }
+            finally
+            {
+                IsBusy = false;
+                UpdateStatus();
+            }
+        }
+
+        /// <summary>
+        /// Reads the logger's memory out and saves it as a data file in the file service's
+        /// default folder, named by serial number and readout time.
+        /// </summary>
+        public async Task<bool> Readout()
+        {
+            var device = Device;
+            if (device == null || IsBusy)
+                return false;
+            IsBusy = true;
+            try
+            {
+                if (!await device.OffloadDeviceMemory(CancellationToken.None))
+                {
+                    await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageReadoutFailed"), string.Empty, AppResources.ButtonClose);
+                    return false;
+                }
+                var fileService = Bootstrapper.Container.GetInstance<IFileService>();
+                var fileName = $"{device.SerialNumber} {DateTime.Now:yyyy-MM-dd HH_mm_ss}.hobo";
+                var file = fileService.CreateFile(device.DeviceMemory.GetHeaderAndDeviceData(), fileName, fileService.DetfaultLocation);
+                LastReadoutFile = file?.FilePath ?? fileName;
+                await DialogService.ShowToast(string.Format(ResourceLoader.GetResource("MessageReadoutSaved"), fileName), ToastType.Success);
+                return true;
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         /// <summary>Disconnects the connected logger, if there is one.</summary>
@@ -40,6 +201,11 @@ namespace NordeTor.UI.ViewModels
             if (connected != null)
             {
                 await _deviceService.Disconnect(connected);
+            }
+            if (_subscribed)
+            {
+                NorsaFen.Current.Unsubscribe<RealtimeDataMessage>(RealtimeData_Handler);
+                _subscribed = false;
             }
             Device = null;
         }

@@ -506,10 +506,9 @@ namespace NordeTor.UI.ViewModels.Devices
 			Device.BeginInvokeOnMainThread(async () =>
 			{
 
-				// Only a failed connection whose sub-status is an authentication failure reaches
-				// this branch; a bare AUTHENTICATION_FAILED status is handled further down with a
-				// password prompt instead of navigation.
-				if (obj.Status == STATUS_CODES.FAILED && obj.SubStatus == STATUS_CODES.AUTHENTICATION_FAILED)
+				// A connection that succeeded and is connected opens the details page; a bare
+				// AUTHENTICATION_FAILED status is handled further down with a password prompt.
+				if (obj.Status == STATUS_CODES.SUCCESS && obj.SubStatus == STATUS_CODES.CONNECTED)
 				{
 					IsConnectingToDevice = false;
 					// The handler unsubscribes itself before navigating so further connection

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using HOBOconnect.Tests.BL;
+using HOBOconnect.Tests.LorraVex;
+using LightInject;
+using LorraVex;
+using LorraVex.Advertisements;
+using LorraVex.Devices;
+using LorraVex.Devices.Manager;
+using LorraVex.Devices.Mock;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
+using NordeTor.BL.Helpers;
+using NordeTor.BL.Interfaces;
+using NordeTor.UI.Interfaces;
+using NordeTor.UI.Pages;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.Devices;
+using Xamarin.Forms;
+using Xunit;
+using Device = LorraVex.Devices.Device;
+
+namespace HOBOconnect.Tests.UI
+{
+    [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
+    public class DeviceDetailsPageTests
+    {
+        private static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            while (!condition() && DateTime.UtcNow < until)
+                Thread.Sleep(20);
+            Assert.True(condition());
+        }
+
+        /// <summary>
+        /// A tap on a listed logger connects to it and opens its details page, which shows the
+        /// readings of the connection; its readout button saves the logger's memory as a data file.
+        /// </summary>
+        [Fact]
+        public void TappingALogger_OpensItsDetails_WithReadings_AndReadoutSavesADataFile()
+        {
+            var container = UISession.Start();
+            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var files = new TempFileService();
+            container.RegisterInstance<IFileService>(files);
+            container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            var navigation = container.GetInstance<INavigationService>();
+            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
+            var sections = new List<INavigationPage>
+            {
+                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
+                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
+            };
+            var mainPage = (NavigationPage)navigation.InitializeNavigation(sections).GetMainPage();
+            Application.Current.MainPage = mainPage;
+            var devicesPage = ((TabbedPage)mainPage.RootPage).Children.Single();
+            var devices = container.GetInstance<DevicesViewModel>();
+            devicesPage.SendAppearing();
+            devices.SearchTextChanged("20123470");
+
+            var mock = new MockNativeBleDevice(20123470, 0x2301, 0x00, 80);
+            var logger = LorraVexSession.Start().GetInstance<ILogger>();
+            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
+            WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123470"));
+
+            devices.FilteredDevices.First(d => d.SerialNumber == "20123470").ItemTappedCommand.Execute(null);
+
+            WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
+            var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
+            var details = Assert.IsType<DeviceDetailsViewModel>(page.BindingContext);
+            try
+            {
+                WaitFor(() => details.Device == device);
+                Assert.Contains("20123470", page.Title);
+                WaitFor(() => details.Readings.Any(r => r.Ordinal == 1 && r.Value >= 20.0 && r.Value <= 30.0));
+
+                var readout = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.ReadoutCommand);
+                readout.Command.Execute(null);
+
+                WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
+                var saved = Directory.GetFiles(files.RootDirectory, "20123470 *.hobo", SearchOption.AllDirectories).Single();
+                Assert.Equal(device.DeviceMemory.GetHeaderAndDeviceData(), File.ReadAllBytes(saved));
+            }
+            finally
+            {
+                details.CloseConnection().Wait();
+            }
+            Assert.False(device.IsConnected);
+        }
+
+        private class MemoryStorage : ISecureStorage
+        {
+            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
+            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
+            public bool Remove(string key) => _values.Remove(key);
+        }
+    }
+}
