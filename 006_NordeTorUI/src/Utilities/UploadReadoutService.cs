@@ -4,7 +4,7 @@ using NordeTor.UI.Services.ReadoutUploadFileService;
 namespace NordeTor.UI.Utilities
 {
     /// <summary>Uploads of read-out files: the queue the settings and its status popup show.</summary>
-    public class UploadReadoutService
+    public partial class UploadReadoutService
     {
         public UploadReadoutService(IUploadReadoutQueueService queueService)
         {

@@ -29,7 +29,7 @@ namespace NordeTor.UI.Services.ReadoutUploadFileService
     /// holds them. The files are kept in app storage, so the list is filled once storage access is
     /// granted; removing a file aborts its upload.
     /// </summary>
-    public class ReadoutUploadFileQueue : ObservableObject
+    public partial class ReadoutUploadFileQueue : ObservableObject
     {
         private readonly IUploadReadoutQueueService _queueService;
         private bool _isUploadInProgress;
