@@ -1,4 +1,5 @@
 using LorraVex.Devices;
+using Device = Xamarin.Forms.Device;
 using NordeTor.UI.Controls.Views.Devices;
 using NordeTor.UI.ViewModels.HoboFileViewer;
 using Xamarin.Forms;

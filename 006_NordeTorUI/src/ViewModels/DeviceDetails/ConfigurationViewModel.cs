@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using LorraVex.Devices;
 
 namespace NordeTor.UI.ViewModels.DeviceDetails
@@ -17,6 +19,15 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
             private set => SetProperty(ref _device, value);
         }
 
+        /// <summary>
+        /// The logger's settings, by name, with their current (or changed) values.
+        /// </summary>
+        public IList<KeyValuePair<string, string>> Settings =>
+            (Device as Device)?.DeviceProperties?.Values
+                .OrderBy(entry => entry.PropertyName)
+                .Select(entry => new KeyValuePair<string, string>(entry.PropertyName, entry.GetPropertyValue()?.AsString))
+                .ToList() ?? new List<KeyValuePair<string, string>>();
+
         public bool IsHoboFileViewMode
         {
             get => _isHoboFileViewMode;
@@ -29,6 +40,7 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         public void SetupDevice(IDevice device)
         {
             Device = device;
+            OnPropertyChanged(nameof(Settings));
         }
     }
 }

@@ -84,7 +84,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
                 var serialNumber = (device as Device)?.SerialNumber;
                 // Falls back to the serial number when the description is null or empty.
                 Title = string.IsNullOrEmpty(description) ? serialNumber : description;
-                Version = device.FormattedRevision();
+                Version = (device as Device)?.FormattedRevision();
                 GroupName = (device as Device)?.GetProperty("GroupName")?.GetPropertyValue()?.AsString;
 
                 // CloseCommand stays null until a setup reaches this line.
