@@ -3,6 +3,7 @@ using LorraVex.Common;
 using LorraVex.HOBO;
 using LorraVex.Sensors;
 using NordeTor.BL.Extensions;
+using Newtonsoft.Json;
 using Xamarin.Forms;
 
 namespace NordeTor.UI.Models.Chart
@@ -22,6 +23,8 @@ namespace NordeTor.UI.Models.Chart
 
         public string Tag { get; set; }
         public int GroupId { get; set; }
+        /// <summary>Points live only while the app runs; a stored dashboard keeps its series without them.</summary>
+        [JsonIgnore]
         public CircularObservableCollection<HOBOChartDataPoint> ChartDataPoint { get; set; }
         public bool IsYAxisVisible { get; set; }
         public bool OppositePosition { get; set; }
