@@ -632,5 +632,29 @@ namespace NordeTor.UI.Resources
 
         /// <summary>Looks up "{0} loggers queued for configuration.".</summary>
         public static string MessageBulkConfigurationQueued => ResourceManager.GetString("MessageBulkConfigurationQueued", resourceCulture);
+
+        /// <summary>Looks up "US units".</summary>
+        public static string LabelUSUnits => ResourceManager.GetString("LabelUSUnits", resourceCulture);
+
+        /// <summary>Looks up "Upload read-outs to the cloud".</summary>
+        public static string LabelUploadData => ResourceManager.GetString("LabelUploadData", resourceCulture);
+
+        /// <summary>Looks up "Upload over Wi-Fi only".</summary>
+        public static string LabelWifiOnly => ResourceManager.GetString("LabelWifiOnly", resourceCulture);
+
+        /// <summary>Looks up "Keep app logs".</summary>
+        public static string LabelEnableLogging => ResourceManager.GetString("LabelEnableLogging", resourceCulture);
+
+        /// <summary>Looks up "Developer mode".</summary>
+        public static string LabelDeveloperMode => ResourceManager.GetString("LabelDeveloperMode", resourceCulture);
+
+        /// <summary>Looks up "Simulated Bluetooth loggers".</summary>
+        public static string LabelUseMockBluetooth => ResourceManager.GetString("LabelUseMockBluetooth", resourceCulture);
+
+        /// <summary>Looks up "Number of simulated loggers".</summary>
+        public static string LabelNumberOfMockDevices => ResourceManager.GetString("LabelNumberOfMockDevices", resourceCulture);
+
+        /// <summary>Looks up "Version".</summary>
+        public static string LabelAppVersion => ResourceManager.GetString("LabelAppVersion", resourceCulture);
     }
 }

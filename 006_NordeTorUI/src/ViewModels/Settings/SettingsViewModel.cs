@@ -29,6 +29,8 @@ using NordeTor.UI.Services.FileService;
 using NordeTor.BL.Messages;
 using NordeTor.UI.ViewModels.BulkConfiguration;
 using NordeTor.BL.Helpers;
+using NordeTor.UI.Services.NavigationService;
+using Command = NordeTor.UI.Utilities.Command;
 
 namespace NordeTor.UI.ViewModels.Settings
 {
@@ -794,10 +796,10 @@ namespace NordeTor.UI.ViewModels.Settings
             {
                 try
                 {
-                    await DialogService.ShowInderminate(string.Empty, AppResources.MessageCompilingStats);
+                    await DialogService.ShowInderminate(string.Empty, AppResources.MessageCompilingStats, string.Empty);
                     await LorraVex.NorsaFen.Current.CompileStats();
                     await NavigationService.HideDialog();
-                    await DialogService.ShowMessage(AppResources.TitleStatistics, AppResources.MessageStatistics);
+                    await DialogService.ShowMessage(AppResources.TitleStatistics, AppResources.MessageStatistics, string.Empty, AppResources.ButtonOK);
                 }
                 catch (System.Exception e)
                 {
@@ -824,7 +826,7 @@ namespace NordeTor.UI.ViewModels.Settings
                 // Logging is paused while the log folder is compressed. The finally block restarts
                 // it whichever path was taken.
                 LorraVex.NorsaFen.Current.Logger.StopLogging();
-                _shareLogsWithTelnotroDialog.ID = await DialogService.ShowInderminate(AppResources.MessageTelnoTroLogs, AppResources.MessageGettingLogsToShare);
+                _shareLogsWithTelnotroDialog.ID = await DialogService.ShowInderminate(AppResources.MessageTelnoTroLogs, AppResources.MessageGettingLogsToShare, string.Empty);
 
                 var defaultLogsFolder = LorraVex.NorsaFen.Current.GetLogsPath();
                 // A missing folder raises FileNotFoundException, so the outer catch shows
@@ -1001,7 +1003,7 @@ namespace NordeTor.UI.ViewModels.Settings
         void SaveTapped(object obj)
         {
             // Nothing is saved here, because each setting persists when its property is set.
-            DialogService.ShowMessage(AppResources.TitleApplicationSettings, AppResources.MessageSettingsSaved);
+            DialogService.ShowMessage(AppResources.TitleApplicationSettings, AppResources.MessageSettingsSaved, string.Empty, AppResources.ButtonOK);
         }
         
         void RecordEvent( string eventName)
@@ -1013,7 +1015,7 @@ namespace NordeTor.UI.ViewModels.Settings
 
         void ShowHoboAcountSetup(object obj)
         {
-            NavigationService.NavigateToAsync("HobolinkAccountPopup",NavigationService.DisplayType.Popup,this);
+            NavigationService.NavigateToAsync("HobolinkAccountPopup",DisplayType.Popup,this);
         }
 
         void CreateNewHLAccount(object obj)
