@@ -9,6 +9,7 @@ using HOBOconnect.Tests.LorraVex;
 using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
+using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
@@ -21,6 +22,8 @@ using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Interfaces;
 using NordeTor.UI.Pages;
+using NordeTor.UI.Popups;
+using Rg.Plugins.Popup.Services;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.Devices;
@@ -56,6 +59,7 @@ namespace HOBOconnect.Tests.UI
             container.RegisterInstance<ISecureStorage>(new MemoryStorage());
             var navigation = container.GetInstance<INavigationService>();
             navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
+            navigation.ConfigureMapping("StartLoggingPopup", typeof(StartLoggingPopup));
             var sections = new List<INavigationPage>
             {
                 new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
@@ -91,6 +95,17 @@ namespace HOBOconnect.Tests.UI
                 WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
                 var saved = Directory.GetFiles(files.RootDirectory, "20123470 *.hobo", SearchOption.AllDirectories).Single();
                 Assert.Equal(device.DeviceMemory.GetHeaderAndDeviceData(), File.ReadAllBytes(saved));
+
+                // Start Logging opens the start options; Done saves the choice and launches.
+                details.StartLoggingCommand.Execute(null);
+                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
+                var start = (StartLoggingPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Single().BindingContext;
+                start.SelectedStartOption = start.StartOptions[2];
+                start.DoneCommand.Execute(null);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
+                WaitFor(() => device.GetProperty("Delay").GetPropertyValue().AsInteger32 == 0 && !details.IsBusy, 60);
+                Assert.Equal((sbyte)Definitions.StartOptions.OnButtonPush, device.GetProperty("StartType").GetPropertyValue().AsInteger8);
+                Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
             }
             finally
             {

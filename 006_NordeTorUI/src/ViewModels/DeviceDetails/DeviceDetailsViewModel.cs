@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -8,9 +9,11 @@ using LorraVex;
 using LorraVex.Devices;
 using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Connection;
+using LorraVex.Devices.Properties;
 using LorraVex.Sensors;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Enums;
+using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
 using Command = Xamarin.Forms.Command;
@@ -37,7 +40,8 @@ namespace NordeTor.UI.ViewModels
         public DeviceDetailsViewModel(IDeviceService deviceService)
         {
             _deviceService = deviceService;
-            StartLoggingCommand = new Command(async () => await StartLogging(), () => !IsBusy);
+            StartLoggingCommand = new Command(async () => await ShowStartOptions(), () => !IsBusy);
+            StopOptionsCommand = new Command(async () => await ShowStopOptions(), () => !IsBusy);
             StopLoggingCommand = new Command(async () => await StopLogging(), () => !IsBusy);
             ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
         }
@@ -68,6 +72,7 @@ namespace NordeTor.UI.ViewModels
                 SetProperty(ref _isBusy, value);
                 (StartLoggingCommand as Command)?.ChangeCanExecute();
                 (StopLoggingCommand as Command)?.ChangeCanExecute();
+                (StopOptionsCommand as Command)?.ChangeCanExecute();
                 (ReadoutCommand as Command)?.ChangeCanExecute();
             }
         }
@@ -80,6 +85,8 @@ namespace NordeTor.UI.ViewModels
         public ICommand StartLoggingCommand { get; }
 
         public ICommand StopLoggingCommand { get; }
+
+        public ICommand StopOptionsCommand { get; }
 
         public ICommand ReadoutCommand { get; }
 
@@ -117,6 +124,34 @@ namespace NordeTor.UI.ViewModels
                 StatusText = string.Empty;
             else
                 StatusText = ResourceLoader.GetResource(Device.IsLogging ? "LabelDeviceLogging" : "LabelDeviceNotLogging");
+        }
+
+        /// <summary>
+        /// Opens the start options of the connected logger; choosing Done there launches it.
+        /// </summary>
+        public async Task ShowStartOptions()
+        {
+            if (Device == null)
+                return;
+            var viewModel = new StartLoggingPopupViewModel(new Dictionary<string, object> { { "Type", "StartLogging" } }, Entries("StartType"))
+            {
+                Launch = async () => await StartLogging(),
+            };
+            await NavigationService.NavigateToAsync("StartLoggingPopup", DisplayType.Popup, viewModel);
+        }
+
+        /// <summary>Opens the stop options, which the next launch writes to the logger.</summary>
+        public async Task ShowStopOptions()
+        {
+            if (Device == null)
+                return;
+            var viewModel = new StopLoggingPopupViewModel(new Dictionary<string, object> { { "Type", "StopLogging" } }, Entries("StopType"));
+            await NavigationService.NavigateToAsync("StopLoggingPopup", DisplayType.Popup, viewModel);
+        }
+
+        private List<PropertyEntry> Entries(params string[] names)
+        {
+            return names.Select(name => _deviceService.GetProperty(name)).Where(entry => entry != null).ToList();
         }
 
         /// <summary>
