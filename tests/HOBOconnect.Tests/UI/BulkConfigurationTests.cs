@@ -1,0 +1,73 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using HOBOconnect.Tests.BL;
+using LightInject;
+using LorraVex;
+using LorraVex.Advertisements;
+using LorraVex.Devices;
+using LorraVex.Devices.Mock;
+using LorraVex.Devices.Properties;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
+using NordeTor.BL.Interfaces;
+using NordeTor.UI.Models.BulkConfiguration;
+using NordeTor.UI.ViewModels.BulkConfiguration;
+using Xunit;
+
+namespace HOBOconnect.Tests.UI
+{
+    [Collection("NorsaFen")]
+    public class BulkConfigurationTests
+    {
+        /// <summary>
+        /// A logger grouped on the bulk configuration screen, with its description changed there,
+        /// is configured through the bulk queue: a new link to it afterwards reads the new one.
+        /// </summary>
+        [Fact]
+        public async Task GroupedLogger_IsConfiguredWithTheSettingsChangedOnIt()
+        {
+            Sdk.Reset();
+            var container = UISession.Start();
+            container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
+            if (!container.CanGetInstance(typeof(IFileService), string.Empty))
+                container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
+            // The host's settings and location services, which no shared part provides.
+            if (!container.CanGetInstance(typeof(IAppSettings), string.Empty))
+                container.Register<IAppSettings>(factory => new AppSettings(), new PerContainerLifetime());
+            if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
+                container.Register<ILocationService>(factory => null);
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var mock = new MockNativeBleDevice(20123480, 0x2301, 0x00, 80);
+            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
+            await Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123480") != null);
+            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123480");
+            await device.Connect("", CancellationToken.None);
+            device.SetProperty("Description", new PropertyValue(TAG_TYPEID.TYPEIDString, "North tank"));
+
+            var setup = container.GetInstance<BulkConfigurationSetupViewModel>();
+            var group = setup.CreateGroup("Tanks");
+            group.Configurations.Add(new Configuration { ConfigurationName = "North", Device = device });
+            var done = new TaskCompletionSource<bool>();
+            container.GetInstance<IBulkConfigurationService>().ExecutionCompleted += (s, e) => done.TrySetResult(true);
+
+            Assert.Equal(1, setup.QueueConfigurations());
+            await done.Task.WaitAsync(TimeSpan.FromSeconds(30));
+
+            // A new link to the logger reads what the configuration wrote to it.
+            var reread = new Device(NorsaFen.Current.GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            await reread.Connect("", CancellationToken.None);
+            try
+            {
+                Assert.Equal("North tank", reread.GetProperty("Description")?.GetPropertyValue()?.AsString);
+            }
+            finally
+            {
+                await reread.Disconnect();
+            }
+        }
+    }
+}
