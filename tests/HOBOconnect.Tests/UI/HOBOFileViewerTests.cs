@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using HOBOconnect.Tests.BL;
 using HOBOconnect.Tests.LorraVex;
+using LightInject;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.HoboFileViewer;
+using Xamarin.Forms;
 using Xunit;
 
 namespace HOBOconnect.Tests.UI
@@ -12,18 +17,28 @@ namespace HOBOconnect.Tests.UI
     public class HOBOFileViewerTests
     {
         /// <summary>
-        /// A data file in the app's folder is read by the SDK's parser and charted: one series for
+        /// A data file picked from the app's folder is read by the SDK's parser and charted: one series for
         /// its temperature channel, holding its two samples, plus its entry in the show/hide list.
         /// </summary>
         [Fact]
         public async Task OpeningADataFile_ChartsItsChannel()
         {
-            UISession.Start();
+            var container = UISession.Start();
+            // The picker closes itself through the app's navigation before it hands the file on.
+            container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
+            {
+                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
+            });
             var files = new TempFileService();
             File.WriteAllBytes(Path.Combine(files.RootDirectory, "20123456.hobo"), DataFileTests.Mx2201File());
-            var viewer = new HOBOFileViewerViewModel(files);
+            var picker = new FilePickerPopupViewModel(files);
+            var viewer = new HOBOFileViewerViewModel(files, picker);
+            picker.OpenFolder(string.Empty);
 
-            await viewer.OpenDataFile("20123456.hobo");
+            await picker.FileSelectedHandler(picker.Files.Single(f => f.Name == "20123456.hobo"));
+            var until = System.DateTime.UtcNow.AddSeconds(10);
+            while (!viewer.IsHoboFileOpened && System.DateTime.UtcNow < until)
+                await Task.Delay(20);
 
             Assert.True(viewer.IsHoboFileOpened);
             Assert.False(viewer.IsChartRefresing);

@@ -21,6 +21,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
     public class HOBOFileViewerViewModel : BaseViewModel
     {
         private readonly IFileService _fileService;
+        private readonly FilePickerPopupViewModel _filePicker;
         private Chart _hoboDataViewModel;
         private bool _isHoboFileOpened;
         private bool _isChartRefresing;
@@ -28,15 +29,17 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
         private byte[] _fileData;
         private int _chartUnits;
 
-        public HOBOFileViewerViewModel(IFileService fileService)
+        public HOBOFileViewerViewModel(IFileService fileService, FilePickerPopupViewModel filePicker)
         {
             _fileService = fileService;
-            OpenDataFileCommand = new Command(async obj => await OpenDataFile());
+            _filePicker = filePicker;
+            _filePicker.FileSelected += FilePicked;
+            OpenDataFileCommand = new Command(obj => NavigationService.NavigateToAsync<FilePickerPopupViewModel>(null, DisplayType.Popup));
             EventsAndAxesCommand = new Command(obj => NavigationService.NavigateToAsync("EventsAndAxesPopup", DisplayType.Popup, this));
             ExportCommand = new Command(obj => NavigationService.NavigateToAsync("ExportTypePopup", DisplayType.Popup, this));
         }
 
-        /// <summary>Picks a data file and charts it.</summary>
+        /// <summary>Shows the data files of the app's folder; the one picked is charted.</summary>
         public ICommand OpenDataFileCommand { get; }
 
         public ICommand EventsAndAxesCommand { get; }
@@ -68,14 +71,10 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
             set => SetProperty(ref _fileName, value);
         }
 
-        /// <summary>Lets the user pick a data file through the platform's file service.</summary>
-        public async Task OpenDataFile()
+        private async void FilePicked(object sender, FilePickerEventArgs e)
         {
-            FileData file = await _fileService.PickFile();
-            if (file?.DataArray == null)
-                return;
-
-            await OpenDataFile(file.FileName, file.DataArray);
+            if (e?.FileBytes != null)
+                await OpenDataFile(e.FileName, e.FileBytes);
         }
 
         /// <summary>Opens a data file given by its path relative to the app's root folder.</summary>
