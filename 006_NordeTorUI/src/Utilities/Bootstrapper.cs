@@ -39,6 +39,7 @@ namespace NordeTor.UI.Utilities
             Container.Register<UploadReadoutService>(new PerContainerLifetime());
             Container.Register<Services.LoginService.HobolinkLoginService>(new PerContainerLifetime());
             Container.Register<ViewModels.BulkConfiguration.BulkConfigurationSetupViewModel>(new PerContainerLifetime());
+            Container.Register<IAppSettings, StoredAppSettings>(new PerContainerLifetime());
             Container.Register<Services.FileService.IZipFileService, Services.FileService.ZipFileService>(new PerContainerLifetime());
             // One list tile view model per discovered logger.
             Container.Register<IDevice, IDeviceInfo>((factory, device) => new DeviceInfoViewModel(device));

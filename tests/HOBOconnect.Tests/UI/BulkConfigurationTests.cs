@@ -35,9 +35,7 @@ namespace HOBOconnect.Tests.UI
             container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             if (!container.CanGetInstance(typeof(IFileService), string.Empty))
                 container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
-            // The host's settings and location services, which no shared part provides.
-            if (!container.CanGetInstance(typeof(IAppSettings), string.Empty))
-                container.Register<IAppSettings>(factory => new AppSettings(), new PerContainerLifetime());
+            // The host's location service, which no part provides yet.
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
             SensorDefProperties.Instance.PopulateSensorDictionary();
