@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using HOBOconnect.Tests.BL;
@@ -14,6 +15,7 @@ using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
 using NordeTor.BL.Interfaces;
+using NordeTor.UI.Interfaces;
 using NordeTor.UI.Models.BulkConfiguration;
 using NordeTor.UI.ViewModels.BulkConfiguration;
 using Xunit;
@@ -35,7 +37,9 @@ namespace HOBOconnect.Tests.UI
             container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             if (!container.CanGetInstance(typeof(IFileService), string.Empty))
                 container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
-            // The host's location service, which no part provides yet.
+            // The host's location service and secure storage, which no part provides yet.
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
             SensorDefProperties.Instance.PopulateSensorDictionary();
@@ -66,6 +70,14 @@ namespace HOBOconnect.Tests.UI
             {
                 await reread.Disconnect();
             }
+        }
+
+        private class MemoryStorage : ISecureStorage
+        {
+            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
+            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
+            public bool Remove(string key) => _values.Remove(key);
         }
     }
 }

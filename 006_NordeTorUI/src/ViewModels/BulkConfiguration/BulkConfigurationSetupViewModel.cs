@@ -57,8 +57,8 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
         }
 
         /// <summary>
-        /// Queues one configure work item a logger, with the settings changed on it, and starts
-        /// the queue. Returns how many were queued.
+        /// Queues one configure work item a logger, with the settings changed on it and the
+        /// password remembered for it, and starts the queue. Returns how many were queued.
         /// </summary>
         public int QueueConfigurations()
         {
@@ -66,7 +66,8 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
             foreach (var configuration in Groups.SelectMany(g => g.Configurations).Where(c => c.Device != null))
             {
                 var properties = ConfigurationGroup.GetChangedProperties(configuration);
-                var workItem = new ConfigureWorkItem(configuration.Device.SerialNumber, string.Empty, properties) { Name = configuration.Device.SerialNumber };
+                var serialNumber = configuration.Device.SerialNumber;
+                var workItem = new ConfigureWorkItem(serialNumber, Preferences.LoggerPassword[serialNumber] ?? string.Empty, properties) { Name = serialNumber };
                 if (_bulkConfigurationService.Add(workItem))
                     queued++;
             }
