@@ -24,8 +24,8 @@ namespace NordeTor.UI.Controls.Chart
         public static readonly BindableProperty UseFlippedCoordinatesForYAxisProperty = BindableProperty.Create(nameof(UseFlippedCoordinatesForYAxis), typeof(bool), typeof(XamSciChart), false);
         public static readonly BindableProperty AllowZoomProperty = BindableProperty.Create(nameof(AllowZoom), typeof(bool), typeof(XamSciChart), false);
         public static readonly BindableProperty IsSuspendedProperty = BindableProperty.Create(nameof(IsSuspended), typeof(bool), typeof(XamSciChart), false);
-        public static readonly BindableProperty TickLableFontSizeProperty = BindableProperty.Create(nameof(TickLableFontSize), typeof(double), typeof(XamSciChart), 0d);
-        public static readonly BindableProperty AxisTitleFontSizeProperty = BindableProperty.Create(nameof(AxisTitleFontSize), typeof(double), typeof(XamSciChart), 0d);
+        public static readonly BindableProperty TickLableFontSizeProperty = BindableProperty.Create(nameof(TickLableFontSize), typeof(int), typeof(XamSciChart), 0);
+        public static readonly BindableProperty AxisTitleFontSizeProperty = BindableProperty.Create(nameof(AxisTitleFontSize), typeof(float), typeof(XamSciChart), 0f);
         public static readonly BindableProperty OnInitalRenderingCompletedCommandProperty = BindableProperty.Create(nameof(OnInitalRenderingCompletedCommand), typeof(ICommand), typeof(XamSciChart), null);
 
         public event EventHandler<string> OnExportImage;
@@ -43,8 +43,8 @@ namespace NordeTor.UI.Controls.Chart
         public bool UseFlippedCoordinatesForYAxis { get => (bool)GetValue(UseFlippedCoordinatesForYAxisProperty); set => SetValue(UseFlippedCoordinatesForYAxisProperty, value); }
         public bool AllowZoom { get => (bool)GetValue(AllowZoomProperty); set => SetValue(AllowZoomProperty, value); }
         public bool IsSuspended { get => (bool)GetValue(IsSuspendedProperty); set => SetValue(IsSuspendedProperty, value); }
-        public double TickLableFontSize { get => (double)GetValue(TickLableFontSizeProperty); set => SetValue(TickLableFontSizeProperty, value); }
-        public double AxisTitleFontSize { get => (double)GetValue(AxisTitleFontSizeProperty); set => SetValue(AxisTitleFontSizeProperty, value); }
+        public int TickLableFontSize { get => (int)GetValue(TickLableFontSizeProperty); set => SetValue(TickLableFontSizeProperty, value); }
+        public float AxisTitleFontSize { get => (float)GetValue(AxisTitleFontSizeProperty); set => SetValue(AxisTitleFontSizeProperty, value); }
         public ICommand OnInitalRenderingCompletedCommand { get => (ICommand)GetValue(OnInitalRenderingCompletedCommandProperty); set => SetValue(OnInitalRenderingCompletedCommandProperty, value); }
 
         /// <summary>Asks the renderer to save the chart as an image under this name.</summary>
