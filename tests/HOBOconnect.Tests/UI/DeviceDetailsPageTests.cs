@@ -26,6 +26,7 @@ using NordeTor.UI.Popups;
 using Rg.Plugins.Popup.Services;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.DeviceDetails;
 using NordeTor.UI.ViewModels.Devices;
 using Xamarin.Forms;
 using Xunit;
@@ -54,12 +55,16 @@ namespace HOBOconnect.Tests.UI
             var container = UISession.Start();
             NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
             SensorDefProperties.Instance.PopulateSensorDictionary();
-            var files = new TempFileService();
-            container.RegisterInstance<IFileService>(files);
-            container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            if (!container.CanGetInstance(typeof(IFileService), string.Empty))
+                container.RegisterInstance<IFileService>(new TempFileService());
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            var files = container.GetInstance<IFileService>();
             var navigation = container.GetInstance<INavigationService>();
             navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
             navigation.ConfigureMapping("StartLoggingPopup", typeof(StartLoggingPopup));
+            navigation.ConfigureMapping(typeof(StopLoggerCmdViewModel), typeof(StopLoggerCmdPopup));
+            container.Register<StopLoggerCmdViewModel>(new PerContainerLifetime());
             var sections = new List<INavigationPage>
             {
                 new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
@@ -93,7 +98,7 @@ namespace HOBOconnect.Tests.UI
                 readout.Command.Execute(null);
 
                 WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
-                var saved = Directory.GetFiles(files.RootDirectory, "20123470 *.hobo", SearchOption.AllDirectories).Single();
+                var saved = Path.Combine(files.RootDirectory, details.LastReadoutFile);
                 Assert.Equal(device.DeviceMemory.GetHeaderAndDeviceData(), File.ReadAllBytes(saved));
 
                 // Start Logging opens the start options; Done saves the choice and launches.
@@ -105,6 +110,14 @@ namespace HOBOconnect.Tests.UI
                 WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
                 WaitFor(() => device.GetProperty("Delay").GetPropertyValue().AsInteger32 == 0 && !details.IsBusy, 60);
                 Assert.Equal((sbyte)Definitions.StartOptions.OnButtonPush, device.GetProperty("StartType").GetPropertyValue().AsInteger8);
+                Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
+
+                // Stop Logging asks first; Stop there stops the logger.
+                details.StopLoggingCommand.Execute(null);
+                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
+                var stop = (StopLoggerCmdViewModel)PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Single().BindingContext;
+                stop.StopLoggerCommand.Execute(null);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any() && !details.IsBusy);
                 Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
             }
             finally

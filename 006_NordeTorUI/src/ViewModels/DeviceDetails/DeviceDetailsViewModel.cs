@@ -16,6 +16,7 @@ using NordeTor.UI.Enums;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
+using NordeTor.UI.ViewModels.DeviceDetails;
 using Command = Xamarin.Forms.Command;
 using Device = LorraVex.Devices.Device;
 
@@ -42,7 +43,7 @@ namespace NordeTor.UI.ViewModels
             _deviceService = deviceService;
             StartLoggingCommand = new Command(async () => await ShowStartOptions(), () => !IsBusy);
             StopOptionsCommand = new Command(async () => await ShowStopOptions(), () => !IsBusy);
-            StopLoggingCommand = new Command(async () => await StopLogging(), () => !IsBusy);
+            StopLoggingCommand = new Command(async () => await AskToStopLogging(), () => !IsBusy);
             ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
         }
 
@@ -177,6 +178,17 @@ namespace NordeTor.UI.ViewModels
                 IsBusy = false;
                 UpdateStatus();
             }
+        }
+
+        /// <summary>Asks first; the logger is stopped when the user chooses Stop.</summary>
+        public Task AskToStopLogging()
+        {
+            Action<StopLoggerUserChoice> answer = async choice =>
+            {
+                if (choice == StopLoggerUserChoice.Stop)
+                    await StopLogging();
+            };
+            return NavigationService.NavigateToAsync<StopLoggerCmdViewModel>(answer, DisplayType.Popup);
         }
 
         public async Task<bool> StopLogging()
