@@ -571,7 +571,7 @@ namespace NordeTor.UI.ViewModels.Settings
         {
             get
             {
-                return LorraVex.NorsaFen.Current.CloudManager.HOBOlink.Account.Status == CloudConnectionStatus.Ok;
+                return LorraVex.NorsaFen.Current.CloudManager.HOBOlink.Account?.Status == CloudConnectionStatus.Ok;
             }
             set
             {
