@@ -31,7 +31,7 @@ namespace NordeTor.UI.ViewModels.Dashboard
             OpenWidgetCommand = new Command(OpenWidget);
 
             GalraLio.AppMessenger.Subscribe<DeviceDataChangeMessage>(DevicesUpdated);
-            GalraLio.AppMessenger.Subscribe<DashboardAdvertismentUpdate>(m => _shouldUpdateWidgets = m.ShouldSendAdvertisment);
+            GalraLio.AppMessenger.Subscribe<DashboardAdvertismentUpdate>(AdvertismentUpdate);
             GalraLio.AppMessenger.Subscribe<WidgetDeletedMessage>(m =>
                 Device.BeginInvokeOnMainThread(() => Widgets.Remove(m.WidgetViewModel)));
         }
@@ -74,6 +74,17 @@ namespace NordeTor.UI.ViewModels.Dashboard
         {
             if (obj is WidgetViewModel widget)
                 NavigationService.NavigateToAsync("FullScreenWidgetPage", DisplayType.Page, widget);
+        }
+
+        /// <summary>
+        /// The sensor selector pauses the updates while it is open and stops its scan as it
+        /// closes, so the dashboard scans again once it is back.
+        /// </summary>
+        private void AdvertismentUpdate(DashboardAdvertismentUpdate message)
+        {
+            _shouldUpdateWidgets = message.ShouldSendAdvertisment;
+            if (message.ShouldSendAdvertisment)
+                StartDiscovery();
         }
 
         private void DevicesUpdated(DeviceDataChangeMessage message)
