@@ -1,6 +1,7 @@
 using HOBOconnect.Helpers;
 using LightInject;
 using LorraVex.Droid;
+using LorraVex.Utilities;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Droid.Services;
 using NordeTor.UI.Interfaces;
@@ -35,6 +36,7 @@ namespace HOBOconnect.Droid.Helpers
             container.Register<IAppVersion, AppVersionService>(new PerContainerLifetime());
             container.Register<ILocalize, LocalizeService>(new PerContainerLifetime());
             container.Register<IShareFileService, ShareFileService>(new PerContainerLifetime());
+            container.Register<ILocationService, LocationService>(new PerContainerLifetime());
             container.Register<IChartSnapshotService, ChartSnapshotService>(new PerContainerLifetime());
             // The manager is initialised here so that scheduled alarms find AndroidNotificationManager.Instance.
             container.Register<INotificationManager>(factory =>
