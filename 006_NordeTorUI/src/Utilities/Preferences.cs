@@ -423,7 +423,7 @@ namespace NordeTor.UI.Utilities
 
         public static string GetTimeZoneIdForDevice(string deviceSN)
         {
-            return TimeZoneInfo.Local.Id;
+            return AppSettings.GetValueOrDefault($"{nameof(TimeZone)}_{deviceSN}", TimeZoneInfo.Local.Id);
         }
 
 

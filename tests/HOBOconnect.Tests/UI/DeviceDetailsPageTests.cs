@@ -13,6 +13,7 @@ using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
+using LorraVex.Devices.States;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices;
@@ -26,6 +27,7 @@ using NordeTor.UI.Popups;
 using Rg.Plugins.Popup.Services;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.ConfigViewModels;
 using NordeTor.UI.ViewModels.DeviceDetails;
 using NordeTor.UI.ViewModels.Devices;
 using Xamarin.Forms;
@@ -63,6 +65,7 @@ namespace HOBOconnect.Tests.UI
             var navigation = container.GetInstance<INavigationService>();
             navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
             navigation.ConfigureMapping("StartLoggingPopup", typeof(StartLoggingPopup));
+            navigation.ConfigureMapping("TimeZonePopup", typeof(TimeZonePopup));
             navigation.ConfigureMapping(typeof(StopLoggerCmdViewModel), typeof(StopLoggerCmdPopup));
             container.Register<StopLoggerCmdViewModel>(new PerContainerLifetime());
             var sections = new List<INavigationPage>
@@ -108,16 +111,30 @@ namespace HOBOconnect.Tests.UI
                 start.SelectedStartOption = start.StartOptions[2];
                 start.DoneCommand.Execute(null);
                 WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
-                WaitFor(() => device.GetProperty("Delay").GetPropertyValue().AsInteger32 == 0 && !details.IsBusy, 60);
+                WaitFor(() => device.HeaderState == HEADER_STATE.READY && !details.IsBusy, 60);
+                Assert.Equal(0, device.GetProperty("Delay").GetPropertyValue().AsInteger32);
                 Assert.Equal((sbyte)Definitions.StartOptions.OnButtonPush, device.GetProperty("StartType").GetPropertyValue().AsInteger8);
                 Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
+
+                // The time zone chosen for the logger is kept for its serial number.
+                details.TimeZoneCommand.Execute(null);
+                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
+                var zones = (TimeZoneLoggingPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Single().BindingContext;
+                var other = zones.TimeZones.First(t => t.OptionKey != TimeZoneInfo.Local.Id);
+                other.IsCheckVisible = true;
+                Assert.Single(zones.TimeZones, t => t.IsCheckVisible);
+                zones.DoneCommand.Execute(null);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
+                Assert.Equal(other.OptionKey, NordeTor.UI.Utilities.Preferences.GetTimeZoneIdForDevice("20123470"));
 
                 // Stop Logging asks first; Stop there stops the logger.
                 details.StopLoggingCommand.Execute(null);
                 WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
                 var stop = (StopLoggerCmdViewModel)PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Single().BindingContext;
                 stop.StopLoggerCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any() && !details.IsBusy);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
+                Thread.Sleep(200);
+                WaitFor(() => !details.IsBusy);
                 Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
             }
             finally

@@ -16,6 +16,7 @@ using NordeTor.UI.Enums;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
+using NordeTor.UI.ViewModels.ConfigViewModels;
 using NordeTor.UI.ViewModels.DeviceDetails;
 using Command = Xamarin.Forms.Command;
 using Device = LorraVex.Devices.Device;
@@ -43,6 +44,7 @@ namespace NordeTor.UI.ViewModels
             _deviceService = deviceService;
             StartLoggingCommand = new Command(async () => await ShowStartOptions(), () => !IsBusy);
             StopOptionsCommand = new Command(async () => await ShowStopOptions(), () => !IsBusy);
+            TimeZoneCommand = new Command(async () => await ShowTimeZone(), () => !IsBusy);
             StopLoggingCommand = new Command(async () => await AskToStopLogging(), () => !IsBusy);
             ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
         }
@@ -74,6 +76,7 @@ namespace NordeTor.UI.ViewModels
                 (StartLoggingCommand as Command)?.ChangeCanExecute();
                 (StopLoggingCommand as Command)?.ChangeCanExecute();
                 (StopOptionsCommand as Command)?.ChangeCanExecute();
+                (TimeZoneCommand as Command)?.ChangeCanExecute();
                 (ReadoutCommand as Command)?.ChangeCanExecute();
             }
         }
@@ -88,6 +91,8 @@ namespace NordeTor.UI.ViewModels
         public ICommand StopLoggingCommand { get; }
 
         public ICommand StopOptionsCommand { get; }
+
+        public ICommand TimeZoneCommand { get; }
 
         public ICommand ReadoutCommand { get; }
 
@@ -150,6 +155,15 @@ namespace NordeTor.UI.ViewModels
             await NavigationService.NavigateToAsync("StopLoggingPopup", DisplayType.Popup, viewModel);
         }
 
+        /// <summary>Opens the time zone the logger's times are shown in.</summary>
+        public async Task ShowTimeZone()
+        {
+            if (Device == null)
+                return;
+            var viewModel = new TimeZoneLoggingPopupViewModel(new Dictionary<string, object> { { "Type", "TimeZoneLogging" } }, new List<PropertyEntry>());
+            await NavigationService.NavigateToAsync("TimeZonePopup", DisplayType.Popup, viewModel);
+        }
+
         private List<PropertyEntry> Entries(params string[] names)
         {
             return names.Select(name => _deviceService.GetProperty(name)).Where(entry => entry != null).ToList();
@@ -168,7 +182,7 @@ namespace NordeTor.UI.ViewModels
             try
             {
                 var status = await device.ConfigureDevice();
-                bool started = status?.ProgressState == ConfigurationProgressStatus.PROGRESS_STATE.SUCCESS;
+                bool started = status?.ConfigureState == ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY;
                 if (!started)
                     await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageStartLoggingFailed"), string.Empty, AppResources.ButtonClose);
                 return started;
