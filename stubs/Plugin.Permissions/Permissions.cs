@@ -71,7 +71,8 @@ namespace Plugin.Permissions {
 			var list = Names (permission);
 			if (list.Length == 0)
 				return Task.FromResult (PermissionStatus.Unknown);
-			return Task.FromResult (list.All (n => context.CheckSelfPermission (n) == AndroidPermission.Granted) ? PermissionStatus.Granted : PermissionStatus.Denied);
+			var states = list.Select (context.CheckSelfPermission).ToList ();
+			return Task.FromResult (states.All (state => state == AndroidPermission.Granted) ? PermissionStatus.Granted : PermissionStatus.Denied);
 		}
 
 		internal async Task<PermissionStatus> RequestPermissionAsync (Permission permission)

@@ -78,29 +78,54 @@ namespace Android.Content {
 		/// <summary>
 		/// Starts an activity of the app (an intent naming its class) through its lifecycle; an intent for a
 		/// system screen (such as a settings page) is announced through SystemActivityRequested, as no such screen runs here.
+		/// The app's own settings screen (ActionApplicationDetailsSettings) is where a user allows permissions: the
+		/// user of this host allows those the app has asked about, and comes back to the app.
 		/// </summary>
 		public virtual void StartActivity (Intent intent)
 		{
-			if (intent.Component != null && typeof (Android.App.Activity).IsAssignableFrom (intent.Component))
+			if (intent.Component != null && typeof (Android.App.Activity).IsAssignableFrom (intent.Component)) {
 				new Android.App.Instrumentation ().StartActivitySync (intent);
-			else
-				SystemActivityRequested?.Invoke (this, intent);
+				return;
+			}
+			SystemActivityRequested?.Invoke (this, intent);
+			if (intent.Action == Android.Provider.Settings.ActionApplicationDetailsSettings)
+				lock (services)
+					foreach (var permission in asked.ToList ())
+						Grant (permission);
 		}
 
 		public static event EventHandler<Intent> SystemActivityRequested;
 
 		public virtual Android.Content.PM.PackageManager PackageManager { get; } = new Android.Content.PM.PackageManager ();
 
-		static readonly HashSet<string> granted = new HashSet<string> ();
+		static HashSet<string> granted;
+		static readonly HashSet<string> asked = new HashSet<string> ();
+
+		/// <summary>The permissions the user allowed; the OS keeps them across starts of the app (in the app's data folder).</summary>
+		static string GrantedPath => System.IO.Path.Combine (
+			Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
+			AppDomain.CurrentDomain.FriendlyName, "permissions.txt");
+
+		static HashSet<string> Granted => granted ??= new HashSet<string> (System.IO.File.Exists (GrantedPath) ? System.IO.File.ReadAllLines (GrantedPath) : Array.Empty<string> ());
 
 		/// <summary>Granted once the user allowed it (see Activity.RequestPermissions), else denied.</summary>
 		public virtual Android.Content.PM.Permission CheckSelfPermission (string permission)
 		{
-			lock (granted)
-				return granted.Contains (permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+			lock (services) {
+				asked.Add (permission);
+				return Granted.Contains (permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+			}
 		}
 
-		protected static void Grant (string permission) { lock (granted) granted.Add (permission); }
+		protected static void Grant (string permission)
+		{
+			lock (services) {
+				if (!Granted.Add (permission))
+					return;
+				System.IO.Directory.CreateDirectory (System.IO.Path.GetDirectoryName (GrantedPath));
+				System.IO.File.WriteAllLines (GrantedPath, Granted);
+			}
+		}
 
 		public virtual Android.Graphics.Drawables.Drawable GetDrawable (int id) => new Android.Graphics.Drawables.Drawable ();
 	}
