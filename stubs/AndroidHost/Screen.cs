@@ -31,6 +31,7 @@ namespace AndroidHost
         string _shownHeader;
         Page _appeared;
         bool _touched;
+        DateTime _shownAt;
 
         public Screen(TextWriter output, Func<Android.App.Activity> front)
         {
@@ -125,9 +126,11 @@ namespace AndroidHost
                     Add("[" + tool.Text + "]", () => ((IMenuItemController)tool).Activate());
             }
             Walk(top, null);
-            if (!always && !_touched && header == _shownHeader && _items.Count == _shownItems.Count)
+            // A list that fills while the page stays is printed again at most every two seconds.
+            if (!always && !_touched && header == _shownHeader && (_items.Count == _shownItems.Count || DateTime.UtcNow - _shownAt < TimeSpan.FromSeconds(2)))
                 return;
             _touched = false;
+            _shownAt = DateTime.UtcNow;
             _shownHeader = header;
             _shownItems = _items;
             _output.WriteLine();
@@ -204,9 +207,14 @@ namespace AndroidHost
             var texts = new List<string>();
             fill(texts);
             item.Line = mark + " " + string.Join(" | ", texts.Where(t => !string.IsNullOrWhiteSpace(t)));
-            if (texts.Count == 0 && tap == null)
+            // With no text of its own, a thing whose inner views take the touch shows only those.
+            if (item.Line.Length == mark.Length + 1 && (tap == null || _items.Count > at + 1))
                 _items.RemoveAt(at);
         }
+
+        /// <summary>The text without line breaks and icon-font glyphs (private use characters), which a terminal can't show.</summary>
+        static string Printable(string text) =>
+            text == null ? null : new string(text.Where(c => c < '\uE000' || c > '\uF8FF').Select(c => c == '\n' ? ' ' : c).ToArray());
 
         void Walk(Element element, List<string> texts)
         {
@@ -217,14 +225,15 @@ namespace AndroidHost
             switch (element)
             {
                 case Label label:
-                    var text = (label.FormattedText?.ToString() ?? label.Text)?.Replace('\n', ' ');
+                    var text = Printable(label.FormattedText?.ToString() ?? label.Text);
                     if (tap == null && texts != null)
                         texts.Add(text);
                     else if (!string.IsNullOrWhiteSpace(text) || tap != null)
                         Add((tap != null ? "> " : "") + text, tap);
                     return;
                 case Button button:
-                    Add("[" + (string.IsNullOrEmpty(button.Text) ? button.AutomationId ?? "button" : button.Text) + "]" + (button.IsEnabled ? "" : " (disabled)"),
+                    var caption = Printable(button.Text);
+                    Add("[" + (string.IsNullOrWhiteSpace(caption) ? button.AutomationId ?? "button" : caption) + "]" + (button.IsEnabled ? "" : " (disabled)"),
                         button.IsEnabled ? () => ((IButtonController)button).SendClicked() : (Action)null);
                     return;
                 case Entry entry:
