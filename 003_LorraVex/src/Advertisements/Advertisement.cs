@@ -816,10 +816,10 @@ namespace LorraVex.Advertisements
                             value = Double.NaN;
                         }
 
-                        // In both modes the index moves by the reading width before the next
-                        // channel. The mode decides whether that happens before or after the
-                        // reading is added. This matters only if adding throws.
-                        if (NorsaFen.Current.SDKMode == SDKMode.Mobile)
+                        // In every mode the index moves by the reading width before the next
+                        // channel: after the reading is added on Desktop, before it in the other
+                        // modes (the app runs Connect). This matters only if adding throws.
+                        if (NorsaFen.Current.SDKMode != SDKMode.Desktop)
                         {
                             sensorIndex += sensorDetail.GetUpdatedSensorProperties().PropAdvertBitSize.AsInteger8 / 8;
                         }

@@ -138,7 +138,8 @@ namespace LorraVex.Devices
         public double BatteryPercentage => NativeDevice?.Advertisement?.BatteryMeasurement() ?? 0;
 
         /// <summary>
-        /// Takes a newer sighting of the device: its handle, advertisement and signal.
+        /// Takes a newer sighting of the device: its handle, advertisement, signal and, while not
+        /// connected, the readings it advertises.
         /// </summary>
         public void UpdateDevice(INativeDevice nativeDevice)
         {
@@ -152,6 +153,9 @@ namespace LorraVex.Devices
             if (advertisement.ModelNumber() != 0)
                 _modelNumber = advertisement.ModelNumber();
             Rssi = advertisement.Rssi;
+            // While connected the readings come from the logger itself (KeepConnectionAliveOperation).
+            if (!IsConnected)
+                SensorReadings = advertisement.SensorMeasurements() ?? SensorReadings;
 
             var presence = GetPresenceState(advertisement);
             if (presence != PresenceState)

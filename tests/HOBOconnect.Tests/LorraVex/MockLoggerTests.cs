@@ -55,6 +55,19 @@ namespace HOBOconnect.Tests.LorraVex
         }
 
         [Fact]
+        public void ScannedLogger_HasItsAdvertisedReadings_WithoutConnecting()
+        {
+            LorraVexSession.Start();
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var device = Found(new MockNativeBleDevice(20123462, 0x2301, 0x00, 80));
+
+            Assert.False(device.IsConnected);
+            Assert.Equal(new[] { 1, 2 }, device.SensorReadings.Select(r => r.Ordinal));
+            Assert.InRange(device.SensorReadings.Single(r => r.Ordinal == 1).Value, 20.0, 30.0);
+            Assert.InRange(device.SensorReadings.Single(r => r.Ordinal == 2).Value, 45.0, 55.0);
+        }
+
+        [Fact]
         public void Link_OpensOnTheLoggerItself_AndAuthenticatesThroughItsCommands()
         {
             var mock = new MockNativeBleDevice(20123458, 0x2201, 0x00, 80);

@@ -143,8 +143,9 @@ namespace LorraVex.Devices.Mock
                 data[10] = 0;
                 lock (_randomLock)
                 {
-                    Array.Copy(BitConverter.GetBytes((ushort)_random.Next(1800, 2300)), 0, data, 11, 2);
-                    Array.Copy(BitConverter.GetBytes((ushort)_random.Next(1800, 2300)), 0, data, 13, 2);
+                    // The same raw readings as NEWREAD64 answers: a 12-bit thermistor, then 14 bits.
+                    Array.Copy(BitConverter.GetBytes((ushort)(2048 + _random.Next(-40, 41))), 0, data, 11, 2);
+                    Array.Copy(BitConverter.GetBytes((ushort)(8192 + _random.Next(-40, 41))), 0, data, 13, 2);
                 }
                 data[15] = BatteryPercent;
                 return data;
