@@ -43,7 +43,7 @@ namespace NordeTor.UI.Popups
             if (selectedRangeOption == null)
                 return;
 
-            var selectedRange = selectedRangeOption.Value as SensorRange;
+            var selectedRange = selectedRangeOption.Value as SensorInfo.SensorRange;
             vm.SensorRangeSelectedCommand.Execute(selectedRange);
         }
 
