@@ -40,7 +40,17 @@ namespace NordeTor.UI.ViewModels.ConnectedServices
         public ObservableCollection<CalibrationInfo> Steps { get; }
 
         /// <summary>Conductivity of the solution the sensor is in, handed to each reading.</summary>
-        public double ReferenceConductivity { get => _referenceConductivity; set => SetProperty(ref _referenceConductivity, value); }
+        public double ReferenceConductivity
+        {
+            get => _referenceConductivity;
+            set
+            {
+                SetProperty(ref _referenceConductivity, value);
+                // A reading already running starts again with the new reference.
+                if (_last?.RunState == RunState.Started && _last.CalibrationState <= CalibrationState.Point4)
+                    _calibration.Start(value);
+            }
+        }
 
         public ICommand NextCommand { get; }
 
@@ -68,8 +78,9 @@ namespace NordeTor.UI.ViewModels.ConnectedServices
         void Show(ConductivityCalibrationDataMessage message)
         {
             var points = message.Calibration.CalPoints;
-            while (Steps.Count(s => !s.IsCalibrationSummary) < points.Count)
-                Steps.Insert(points.Count - 1, new CalibrationInfo { Title = string.Format(ResourceLoader.GetResource("TitleCalibrationPoint"), points.Count) });
+            int shown;
+            while ((shown = Steps.Count(s => !s.IsCalibrationSummary)) < points.Count)
+                Steps.Insert(shown, new CalibrationInfo { Title = string.Format(ResourceLoader.GetResource("TitleCalibrationPoint"), shown + 1) });
             foreach (var point in points)
             {
                 var reading = point.Reading;
