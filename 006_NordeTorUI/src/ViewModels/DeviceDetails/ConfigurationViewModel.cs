@@ -31,11 +31,7 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         public bool IsHoboFileViewMode
         {
             get => _isHoboFileViewMode;
-            set
-            {
-                SetProperty(ref _isHoboFileViewMode, value);
-                ConfigViewCellViewModel.IsHoboFileViewMode = value;
-            }
+            set => SetProperty(ref _isHoboFileViewMode, value);
         }
 
         /// <summary>

@@ -32,6 +32,9 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
         private byte _connectedSID;
         private bool _isEnabled = true;
         private string _configMessage;
+        private string _customUnit;
+        private double _userRealMin, _userRealMax, _scaledMin, _scaledMax;
+        private string _warning;
 
         public DynamicSensorConfig(PropertyEntry sensorEntry)
         {
@@ -72,7 +75,15 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
         public bool AreVariousRangesAvailable => SensorRanges.Count > 1;
 
         /// <summary>SID of the sensor the logger reports as plugged in.</summary>
-        public byte ConnectedSID { get => _connectedSID; private set => SetProperty(ref _connectedSID, value); }
+        public byte ConnectedSID
+        {
+            get => _connectedSID;
+            private set
+            {
+                SetProperty(ref _connectedSID, value);
+                OnPropertyChanged(nameof(ConnectedStatus));
+            }
+        }
 
         /// <summary>Another sensor can only be chosen when the connected one has alternatives.</summary>
         public bool EnableSensorSelection => SensorInfoGroups.Sum(g => g.Count) > 1;
@@ -82,6 +93,35 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
         public bool IsEnabled { get => _isEnabled; private set => SetProperty(ref _isEnabled, value); }
 
         public string ConfigMessage { get => _configMessage; private set => SetProperty(ref _configMessage, value); }
+
+        public byte ConnectedStatus => ConnectedSID;
+
+        /// <summary>The chosen sensor is a voltage/current adapter cable, which takes a custom scaling.</summary>
+        public bool IsAdapCableConnected => SelectedSensorInfo?.AllowsCustomScaling == true;
+
+        public string RawUnits => SelectedSensorInfo?.DeviceSensor.LCDSIUnits;
+
+        public string CustomUnit { get => _customUnit; set => SetProperty(ref _customUnit, value); }
+
+        public double UserRealMin { get => _userRealMin; set => SetProperty(ref _userRealMin, value); }
+
+        public double UserRealMax { get => _userRealMax; set => SetProperty(ref _userRealMax, value); }
+
+        public double ScaledMin { get => _scaledMin; set => SetProperty(ref _scaledMin, value); }
+
+        public double ScaledMax { get => _scaledMax; set => SetProperty(ref _scaledMax, value); }
+
+        public string Warning
+        {
+            get => _warning;
+            private set
+            {
+                SetProperty(ref _warning, value);
+                OnPropertyChanged(nameof(IsWarning));
+            }
+        }
+
+        public bool IsWarning => !string.IsNullOrEmpty(Warning);
 
         public ICommand SensorSelectedCommand { get; }
 
@@ -102,6 +142,15 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
             BuildSensorList();
             var selectedSid = props.PropSelected?.AsUnsignedInteger8 ?? ConnectedSID;
             ShowSensor(NorsaFen.Current.GetSensorInfoBySID(selectedSid), props.PropScalingSelection?.AsInteger32 ?? 0);
+            if (IsAdapCableConnected && props.PropIsCustomScaling?.AsBoolean == true)
+            {
+                UserRealMin = props.SensorRangeLowRaw?.AsDouble ?? UserRealMin;
+                UserRealMax = props.SensorRangeHighRaw?.AsDouble ?? UserRealMax;
+                ScaledMin = props.PropScaledLowValue?.AsDouble ?? ScaledMin;
+                ScaledMax = props.PropScaledHighValue?.AsDouble ?? ScaledMax;
+                CustomUnit = props.PropSensorUnit?.AsString ?? CustomUnit;
+            }
+            ValidateScaling();
         }
 
         public void UpdateState(bool isEnabled, string message)
@@ -133,7 +182,21 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
             props.PropScalingSelection = new PropertyValue(SelectedRangeIndex);
             if (SeriesName != null)
                 props.PropSeriesName = new PropertyValue(SeriesName);
-            (props.DeviceSensor as DynamicSensor)?.UpdateSensor(sid, false, double.NaN, double.NaN, 0, 0, "", "", SelectedRangeIndex);
+            if (IsAdapCableConnected)
+            {
+                props.PropIsCustomScaling = new PropertyValue(true);
+                props.SensorRangeLowRaw = new PropertyValue(UserRealMin);
+                props.SensorRangeHighRaw = new PropertyValue(UserRealMax);
+                props.PropScaledLowValue = new PropertyValue(ScaledMin);
+                props.PropScaledHighValue = new PropertyValue(ScaledMax);
+                props.PropSensorUnit = new PropertyValue(CustomUnit ?? string.Empty);
+                (props.DeviceSensor as DynamicSensor)?.UpdateSensor(sid, true, UserRealMax, UserRealMin, ScaledMax, ScaledMin, CustomUnit ?? "", CustomUnit ?? "", SelectedRangeIndex);
+            }
+            else
+            {
+                props.PropIsCustomScaling = new PropertyValue(false);
+                (props.DeviceSensor as DynamicSensor)?.UpdateSensor(sid, false, double.NaN, double.NaN, 0, 0, "", "", SelectedRangeIndex);
+            }
             _sensorEntry.SetSensorProperties(props);
         }
 
@@ -150,10 +213,30 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
 
         public Tuple<bool, string> Validate()
         {
-            return SelectedSensorInfo == null
-                ? Tuple.Create(false, AppResources.LabelSelectedSensor)
-                : Tuple.Create(true, string.Empty);
+            if (SelectedSensorInfo == null)
+                return Tuple.Create(false, AppResources.LabelSelectedSensor);
+            ValidateScaling();
+            return Tuple.Create(!IsWarning, Warning ?? string.Empty);
         }
+
+        /// <summary>
+        /// A custom scaling needs raw low below raw high, both within the chosen range's real
+        /// span, and two different scaled values.
+        /// </summary>
+        public void ValidateScaling()
+        {
+            var range = SelectedRange;
+            if (!IsAdapCableConnected || range == null)
+                Warning = string.Empty;
+            else if (UserRealMin >= UserRealMax || UserRealMin < range.RealLow || UserRealMax > range.RealHigh)
+                Warning = string.Format(AppResources.MessageRawRangeInvalid, range.RealLow, range.RealHigh);
+            else if (ScaledMin == ScaledMax)
+                Warning = AppResources.MessageScaledRangeInvalid;
+            else
+                Warning = string.Empty;
+        }
+
+        private SensorInfo.SensorRange SelectedRange => SensorRanges.ElementAtOrDefault(SelectedRangeIndex)?.Value as SensorInfo.SensorRange;
 
         /// <summary>Checks the range option at the index (Cancel in the ranges popup restores the stored one).</summary>
         public void SetSelectedRangeOption(int index)
@@ -188,6 +271,9 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
             SelectedRangeIndex = index;
             SetSelectedRangeOption(index);
             SelectedSensorRangeDesc = RangeText(range);
+            UserRealMin = ScaledMin = range.RealLow;
+            UserRealMax = ScaledMax = range.RealHigh;
+            ValidateScaling();
             SensorConfigurationChanged?.Invoke(this, this);
         }
 
@@ -204,6 +290,12 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.SensorConfiguration
             SelectedRangeIndex = rangeIndex >= 0 && rangeIndex < ranges.Length ? rangeIndex : 0;
             SetSelectedRangeOption(SelectedRangeIndex);
             SelectedSensorRangeDesc = ranges.Length > SelectedRangeIndex ? RangeText(ranges[SelectedRangeIndex]) : string.Empty;
+            OnPropertyChanged(nameof(IsAdapCableConnected));
+            OnPropertyChanged(nameof(RawUnits));
+            var range = SelectedRange;
+            UserRealMin = ScaledMin = range?.RealLow ?? 0;
+            UserRealMax = ScaledMax = range?.RealHigh ?? 0;
+            CustomUnit = RawUnits;
         }
 
         private static string RangeText(SensorInfo.SensorRange range) => $"{range.AlarmLow} - {range.AlarmHigh}";
