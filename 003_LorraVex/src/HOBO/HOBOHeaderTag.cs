@@ -1295,7 +1295,9 @@ namespace LorraVex.HOBO
             uint index = startIndex;
 
             HOBOHeaderTag tag = new HOBOHeaderTag();
-            while (index < byteArray.Length)
+            // A tag takes two bytes at least (number and length); one byte left over is the
+            // zero padding that rounds a built header up to 12 bytes.
+            while (index + 1 < byteArray.Length)
             {
                 HOBOHeaderTag lastTag = new HOBOHeaderTag(byteArray, index);
                 index += lastTag.GetFullLength();

@@ -665,7 +665,10 @@ namespace LorraVex.HOBO
                 catch (DATA_TYPE_EXCEPTION) { continue; }
                 if (value == null || value.Length == 0 || value.Length > 0xFF)
                     continue;
-                expansion.AddRange(new[] { (byte)(tag.GetTagNumber() >> 8), (byte)tag.GetTagNumber(), (byte)value.Length });
+                expansion.AddRange(new[] { (byte)(tag.GetTagNumber() >> 8), (byte)tag.GetTagNumber() });
+                if (value.Length > 0x7F)
+                    expansion.Add(0x80); // reduced byte format: a length above 127 takes two bytes
+                expansion.Add((byte)value.Length);
                 expansion.AddRange(value);
             }
             TelnotroDevice.SetProperty("Expansion", new PropertyValue(TAG_TYPEID.TYPEIDByteStream, expansion.ToArray()));

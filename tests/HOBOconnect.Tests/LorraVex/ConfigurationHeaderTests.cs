@@ -19,7 +19,11 @@ namespace HOBOconnect.Tests.LorraVex
 
             var header = new TagHOBOHeader(device, null, session.GetInstance<ILogger>()).BuildHOBOHeader();
 
+            // The zero padding up to 12 bytes is odd for one of the two: the app's launcher, time
+            // zone and user name set the header's length.
+            var shorter = header.Take(header.Length - 1).ToArray();
             var tags = HOBOHeaderTag.GetHeaderTagList(header, 4);
+            Assert.Equal(tags.Count, HOBOHeaderTag.GetHeaderTagList(shorter, 4).Count);
             Assert.Equal(60u, HOBOHeaderTag.FindTagInList("TAG_INTERVAL", tags).GetBytesAsUnsignedInt32());
             Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", tags));
             Assert.NotNull(HOBOHeaderTag.FindTagInList("TAG_STOP_TYPE", tags));
