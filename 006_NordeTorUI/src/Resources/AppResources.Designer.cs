@@ -658,6 +658,27 @@ namespace NordeTor.UI.Resources
         public static string LabelAppVersion => ResourceManager.GetString("LabelAppVersion", resourceCulture);
 
         /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string LabelSavingWifiConfiguration => ResourceManager.GetString("LabelSavingWifiConfiguration", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string LabelTestingWifiConnection => ResourceManager.GetString("LabelTestingWifiConnection", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string LabelWifiConfigurationError => ResourceManager.GetString("LabelWifiConfigurationError", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string MessageAbortingWifiConfiguration => ResourceManager.GetString("MessageAbortingWifiConfiguration", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string MessageAbortingWifiTestConnection => ResourceManager.GetString("MessageAbortingWifiTestConnection", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string MessageRawRangeInvalid => ResourceManager.GetString("MessageRawRangeInvalid", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
+        public static string MessageScaledRangeInvalid => ResourceManager.GetString("MessageScaledRangeInvalid", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to its key.</summary>
         public static string MessageRawRangeInvalid => ResourceManager.GetString("MessageRawRangeInvalid", resourceCulture);
 
         /// <summary>Looks up a localized string similar to its key.</summary>

@@ -30,6 +30,9 @@ namespace NordeTor.UI.ViewModels
             GalraLio.AppMessenger.Subscribe<DeviceConfigurationValuesUpdatedMessage>(OnConfigurationValuesUpdated);
         }
 
+        /// <summary>True while the settings of an opened HOBO file are shown rather than a logger's.</summary>
+        public static bool IsHoboFileViewMode { get; set; }
+
         public Dictionary<string, object> Config { get; }
 
         public List<PropertyEntry> PropertyEntry { get; }

@@ -31,7 +31,11 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         public bool IsHoboFileViewMode
         {
             get => _isHoboFileViewMode;
-            set => SetProperty(ref _isHoboFileViewMode, value);
+            set
+            {
+                SetProperty(ref _isHoboFileViewMode, value);
+                ConfigViewCellViewModel.IsHoboFileViewMode = value;
+            }
         }
 
         /// <summary>
