@@ -677,11 +677,5 @@ namespace NordeTor.UI.Resources
 
         /// <summary>Looks up a localized string similar to its key.</summary>
         public static string MessageScaledRangeInvalid => ResourceManager.GetString("MessageScaledRangeInvalid", resourceCulture);
-
-        /// <summary>Looks up a localized string similar to its key.</summary>
-        public static string MessageRawRangeInvalid => ResourceManager.GetString("MessageRawRangeInvalid", resourceCulture);
-
-        /// <summary>Looks up a localized string similar to its key.</summary>
-        public static string MessageScaledRangeInvalid => ResourceManager.GetString("MessageScaledRangeInvalid", resourceCulture);
     }
 }
