@@ -30,6 +30,16 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
         {
             TotalSamples = Config.TryGetValue("MaximumSamples", out var max) ? Convert.ToDouble(max) : 35592d;
             TimeIntervals = new ObservableCollection<LoggingIntervalData>();
+            // A changed interval changes the durations and may clear or raise the zero-interval error.
+            TimeIntervals.CollectionChanged += (s, e) =>
+            {
+                foreach (LoggingIntervalData item in e.NewItems ?? new LoggingIntervalData[0])
+                    item.PropertyChanged += (o, args) =>
+                    {
+                        if (args.PropertyName == nameof(LoggingIntervalData.TimeInterval))
+                            UpdateMaximumNumberOfSamples();
+                    };
+            };
             AddLoggingIntervalCommand = new Command(AddLoggingInterval);
             DeleteLoggingIntervalCommand = new Command(item => DeleteLoggingInterval(item as LoggingIntervalData));
             SaveCommand = new Command(async () => await Save());
