@@ -2,6 +2,7 @@ using NordeTor.BL.Helpers;
 using NordeTor.BL.Messages;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
+using LightInject;
 using LorraVex.Devices;
 using LorraVex.Devices.Properties;
 using LorraVex.Devices.States;
@@ -143,6 +144,8 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
             dnsMask3Property = DeviceService.GetProperty("DNSMask3");
 
 
+            // The network settings view model follows the progress dialogs opened here.
+            Bootstrapper.Container.GetInstance<NetworkSettingsPopupViewModel>();
             SaveCommand = new AsyncCommand(SaveTapped);
             TestEthernetConnectionCommand = new AsyncCommand(HandleTestEthernetConnectionCommand);
             // This is the same condition as ShouldShowTestConnection, evaluated once at

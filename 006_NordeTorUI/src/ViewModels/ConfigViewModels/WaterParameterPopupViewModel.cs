@@ -37,6 +37,8 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
         private string selectedHoboFileName;
         private DateTime startTime;
         private int referenceTimeOffset;
+        private byte shownLevelUnits;
+        private byte shownDensityUnits;
 
         public WaterParameterPopupViewModel(Dictionary<string, object> config, List<PropertyEntry> propertyEntry)
             : base(config, propertyEntry)
@@ -48,8 +50,8 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
                 new OptionItem { Option = "Fresh Water", Value = 0f },
                 new OptionItem { Option = "Salt Water", Value = SaltWaterDensity }
             };
-            ReferenceWaterLevelUnitSelectedCommand = new Xamarin.Forms.Command(() => ConvertShownValue(WaterDepth, ReferenceWaterLevelUnits, ref referenceWaterLevelValue, nameof(ReferenceWaterLevelValue), nameof(ReferenceWaterLevelSuffix)));
-            WaterDensityUnitSelectedCommand = new Xamarin.Forms.Command(() => ConvertShownValue(WaterDensity, WaterDensityUnits, ref waterDensityValue, nameof(WaterDensityValue), nameof(WaterDensitySuffix)));
+            ReferenceWaterLevelUnitSelectedCommand = new Xamarin.Forms.Command(() => ConvertShownValue(WaterDepth, ReferenceWaterLevelUnits, ref shownLevelUnits, ref referenceWaterLevelValue, nameof(ReferenceWaterLevelValue), nameof(ReferenceWaterLevelSuffix)));
+            WaterDensityUnitSelectedCommand = new Xamarin.Forms.Command(() => ConvertShownValue(WaterDensity, WaterDensityUnits, ref shownDensityUnits, ref waterDensityValue, nameof(WaterDensityValue), nameof(WaterDensitySuffix)));
             WaterDensitySelectedCommand = new Xamarin.Forms.Command(() => IsManualWaterDensity = false);
             SelectReferenceTimeCommand = new AsyncCommand(() => NavigationService.NavigateToAsync("ReferenceTimeSelectionPopup", DisplayType.Popup, this));
             ReferenceTimeSelectedCommand = new Xamarin.Forms.Command<IOptionItem>(async item => await ReferenceTimeSelected(item));
@@ -93,6 +95,8 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
             var density = Read("WaterDensity")?.AsFloat ?? 0f;
             Check(ReferenceWaterLevelUnits, Read("ReferenceWaterLevelUnits")?.AsInteger32 == USUnits ? USUnits : SIUnits);
             Check(WaterDensityUnits, Read("WaterDensityUnits")?.AsInteger32 == USUnits ? USUnits : SIUnits);
+            shownLevelUnits = SelectedUnits(ReferenceWaterLevelUnits);
+            shownDensityUnits = SelectedUnits(WaterDensityUnits);
             ReferenceWaterLevelValue = Show(WaterDepth, ReferenceWaterLevelUnits, level).ToString(GetDecimalFormatForReferenceWaterLevel(), CultureInfo.CurrentCulture);
             OnPropertyChanged(nameof(ReferenceWaterLevelSuffix));
             OnPropertyChanged(nameof(WaterDensitySuffix));
@@ -222,11 +226,15 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
 
         /// <summary>
         /// Shows the entered value in the units just checked; the popup has already moved the
-        /// check, so the value is read back in the units that were checked before.
+        /// check, so the value is read back in the units that were shown before.
         /// </summary>
-        private void ConvertShownValue(LorraVex.Utilities.IUnit unit, IEnumerable<IOptionItem> options, ref string shown, string valueName, string suffixName)
+        private void ConvertShownValue(LorraVex.Utilities.IUnit unit, IEnumerable<IOptionItem> options, ref byte shownUnits, ref string shown, string valueName, string suffixName)
         {
-            var nowUS = SelectedUnits(options) == USUnits;
+            var units = SelectedUnits(options);
+            if (units == shownUnits)
+                return;
+            shownUnits = units;
+            var nowUS = units == USUnits;
             if (TryParse(shown, out var value))
             {
                 var converted = nowUS ? unit.ToUS(value) : unit.ToSI(value);
