@@ -61,6 +61,7 @@ namespace SciChart.Charting.Visuals.Axes {
 	public interface IAxis : IJavaObject {
 		string AxisId { get; set; }
 		global::SciChart.Data.Model.IRange DataRange { get; }
+		int Visibility { get; set; }
 	}
 
 	[Register ("com/scichart/charting/visuals/axes/IAxisCore", DoNotGenerateAcw = true)]
