@@ -3,23 +3,29 @@ using LorraVex.Devices.Properties;
 using NordeTor.UI.Popups;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals;
+using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 
 namespace NordeTor.UI.ViewCells.Config
 {
     /// <summary>
     /// The logging interval row. It holds the elements UICustomization.UpdateVisibilityOfControls
-    /// looks up by name: the single interval, the list of intervals and the edit button; a tap
-    /// on the row or the button opens the logging intervals popup.
+    /// looks up by name: the single interval, the list of intervals and the edit button; the
+    /// button, shown only for a list of intervals, opens the logging intervals popup.
     /// </summary>
     public class LoggingIntervalViewCell : BaseConfigViewCell
     {
+        private View _single, _multiple, _editContainer;
+
         public LoggingIntervalViewCell(Dictionary<string, object> config, List<PropertyEntry> property) : base(config, property)
         {
-            OpenPopupOnTap(OpenPopup);
+            // UICustomization looks the elements up from the cell's Content.
+            Xamarin.Forms.Internals.INameScope names = new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(Content, names);
+            names.RegisterName("singleLoggingIntervalContainer", _single);
+            names.RegisterName("multipleLoggingIntervalConfigurationValue", _multiple);
+            names.RegisterName("editButtonContainer", _editContainer);
         }
-
-        static BasePopupPage OpenPopup(ConfigViewCellViewModel vm) => new MultipleLoggingIntervalPopup(vm);
 
         protected override View CreateValueView()
         {
@@ -30,17 +36,14 @@ namespace NordeTor.UI.ViewCells.Config
             edit.Clicked += async (s, e) =>
             {
                 if (IsActive && ViewModel != null)
-                    await Rg.Plugins.Popup.Extensions.NavigationExtension.PushPopupAsync(BaseViewModel.NavigationService.GetMainPage().Navigation, OpenPopup(ViewModel));
+                    await BaseViewModel.NavigationService.GetMainPage().Navigation.PushPopupAsync(new MultipleLoggingIntervalPopup(ViewModel));
             };
             var editContainer = new ContentView { Content = edit, IsVisible = false };
 
-            var container = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { single, multiple, editContainer } };
-            Xamarin.Forms.Internals.INameScope names = new Xamarin.Forms.Internals.NameScope();
-            Xamarin.Forms.Internals.NameScope.SetNameScope(container, names);
-            names.RegisterName("singleLoggingIntervalContainer", single);
-            names.RegisterName("multipleLoggingIntervalConfigurationValue", multiple);
-            names.RegisterName("editButtonContainer", editContainer);
-            return container;
+            _single = single;
+            _multiple = multiple;
+            _editContainer = editContainer;
+            return new StackLayout { Orientation = StackOrientation.Horizontal, Children = { single, multiple, editContainer } };
         }
 
         protected override ConfigViewCellViewModel CreateViewModel(Dictionary<string, object> config, List<PropertyEntry> property)
