@@ -50,9 +50,19 @@ namespace AndroidHost
                 instrumentation.CallActivityOnDestroy(activity);
                 _finished = true;
             };
+            var main = new Handler(Looper.MainLooper);
+            // A system screen (such as the app's settings) covers the app, and the user comes straight back.
+            Context.SystemActivityRequested += (sender, intent) => main.Post(() =>
+            {
+                Console.WriteLine($"(system screen {intent.Action} opened; back to the app)");
+                var instrumentation = new Instrumentation();
+                instrumentation.CallActivityOnPause(_front);
+                instrumentation.CallActivityOnStop(_front);
+                instrumentation.CallActivityOnStart(_front);
+                instrumentation.CallActivityOnResume(_front);
+            });
             Start();
             var screen = new Screen(Console.Out, () => _front);
-            var main = new Handler(Looper.MainLooper);
             new Thread(() =>
             {
                 string line;
