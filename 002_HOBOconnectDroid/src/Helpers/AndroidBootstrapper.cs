@@ -33,6 +33,7 @@ namespace HOBOconnect.Droid.Helpers
             container.Register<IPhoneDialerService, PhoneDialerService>(new PerContainerLifetime());
             container.Register<IPlatformService, PlatformService>(new PerContainerLifetime());
             container.Register<IFileService, FileService>(new PerContainerLifetime());
+            container.Register<ISecureStorage, SecureStorageService>(new PerContainerLifetime());
             container.Register<IAppVersion, AppVersionService>(new PerContainerLifetime());
             container.Register<ILocalize, LocalizeService>(new PerContainerLifetime());
             container.Register<IShareFileService, ShareFileService>(new PerContainerLifetime());
