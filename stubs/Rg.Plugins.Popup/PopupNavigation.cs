@@ -18,7 +18,15 @@ namespace Rg.Plugins.Popup.Services
         public static PopupNavigation Instance => _instance.Value;
 
         /// <summary>The open popups, the most recent last.</summary>
-        public IReadOnlyList<PopupPage> PopupStack => _popupStack.ToList();
+        public IReadOnlyList<PopupPage> PopupStack { get { Prune(); return _popupStack.ToList(); } }
+
+        /// <summary>A popup closed as a modal page (Back) leaves the stack too.</summary>
+        private void Prune()
+        {
+            var modals = Application.Current?.MainPage?.Navigation.ModalStack;
+            if (modals != null)
+                _popupStack.RemoveAll(p => !modals.Contains(p));
+        }
 
         private static INavigation AppNavigation
         {
@@ -32,6 +40,7 @@ namespace Rg.Plugins.Popup.Services
 
         public async Task PushAsync(PopupPage page, bool animate = true)
         {
+            Prune();
             if (_popupStack.Contains(page))
                 throw new InvalidOperationException("The page is already open as a popup.");
 
@@ -45,6 +54,7 @@ namespace Rg.Plugins.Popup.Services
 
         public Task PopAsync(bool animate = true)
         {
+            Prune();
             if (_popupStack.Count == 0)
                 throw new IndexOutOfRangeException("No popup page is open.");
             return RemovePageAsync(_popupStack[_popupStack.Count - 1], animate);

@@ -58,6 +58,15 @@ namespace Xamarin.Forms.Platform.Android {
 		/// <summary>The page on top handles Back first; when it doesn't, the activity finishes.</summary>
 		public override void OnBackPressed ()
 		{
+			// As Forms does, the top modal page (an open popup is one here) is asked first and closed when it
+			// does not handle Back itself.
+			var navigation = application?.MainPage?.Navigation;
+			var modal = navigation == null || navigation.ModalStack.Count == 0 ? null : navigation.ModalStack[navigation.ModalStack.Count - 1];
+			if (modal != null) {
+				if (!modal.SendBackButtonPressed ())
+					navigation.PopModalAsync ();
+				return;
+			}
 			if (application?.MainPage != null && application.MainPage.SendBackButtonPressed ())
 				return;
 			base.OnBackPressed ();
