@@ -146,7 +146,7 @@ namespace HOBOconnect
         public async Task ConnectHBLAccount()
         {
             var environment = (CloudEnvironment)Preferences.CurrentEnvironment;
-            LorraVex.NorsaFen.Current.ChangeTelnotroEnvironmentAsync(environment);
+            LorraVex.NorsaFen.Current.ChangeTelnotroEnvironmentAsync(environment, Preferences.CurrentEnvironmentBaseUrl);
             if (String.IsNullOrEmpty(Preferences.Username) || String.IsNullOrEmpty(Preferences.Password))
             {
                 Preferences.RunCount++;

@@ -676,7 +676,7 @@ namespace NordeTor.UI.ViewModels.Settings
         private async Task UpdateHobolinkEnvironment()
         {
             var environment = (CloudEnvironment)Preferences.CurrentEnvironment;
-            NorsaFen.Current.ChangeTelnotroEnvironmentAsync(environment);
+            NorsaFen.Current.ChangeTelnotroEnvironmentAsync(environment, Preferences.CurrentEnvironmentBaseUrl);
             // There is no login refresh while a validation is already running or no account is
             // signed in. The environment change above is still applied.
             if (loginService.IsValidating || _accountService.Account == null)
