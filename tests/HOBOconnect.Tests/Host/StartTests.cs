@@ -35,6 +35,8 @@ namespace HOBOconnect.Tests.Host
 
                 Assert.Equal($"=== {AppResources.MenuName_Decvices} ===", title);
                 Assert.StartsWith($"tabs: 1 *{AppResources.MenuName_Decvices}  ", line);
+                Assert.Contains($"  2 {AppResources.MenuName_HOBOFileViewer}  3 {AppResources.TitleDashboard}  ", line);
+                Assert.EndsWith($"  4 {AppResources.MenuName_Settings}", line);
                 Assert.True(host.WaitForExit(30000));
             }
             finally
