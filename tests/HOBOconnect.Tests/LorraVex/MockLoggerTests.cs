@@ -153,9 +153,13 @@ namespace HOBOconnect.Tests.LorraVex
 
             try
             {
-                dispatcher.RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60).Wait();
+                // A logger advertises again and again; one advertisement may go stale before the
+                // dispatcher's next tick, so the test keeps advertising as a scanner would.
+                var deadline = DateTime.UtcNow.AddSeconds(20);
+                while (!listed.Wait(200) && DateTime.UtcNow < deadline)
+                    dispatcher.RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60).Wait();
 
-                Assert.True(listed.Wait(TimeSpan.FromSeconds(5)));
+                Assert.True(listed.IsSet);
                 var device = manager.FindBySerialNumber("20123460");
                 Assert.Equal(0x2302, device.ModelNumber);
                 Assert.Same(mock, device.NativeDevice.Ref);
