@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 namespace NordeTor.UI.Pages
 {
     /// <summary>
-    /// The connected logger: its readings, and starting, stopping and reading it out. The
+    /// The connected logger: its readings, starting, stopping, reading it out and calibrating it. The
     /// navigation service binds it to the DeviceDetailsViewModel.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -7,6 +7,8 @@ using System.Windows.Input;
 using LightInject;
 using LorraVex;
 using LorraVex.Devices;
+using LorraVex.Devices.Calibration.Conductivity;
+using LorraVex.Devices.Calibration.pH;
 using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Properties;
@@ -17,6 +19,7 @@ using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
 using NordeTor.UI.ViewModels.ConfigViewModels;
+using NordeTor.UI.ViewModels.ConnectedServices;
 using NordeTor.UI.ViewModels.DeviceDetails;
 using Command = Xamarin.Forms.Command;
 using Device = LorraVex.Devices.Device;
@@ -27,7 +30,7 @@ namespace NordeTor.UI.ViewModels
     /// The details screen of the connected logger. Its device is the one the device service holds
     /// as connected; leaving the screen (or failing to open it) closes that connection. While it is
     /// open it shows the readings the connection's keep-alive polls, and starts, stops and reads
-    /// out the logger.
+    /// out the logger; a pH or conductivity logger is calibrated from here.
     /// </summary>
     public class DeviceDetailsViewModel : BaseViewModel
     {
@@ -47,6 +50,7 @@ namespace NordeTor.UI.ViewModels
             TimeZoneCommand = new Command(async () => await ShowTimeZone(), () => !IsBusy);
             StopLoggingCommand = new Command(async () => await AskToStopLogging(), () => !IsBusy);
             ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
+            CalibrateCommand = new Command(async () => await Calibrate(), () => !IsBusy);
         }
 
         public Device Device
@@ -56,6 +60,7 @@ namespace NordeTor.UI.ViewModels
             {
                 SetProperty(ref _device, value);
                 OnPropertyChanged(nameof(Title));
+                OnPropertyChanged(nameof(CanCalibrate));
                 UpdateStatus();
             }
         }
@@ -78,6 +83,7 @@ namespace NordeTor.UI.ViewModels
                 (StopOptionsCommand as Command)?.ChangeCanExecute();
                 (TimeZoneCommand as Command)?.ChangeCanExecute();
                 (ReadoutCommand as Command)?.ChangeCanExecute();
+                (CalibrateCommand as Command)?.ChangeCanExecute();
             }
         }
 
@@ -95,6 +101,17 @@ namespace NordeTor.UI.ViewModels
         public ICommand TimeZoneCommand { get; }
 
         public ICommand ReadoutCommand { get; }
+
+        public ICommand CalibrateCommand { get; }
+
+        /// <summary>The connected logger is a pH logger (MX2501).</summary>
+        private bool IsPHLogger => Device?.ModelNumber.ToString() == Utilities.Constants.MX2501PID;
+
+        /// <summary>The connected logger is a conductivity logger (MX801, MX802).</summary>
+        private bool IsConductivityLogger => Device?.ModelNumber.ToString() == Utilities.Constants.MX2800PID1 || Device?.ModelNumber.ToString() == Utilities.Constants.MX2800PID2;
+
+        /// <summary>A connected pH or conductivity logger can be calibrated.</summary>
+        public bool CanCalibrate => Device != null && Device.IsConnected && (IsPHLogger || IsConductivityLogger);
 
         /// <summary>The data file the last readout wrote, relative to the file service's root.</summary>
         public string LastReadoutFile { get; private set; }
@@ -253,6 +270,22 @@ namespace NordeTor.UI.ViewModels
             {
                 IsBusy = false;
             }
+        }
+
+        /// <summary>
+        /// Opens the calibration of the connected logger's sensor: the pH calibration of a pH
+        /// logger, the conductivity calibration of a conductivity logger.
+        /// </summary>
+        public async Task Calibrate()
+        {
+            var device = Device;
+            if (!CanCalibrate || IsBusy)
+                return;
+            var logger = NorsaFen.Current.Logger;
+            if (IsPHLogger)
+                await NavigationService.NavigateToAsync<PHCalibrationPopupViewModel>(new PHCalibration(device, logger), DisplayType.Popup);
+            else
+                await NavigationService.NavigateToAsync<MXCTDCalibrationPopupViewModel>(new ConductivityCalibration(device, logger), DisplayType.Popup);
         }
 
         /// <summary>Disconnects the connected logger, if there is one.</summary>
