@@ -6,6 +6,7 @@ using HOBOconnect.Tests.BL;
 using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
+using LorraVex.Bulk;
 using LorraVex.Devices;
 using LorraVex.Devices.Mock;
 using LorraVex.Devices.Properties;
@@ -54,10 +55,15 @@ namespace HOBOconnect.Tests.UI
             var group = setup.CreateGroup("Tanks");
             group.Configurations.Add(new Configuration { ConfigurationName = "North", Device = device });
             var done = new TaskCompletionSource<bool>();
-            container.GetInstance<IBulkConfigurationService>().ExecutionCompleted += (s, e) => done.TrySetResult(true);
+            var statuses = new List<WorkItemStatus>();
+            var service = container.GetInstance<IBulkConfigurationService>();
+            service.ExecutionCompleted += (s, e) => done.TrySetResult(true);
+            service.StatusChanged += (s, e) => { lock (statuses) statuses.Add(e); };
 
             Assert.Equal(1, setup.QueueConfigurations());
             await done.Task.WaitAsync(TimeSpan.FromSeconds(30));
+            // The configured logger's work item ends as done, not as failed.
+            lock (statuses) Assert.Equal(WorkItemStatus.COMPLETED, statuses[statuses.Count - 1]);
 
             // A new link to the logger reads what the configuration wrote to it.
             var reread = new Device(NorsaFen.Current.GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));

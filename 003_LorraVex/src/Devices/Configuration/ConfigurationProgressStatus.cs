@@ -27,7 +27,9 @@ namespace LorraVex.Devices.Configuration
             STATE_NONE,
             STATE_RUNNING,
             STATE_STARTED,
-            SUCCESS
+            // The bulk configure work item reads a finished run as SUCCESS; the configure
+            // operation reports it as STATE_COMPLETED.
+            SUCCESS = STATE_COMPLETED
         }
 
         /// <summary>
