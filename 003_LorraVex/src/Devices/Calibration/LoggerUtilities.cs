@@ -46,12 +46,15 @@ namespace LorraVex.Devices
         public static double Offset(Calibration.pH.IPHCalibrationReading reading) => reading.Mv;
 
         /// <summary>
-        /// Electrode slope in mV per pH between two points in different buffers.
+        /// Electrode slope between two points in different buffers, as a fraction of the ideal
+        /// slope at their mean temperature (1.0 for an ideal electrode, 0.98 for 98 % of it), as
+        /// the logger and its data files keep it.
         /// </summary>
         public static double Slope(Calibration.pH.IPHCalibrationReading first, Calibration.pH.IPHCalibrationReading second)
         {
-            double pHDifference = NominalBuffer(first) - NominalBuffer(second);
-            return pHDifference == 0 ? 0 : (first.Mv - second.Mv) / pHDifference;
+            double pHDifference = NominalBuffer(second) - NominalBuffer(first);
+            double idealMvPerPH = NernstSlopePerKelvin * ((first.TempC + second.TempC) / 2 + KelvinOffset);
+            return pHDifference == 0 ? 0 : (first.Mv - second.Mv) / pHDifference / idealMvPerPH;
         }
 
         /// <summary>

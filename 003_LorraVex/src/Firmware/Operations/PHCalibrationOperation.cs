@@ -243,9 +243,10 @@ namespace LorraVex.Firmware.Operations
             RunReadings();
         }
 
-        // Stop watching for new data
+        // Stop watching for new data; the returned task ends once the loop is told to stop and
+        // its timer is gone, so a reading started after it is not stopped by it.
 
-        public async void StopListener()
+        public async Task StopListener()
         {
 
             // Background polling is resumed before IsKilled is set, so one more reading pass can

@@ -107,7 +107,7 @@ namespace LorraVex.Devices.Calibration.pH
         {
             return Task.Run(async () =>
             {
-                pHCalOperation.StopListener();
+                await pHCalOperation.StopListener();
 
                 CurrentRunState = RunState.Idle;
                 SaveCurrentCalPoint();
@@ -120,7 +120,7 @@ namespace LorraVex.Devices.Calibration.pH
         {
             return Task.Run(async () =>
             {
-                pHCalOperation.StopListener();
+                await pHCalOperation.StopListener();
 
                 CurrentRunState = RunState.Idle;
 
