@@ -10,6 +10,7 @@ using LorraVex.Devices.Metadata;
 using LorraVex.HOBO;
 using LorraVex.Logs;
 using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
 using LorraVex.Utilities;
 
 namespace LorraVex.Devices.Mock
@@ -20,14 +21,20 @@ namespace LorraVex.Devices.Mock
     /// in the packets a logger sends, which go through the same response decoding as a real
     /// reply. Its memory starts with the header a logger leaves the factory with; writes
     /// change it and reads return it. Once launched it logs a record every interval until
-    /// stopped, and what it advertises follows.
+    /// stopped, and what it advertises follows. A pH logger's electrode reads the solution it
+    /// stands in, and the logger keeps the pH calibration written to it.
     /// </summary>
     public class MockNativeBleDevice : IDataStream
     {
         /// <summary>
         /// Models the mock invents, all MX loggers the SDK supports.
         /// </summary>
-        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302 };
+        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL };
+
+        /// <summary>
+        /// The pH logger (MX2501): a temperature channel and the pH electrode's millivolts.
+        /// </summary>
+        private const short PH_MODEL = 0x2500;
 
         private const int MAX_PACKET_LENGTH = 20;
         private const byte PACKET_REVISION = 0x0A;
@@ -52,7 +59,8 @@ namespace LorraVex.Devices.Mock
             { 0x2201, new[] { 12 } },
             { 0x2202, new[] { 12, 16 } },
             { 0x2301, new[] { 12, 14 } },
-            { 0x2302, new[] { 12, 14 } }
+            { 0x2302, new[] { 12, 14 } },
+            { PH_MODEL, new[] { 12, 16 } }
         };
 
         /// <summary>
@@ -69,6 +77,13 @@ namespace LorraVex.Devices.Mock
         private int _delaySeconds;
         private int _dataEnd = HEADER_SIZE;
 
+        /// <summary>
+        /// The pH calibration as SETPHCAL wrote it (slope, offset and date), then the three
+        /// buffers (mV, temperature and pH) as SETPHBUFFER wrote them; a factory calibration has
+        /// slope 1, offset 0, date 0 and no buffers.
+        /// </summary>
+        private readonly byte[] _phCalibration = new byte[8 + 3 * 12];
+
         public MockNativeBleDevice(int serialNumber, short modelNumber, byte statusBits, byte batteryPercent)
         {
             SerialNumber = serialNumber;
@@ -79,6 +94,7 @@ namespace LorraVex.Devices.Mock
             _memory = Enumerable.Repeat((byte)0xFF, MEMORY_SIZE).ToArray();
             FactoryHeader().CopyTo(_memory, 0);
             _key = (uint)serialNumber * 2654435761u;
+            UtilityMethods.ConvertUShortToBytes(10000).CopyTo(_phCalibration, 0);
         }
 
         /// <summary>
@@ -118,6 +134,12 @@ namespace LorraVex.Devices.Mock
 
         public byte BatteryPercent { get; }
 
+        /// <summary>
+        /// pH of the solution a pH logger's electrode stands in; it reads the millivolts of an
+        /// ideal electrode there at 25 °C.
+        /// </summary>
+        public double SolutionPH { get; set; } = 7.0;
+
         public string DeviceAddress { get; }
 
         /// <summary>
@@ -141,12 +163,9 @@ namespace LorraVex.Devices.Mock
                 data[8] = 0;
                 data[9] = StatusBits;
                 data[10] = 0;
-                lock (_randomLock)
-                {
-                    // The same raw readings as NEWREAD64 answers: a 12-bit thermistor, then 14 bits.
-                    Array.Copy(BitConverter.GetBytes((ushort)(2048 + _random.Next(-40, 41))), 0, data, 11, 2);
-                    Array.Copy(BitConverter.GetBytes((ushort)(8192 + _random.Next(-40, 41))), 0, data, 13, 2);
-                }
+                // The same raw readings as NEWREAD64 answers.
+                Array.Copy(BitConverter.GetBytes((ushort)RawReading(1)), 0, data, 11, 2);
+                Array.Copy(BitConverter.GetBytes((ushort)RawReading(2)), 0, data, 13, 2);
                 data[15] = BatteryPercent;
                 return data;
             }
@@ -253,19 +272,28 @@ namespace LorraVex.Devices.Mock
                 case "NEWREAD64":
                     {
                         // Two leading bytes, then each channel's raw reading as 4 bytes, in the
-                        // model's NEWREAD order; the first channel mid-scale for a 12-bit
-                        // thermistor, the others mid-scale for 14 bits.
+                        // model's NEWREAD order.
                         var order = LoggerCatalogue.Loggers.FirstOrDefault(l => l.LoggerPID == ModelNumber)?.NEWREADMap ?? new List<int>();
                         var reply = new byte[2 + 4 * order.Count];
                         for (int i = 0; i < order.Count; i++)
-                        {
-                            int raw;
-                            lock (_randomLock)
-                                raw = (order[i] == 1 ? 2048 : 8192) + _random.Next(-40, 41);
-                            PutBigEndian(reply, 2 + 4 * i, raw, 4);
-                        }
+                            PutBigEndian(reply, 2 + 4 * i, RawReading(order[i]), 4);
                         return reply;
                     }
+
+                case "GETPHCAL":
+                    // Two leading bytes, then the pH calibration the logger holds.
+                    return new byte[2].Concat(_phCalibration).ToArray();
+
+                case "SETPHCAL":
+                    // Slope, offset and date in bytes 5 to 12.
+                    Array.Copy(bytes, 5, _phCalibration, 0, 8);
+                    return Echo(bytes, 0);
+
+                case "SETPHBUFFER":
+                    // The buffer (0: pH 7, 1: pH 4, 2: pH 10) in byte 5, its mV, temperature and
+                    // pH in bytes 6 to 17.
+                    Array.Copy(bytes, 6, _phCalibration, 8 + 12 * Math.Min((int)bytes[5], 2), 12);
+                    return Echo(bytes, 0);
 
                 case "WRITE":
                 case "WRITE12":
@@ -302,6 +330,23 @@ namespace LorraVex.Devices.Mock
                 default:
                     return Echo(bytes, 0);
             }
+        }
+
+        /// <summary>
+        /// The raw reading of a channel: mid-scale for a 12-bit thermistor (about 25 °C) on the
+        /// first, the electrode's millivolts on a pH logger's second, mid-scale for 14 bits on
+        /// the others.
+        /// </summary>
+        private int RawReading(int ordinal)
+        {
+            int noise;
+            lock (_randomLock)
+                noise = _random.Next(-40, 41);
+            if (ordinal == 1)
+                return 2048 + noise;
+            if (ModelNumber == PH_MODEL)
+                return new MVSensor3F().ReverseXferFunction((7.0 - SolutionPH) * LoggerUtilities.NernstSlopePerKelvin * (25.0 + LoggerUtilities.KelvinOffset)) + noise / 8;
+            return 8192 + noise;
         }
 
         /// <summary>

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using HOBOconnect.Tests.LorraVex;
+using LightInject;
+using LorraVex;
+using LorraVex.Advertisements;
+using LorraVex.Common;
+using LorraVex.Devices;
+using LorraVex.Devices.Calibration.pH;
+using LorraVex.Devices.Manager;
+using LorraVex.Devices.Mock;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
+using NordeTor.BL.Helpers;
+using NordeTor.UI.Interfaces;
+using NordeTor.UI.Pages;
+using NordeTor.UI.Popups;
+using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.ConnectedServices;
+using NordeTor.UI.ViewModels.Devices;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xunit;
+using static LorraVex.Commands.DeviceCommands;
+using Device = LorraVex.Devices.Device;
+
+namespace HOBOconnect.Tests.UI
+{
+    [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
+    public class CalibrationTests
+    {
+        private static void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            var until = DateTime.UtcNow.AddSeconds(seconds);
+            while (!condition() && DateTime.UtcNow < until)
+                Thread.Sleep(20);
+            Assert.True(condition());
+        }
+
+        /// <summary>
+        /// The details of a connected pH logger open its pH calibration; the electrode read stable
+        /// in the pH 7 and pH 4 buffers gives the offset and slope that are written to the logger.
+        /// </summary>
+        [Fact]
+        public void ConnectedPHLogger_CalibrateOpensThePHCalibration_WhichWritesOffsetAndSlopeToTheLogger()
+        {
+            var container = UISession.Start();
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            var navigation = container.GetInstance<INavigationService>();
+            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
+            navigation.ConfigureMapping(typeof(PHCalibrationPopupViewModel), typeof(PHCalibrationPopup));
+            container.Register<PHCalibrationPopupViewModel>();
+            var mainPage = (NavigationPage)navigation.InitializeNavigation(new List<INavigationPage>
+            {
+                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
+                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
+            }).GetMainPage();
+            Application.Current.MainPage = mainPage;
+            ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
+            var devices = container.GetInstance<DevicesViewModel>();
+            devices.SearchTextChanged("20123471");
+
+            var mock = new MockNativeBleDevice(20123471, 0x2500, 0x00, 80);
+            var logger = LorraVexSession.Start().GetInstance<ILogger>();
+            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
+            WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123471"));
+            devices.FilteredDevices.First(d => d.SerialNumber == "20123471").ItemTappedCommand.Execute(null);
+            WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
+            var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
+            var details = (DeviceDetailsViewModel)page.BindingContext;
+
+            PHCalibrationDataMessage last = null;
+            Action<PHCalibrationDataMessage> track = message => last = message;
+            Messenger.Current.Subscribe(track);
+            try
+            {
+                WaitFor(() => details.Device == device && device.IsConnected);
+                var calibrate = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.CalibrateCommand);
+                Assert.True(calibrate.IsVisible);
+                calibrate.Command.Execute(null);
+                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
+                var calibration = (PHCalibrationPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Single().BindingContext;
+
+                // The offset in pH 7, then the pH 4 buffer; pH 10 is skipped.
+                WaitFor(() => last?.CalibrationState == CalibrationState.Offset && last.ReadingStatus == ReadingStatus.Stable);
+                calibration.NextCommand.Execute(null);
+                WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.RunState == RunState.Started);
+                mock.SolutionPH = 4.0;
+                WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.ReadingStatus == ReadingStatus.Stable && Math.Abs(last.CurrentReading.Mv - 177.5) < 2);
+                calibration.NextCommand.Execute(null);
+                WaitFor(() => last.CalibrationState == CalibrationState.Point2);
+                calibration.NextCommand.Execute(null);
+                WaitFor(() => last.CalibrationState == CalibrationState.ReviewAndSave);
+                calibration.NextCommand.Execute(null);
+                WaitFor(() => last.CalibrationState == CalibrationState.CalDone);
+
+                // The logger holds it: slope in ten-thousandths, offset in thousandths of a mV
+                // (sign inverted), a date, then each buffer's mV, temperature and pH.
+                var read = new CommandGETPHCAL(logger);
+                var held = device.ExecuteCommand(read).Result.ResponseData;
+                Assert.InRange(UtilityMethods.ConvertBytesToUInt16(held, 2) / 10000.0, 0.97, 1.03);
+                Assert.InRange(UtilityMethods.ConvertBytesToInt16(held, 4) / -1000.0, -1.0, 1.0);
+                Assert.NotEqual(0u, UtilityMethods.ConvertBytesToUInt32(held, 6));
+                Assert.InRange(UtilityMethods.ConvertToFloat(held, 10 + 12), 175f, 180f);
+                Assert.Equal(0f, UtilityMethods.ConvertToFloat(held, 10 + 24 + 8));
+
+                calibration.NextCommand.Execute(null);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
+            }
+            finally
+            {
+                Messenger.Current.Unsubscribe(track);
+                details.CloseConnection().Wait();
+            }
+        }
+
+        private class MemoryStorage : ISecureStorage
+        {
+            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
+            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
+            public bool Remove(string key) => _values.Remove(key);
+        }
+    }
+}
