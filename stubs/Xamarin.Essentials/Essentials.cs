@@ -1,12 +1,13 @@
 // Stand-in for Xamarin.Essentials (the served package throws for these members on net10.0): device
-// information, the app's data folder, network connections and the phone dialer, answered from the
-// machine the program runs on.
+// information, the app's data folder, network connections, the phone dialer and the email composer,
+// answered from the machine the program runs on.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
+using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
 {
@@ -117,14 +118,69 @@ namespace Xamarin.Essentials
             if (string.IsNullOrWhiteSpace(number))
                 throw new ArgumentNullException(nameof(number));
 
-            var opener = (Environment.GetEnvironmentVariable("PATH") ?? string.Empty)
-                .Split(Path.PathSeparator, StringSplitOptions.RemoveEmptyEntries)
-                .Select(dir => Path.Combine(dir, "xdg-open"))
-                .FirstOrDefault(File.Exists);
+            var opener = DesktopPrograms.Find("xdg-open");
             if (opener == null)
                 throw new FeatureNotSupportedException("This machine has no phone dialer.");
 
             Process.Start(new ProcessStartInfo(opener, "tel:" + Uri.EscapeDataString(number.Trim())) { UseShellExecute = false });
+        }
+    }
+
+    internal static class DesktopPrograms
+    {
+        /// <summary>The path of the named program in the first PATH folder that holds it, or null.</summary>
+        public static string Find(string program) => (Environment.GetEnvironmentVariable("PATH") ?? string.Empty)
+            .Split(Path.PathSeparator, StringSplitOptions.RemoveEmptyEntries)
+            .Select(dir => Path.Combine(dir, program))
+            .FirstOrDefault(File.Exists);
+    }
+
+    public class EmailAttachment
+    {
+        public EmailAttachment(string fullPath) => FullPath = fullPath;
+
+        public string FullPath { get; }
+    }
+
+    public class EmailMessage
+    {
+        public string Subject { get; set; }
+        public string Body { get; set; }
+        public List<string> To { get; set; } = new List<string>();
+        public List<EmailAttachment> Attachments { get; set; } = new List<EmailAttachment>();
+    }
+
+    public static class Email
+    {
+        /// <summary>
+        /// Hands the message to the desktop's mail composer (xdg-email) and waits until it has taken it;
+        /// a machine without one cannot compose email.
+        /// </summary>
+        public static async Task ComposeAsync(EmailMessage message)
+        {
+            var composer = DesktopPrograms.Find("xdg-email");
+            if (composer == null)
+                throw new FeatureNotSupportedException("This machine has no email composer.");
+
+            var start = new ProcessStartInfo(composer) { UseShellExecute = false };
+            void Option(string name, string value)
+            {
+                if (string.IsNullOrEmpty(value))
+                    return;
+                start.ArgumentList.Add(name);
+                start.ArgumentList.Add(value);
+            }
+            Option("--subject", message?.Subject);
+            Option("--body", message?.Body);
+            foreach (var attachment in message?.Attachments ?? new List<EmailAttachment>())
+                Option("--attach", attachment.FullPath);
+            foreach (var address in message?.To ?? new List<string>())
+                start.ArgumentList.Add(address);
+
+            using var process = Process.Start(start);
+            await process.WaitForExitAsync();
+            if (process.ExitCode != 0)
+                throw new InvalidOperationException($"xdg-email could not compose the message (exit code {process.ExitCode}).");
         }
     }
 }

@@ -37,6 +37,7 @@ namespace HOBOconnect.Droid.Helpers
             container.Register<IAppVersion, AppVersionService>(new PerContainerLifetime());
             container.Register<ILocalize, LocalizeService>(new PerContainerLifetime());
             container.Register<IShareFileService, ShareFileService>(new PerContainerLifetime());
+            container.Register<NordeTor.UI.Services.EmailService.IEmailService, EmailService>(new PerContainerLifetime());
             container.Register<ILocationService, LocationService>(new PerContainerLifetime());
             container.Register<IChartSnapshotService, ChartSnapshotService>(new PerContainerLifetime());
             // The manager is initialised here so that scheduled alarms find AndroidNotificationManager.Instance.
