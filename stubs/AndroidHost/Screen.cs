@@ -126,8 +126,9 @@ namespace AndroidHost
                     Add("[" + tool.Text + "]", () => ((IMenuItemController)tool).Activate());
             }
             Walk(top, null);
-            // A list that fills while the page stays is printed again at most every two seconds.
-            if (!always && !_touched && header == _shownHeader && (_items.Count == _shownItems.Count || DateTime.UtcNow - _shownAt < TimeSpan.FromSeconds(2)))
+            // A page whose elements changed while it stays (a list that fills, a text that changed in more than its
+            // numbers: live readings alone do not count) is printed again at most every two seconds.
+            if (!always && !_touched && header == _shownHeader && (Words(_items).SequenceEqual(Words(_shownItems)) || DateTime.UtcNow - _shownAt < TimeSpan.FromSeconds(2)))
                 return;
             _touched = false;
             _shownAt = DateTime.UtcNow;
@@ -138,6 +139,9 @@ namespace AndroidHost
             for (int i = 0; i < _items.Count; i++)
                 _output.WriteLine($"{i + 1,3} {_items[i].Line}");
         }
+
+        static IEnumerable<string> Words(List<Item> items) =>
+            items.Select(item => new string(item.Line.Where(c => !char.IsDigit(c) && c != '.' && c != ',' && c != '-').ToArray()));
 
         /// <summary>The pages from the given one down to the page on top of it.</summary>
         static IEnumerable<Page> Chain(Page page)

@@ -171,15 +171,18 @@ namespace LorraVex.Devices.Mock
             }
         }
 
+        /// <summary>
+        /// A logger as it leaves the factory, never launched, so that what it advertises matches
+        /// its memory: launching it writes the header that its readout then carries.
+        /// </summary>
         public static MockNativeBleDevice CreateRandomDevice()
         {
             lock (_randomLock)
             {
-                byte[] states = { 0x00, 0x02, 0x04, 0x08, 0x10 };
                 return new MockNativeBleDevice(
                     _random.Next(20000000, 21000000),
                     MockModels[_random.Next(MockModels.Length)],
-                    states[_random.Next(states.Length)],
+                    0x00,
                     (byte)_random.Next(20, 101));
             }
         }
