@@ -140,6 +140,10 @@ namespace AndroidHost
                 _output.WriteLine($"{i + 1,3} {_items[i].Line}");
         }
 
+        /// <summary>A value the user changed, set as a platform renderer sets it: the element's one-way bindings stay.</summary>
+        static void FromTouch(VisualElement element, BindableProperty property, object value) =>
+            ((IElementController)element).SetValueFromRenderer(property, value);
+
         static IEnumerable<string> Words(List<Item> items) =>
             items.Select(item => new string(item.Line.Where(c => !char.IsDigit(c) && c != '.' && c != ',' && c != '-').ToArray()));
 
@@ -242,18 +246,18 @@ namespace AndroidHost
                     return;
                 case Entry entry:
                     Add($"<{entry.Placeholder}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}>", null,
-                        entry.IsEnabled && !entry.IsReadOnly ? value => { entry.Text = value; entry.SendCompleted(); } : (Action<string>)null);
+                        entry.IsEnabled && !entry.IsReadOnly ? value => { FromTouch(entry, Entry.TextProperty, value); entry.SendCompleted(); } : (Action<string>)null);
                     return;
                 case Switch toggle:
-                    Add($"({(toggle.IsToggled ? "on" : "off")})", () => toggle.IsToggled = !toggle.IsToggled);
+                    Add($"({(toggle.IsToggled ? "on" : "off")})", () => FromTouch(toggle, Switch.IsToggledProperty, !toggle.IsToggled));
                     return;
                 case CheckBox check:
-                    Add($"[{(check.IsChecked ? "x" : " ")}]", () => check.IsChecked = !check.IsChecked);
+                    Add($"[{(check.IsChecked ? "x" : " ")}]", () => FromTouch(check, CheckBox.IsCheckedProperty, !check.IsChecked));
                     return;
                 case Picker picker:
                     Add($"{{{picker.Title}: {picker.Items.ElementAtOrDefault(picker.SelectedIndex)}}} ({picker.Items.Count} choices)",
-                        () => picker.SelectedIndex = picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count,
-                        value => picker.SelectedIndex = int.TryParse(value, out var n) ? n - 1 : picker.Items.IndexOf(value));
+                        () => FromTouch(picker, Picker.SelectedIndexProperty, picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count),
+                        value => FromTouch(picker, Picker.SelectedIndexProperty, int.TryParse(value, out var n) ? n - 1 : picker.Items.IndexOf(value)));
                     return;
                 case ListView list:
                     Walk(list.Header as View, null);

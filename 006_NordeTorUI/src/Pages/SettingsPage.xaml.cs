@@ -16,5 +16,15 @@ namespace NordeTor.UI.Pages
             base.OnAppearing();
             (BindingContext as SettingsViewModel)?.UpdateValues();
         }
+
+        /// <summary>
+        /// A touch on the app logs switch asks the view model, which confirms the change and sets
+        /// EnableLogging to the answer; that sets the switch back when the change is declined.
+        /// </summary>
+        private async void LoggingToggled(object sender, ToggledEventArgs e)
+        {
+            if (BindingContext is SettingsViewModel viewModel && e.Value != viewModel.EnableLogging)
+                await viewModel.ChangeEnableLogging(e.Value, enabled => { }, disabled => { });
+        }
     }
 }

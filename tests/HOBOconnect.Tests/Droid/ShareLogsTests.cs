@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using HOBOconnect.Droid.Helpers;
@@ -12,6 +13,10 @@ using LorraVex.Cloud.Services;
 using LorraVex.Utilities;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Interfaces;
+using NordeTor.UI.Pages;
+using NordeTor.UI.Popups;
+using NordeTor.UI.Resources;
+using Rg.Plugins.Popup.Services;
 using NordeTor.UI.Services.EmailService;
 using NordeTor.UI.Services.PermissionService;
 using NordeTor.UI.Services.NavigationService;
@@ -24,13 +29,8 @@ namespace HOBOconnect.Tests.Droid
 {
     public class ShareLogsTests
     {
-        /// <summary>
-        /// Settings' share-logs command zips the logs folder and hands the archive to the mail
-        /// composer (a recording xdg-email on PATH) through the email service that the Android
-        /// bootstrapper registers.
-        /// </summary>
-        [Fact]
-        public async Task ShareLogsMailsTheZippedLogsToSupport()
+        /// <summary>The app's container with what the settings view model needs, and the platform services as the Android bootstrapper registers them.</summary>
+        private static (IServiceContainer container, IServiceContainer platform) StartSettings()
         {
             Sdk.Reset();
             var container = UISession.Start();
@@ -50,6 +50,49 @@ namespace HOBOconnect.Tests.Droid
             var navigation = container.GetInstance<INavigationService>();
             if (navigation.GetMainPage() == null)
                 Application.Current.MainPage = navigation.InitializeNavigation(new[] { new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) } }).GetMainPage();
+            return (container, platform);
+        }
+
+        /// <summary>
+        /// Turning the app logs switch off asks first; answering No keeps logging on and the
+        /// switch on.
+        /// </summary>
+        [Fact]
+        public async Task TurningAppLogsOff_AsksAndNoKeepsThemOn()
+        {
+            var (container, platform) = StartSettings();
+            NordeTor.UI.Utilities.Preferences.EnableLogging = true;
+            var page = new SettingsPage
+            {
+                BindingContext = new SettingsViewModel(container.GetInstance<IPermissionService>(), container.GetInstance<IPlatformService>(),
+                    platform.GetInstance<IShareFileService>(), container.GetInstance<IFileService>()),
+            };
+            var logs = page.Content.LogicalChildren.Single().LogicalChildren.OfType<Grid>()
+                .Single(g => g.Children.OfType<Label>().Any(l => l.Text == AppResources.LabelEnableLogging)).Children.OfType<Switch>().Single();
+            ((IElementController)logs).SetValueFromRenderer(Switch.IsToggledProperty, false);
+
+            DialogPage dialog = null;
+            for (var waited = 0; waited < 100 && (dialog = PopupNavigation.Instance.PopupStack.OfType<DialogPage>().LastOrDefault()) == null; waited++)
+                await Task.Delay(50);
+            Assert.NotNull(dialog);
+            var no = dialog.FindByName<StackLayout>("duelOptionStack").Children.OfType<Button>().Single(b => b.Text == AppResources.ButtonNo);
+            ((IButtonController)no).SendClicked();
+            for (var waited = 0; waited < 100 && !logs.IsToggled; waited++)
+                await Task.Delay(50);
+
+            Assert.True(logs.IsToggled);
+            Assert.True(NordeTor.UI.Utilities.Preferences.EnableLogging);
+        }
+
+        /// <summary>
+        /// Settings' share-logs command zips the logs folder and hands the archive to the mail
+        /// composer (a recording xdg-email on PATH) through the email service that the Android
+        /// bootstrapper registers.
+        /// </summary>
+        [Fact]
+        public async Task ShareLogsMailsTheZippedLogsToSupport()
+        {
+            var (container, platform) = StartSettings();
             Directory.CreateDirectory(Path.Combine(LorraVexSession.Folder, "logs"));
             File.WriteAllText(Path.Combine(LorraVexSession.Folder, "logs", "app.log"), "a log line");
 

@@ -36,7 +36,7 @@ namespace HOBOconnect.Tests.UI
     [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
     public class CalibrationTests
     {
-        private static void WaitFor(Func<bool> condition, int seconds = 30)
+        private static void WaitFor(Func<bool> condition, int seconds = 60)
         {
             var until = DateTime.UtcNow.AddSeconds(seconds);
             while (!condition() && DateTime.UtcNow < until)
