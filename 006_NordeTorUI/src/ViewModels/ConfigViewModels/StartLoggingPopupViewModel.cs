@@ -31,7 +31,7 @@ namespace NordeTor.UI.ViewModels
             SelectedStartOption = StartOptions[0];
             DoneCommand = new Command(async () => await Done());
             CancelCommand = new Command(async () => await NavigationService.NavigateBack());
-            if (string.IsNullOrEmpty(Title))
+            if (!Config.ContainsKey("Title"))
                 Title = ResourceLoader.GetResource("TitleStartLogging");
             UpdateValues();
         }

@@ -28,7 +28,7 @@ namespace NordeTor.UI.ViewModels
         {
             DoneCommand = new Command(async () => await Done());
             CancelCommand = new Command(async () => await NavigationService.NavigateBack());
-            if (string.IsNullOrEmpty(Title))
+            if (!Config.ContainsKey("Title"))
                 Title = ResourceLoader.GetResource("TitleStopLogging");
             UpdateValues();
         }

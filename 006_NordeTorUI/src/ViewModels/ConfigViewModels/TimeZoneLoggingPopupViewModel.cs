@@ -30,7 +30,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
                 item.PropertyChanged += OnOptionChanged;
             DoneCommand = new Command(async () => await Done());
             CancelCommand = new Command(async () => await NavigationService.NavigateBack());
-            if (string.IsNullOrEmpty(Title))
+            if (!Config.ContainsKey("Title"))
                 Title = ResourceLoader.GetResource("TitleTimeZone");
             UpdateValues();
         }
