@@ -1,9 +1,10 @@
+using NordeTor.UI.Utilities;
 using NordeTor.UI.ViewModels.Settings;
 using Xamarin.Forms;
 
 namespace NordeTor.UI.Pages
 {
-    /// <summary>The settings tab; the stored values are loaded each time it is shown.</summary>
+    /// <summary>The settings tab; the stored values and the storage permission are read each time it is shown.</summary>
     public partial class SettingsPage : ContentPage
     {
         public SettingsPage()
@@ -14,7 +15,12 @@ namespace NordeTor.UI.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            (BindingContext as SettingsViewModel)?.UpdateValues();
+            if (BindingContext is SettingsViewModel viewModel)
+            {
+                viewModel.UpdateValues();
+                // The upload status shows whether storage access is granted, as its queue popup checks it.
+                CommandUtility.SafeFireAndForget(viewModel.UploadDataStatusViewModel.ManageStoragePermission());
+            }
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using NordeTor.UI.Utilities;
 
 namespace NordeTor.UI.ViewModels
 {
-    /// <summary>The about page that the settings open: the app's name and version, and the way to the contact page.</summary>
+    /// <summary>The about page that the settings open: the app's name and version, and the ways to the contact and supported devices pages.</summary>
     public class HelpAboutViewModel : BaseViewModel
     {
         public HelpAboutViewModel()
@@ -16,6 +16,7 @@ namespace NordeTor.UI.ViewModels
             Version = $"{appVersion.GetVersion()} ({appVersion.GetBuild()})";
             ApplicationName = NorsaFen.Current.GetInstance<INordeTorService>().ApplicationName;
             ContactInformationCommand = new Command(obj => NavigationService.NavigateToAsync<ContactInformationViewModel>());
+            SupportedDevicesCommand = new Command(obj => NavigationService.NavigateToAsync<SupportedDevicesViewModel>());
         }
 
         public string ApplicationName { get; }
@@ -23,5 +24,7 @@ namespace NordeTor.UI.ViewModels
         public string Version { get; }
 
         public ICommand ContactInformationCommand { get; }
+
+        public ICommand SupportedDevicesCommand { get; }
     }
 }
