@@ -20,15 +20,16 @@ namespace HOBOconnect.Tests.UI
         /// A data file picked from the app's folder is read by the SDK's parser and charted: one series for
         /// its temperature channel, holding its two samples, plus its entry in the show/hide list.
         /// </summary>
-        [Fact]
-        public async Task OpeningADataFile_ChartsItsChannel()
+        private static async Task<(HOBOFileViewerViewModel viewer, TempFileService files)> OpenDataFile()
         {
             var container = UISession.Start();
             // The picker closes itself through the app's navigation before it hands the file on.
-            container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
+            var mainPage = container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
             {
                 new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-            });
+            }).GetMainPage();
+            // The export's toast opens over the app's main page.
+            Application.Current.MainPage ??= mainPage;
             var files = new TempFileService();
             File.WriteAllBytes(Path.Combine(files.RootDirectory, "20123456.hobo"), DataFileTests.Mx2201File());
             var picker = new FilePickerPopupViewModel(files);
@@ -39,6 +40,13 @@ namespace HOBOconnect.Tests.UI
             var until = System.DateTime.UtcNow.AddSeconds(10);
             while (!viewer.IsHoboFileOpened && System.DateTime.UtcNow < until)
                 await Task.Delay(20);
+            return (viewer, files);
+        }
+
+        [Fact]
+        public async Task OpeningADataFile_ChartsItsChannel()
+        {
+            var (viewer, _) = await OpenDataFile();
 
             Assert.True(viewer.IsHoboFileOpened);
             Assert.False(viewer.IsChartRefresing);
@@ -49,6 +57,26 @@ namespace HOBOconnect.Tests.UI
             var channel = viewer.HOBODataViewModel.ChannelDataSource.First(c => c.Tag == series.Tag);
             viewer.EventAndChannelVisibilityChanged(channel, false);
             Assert.False(series.Visible);
+        }
+
+        /// <summary>
+        /// The export popup's XLSX choice writes the open file as a workbook beside it: its
+        /// channel's samples under their times.
+        /// </summary>
+        [Fact]
+        public async Task ExportingTheOpenFile_WritesItsSamplesToAWorkbook()
+        {
+            var (viewer, files) = await OpenDataFile();
+
+            var file = await viewer.ExportToExcel();
+
+            var path = Path.Combine(files.RootDirectory, "20123456.xlsx");
+            Assert.Equal(path, file.FilePath);
+            using var workbook = new ClosedXML.Excel.XLWorkbook(path);
+            var sheet = workbook.Worksheet(1);
+            Assert.Equal("Date Time", sheet.Cell(1, 2).GetString());
+            Assert.StartsWith("Temperature", sheet.Cell(1, 3).GetString());
+            Assert.Equal(new System.DateTime(2024, 5, 1, 8, 1, 0), sheet.Cell(3, 2).GetDateTime());
         }
     }
 }

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using LorraVex.HOBO;
+using LorraVex.HOBO.Export;
 using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
 using NordeTor.BL.Models;
+using NordeTor.UI.Enums;
 using NordeTor.UI.Models.Chart;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Services.NavigationService;
@@ -27,6 +31,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
         private bool _isChartRefresing;
         private string _fileName;
         private byte[] _fileData;
+        private HOBOParsedFile _parsedFile;
         private int _chartUnits;
 
         public HOBOFileViewerViewModel(IFileService fileService, FilePickerPopupViewModel filePicker)
@@ -37,7 +42,11 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
             OpenDataFileCommand = new Command(obj => NavigationService.NavigateToAsync<FilePickerPopupViewModel>(null, DisplayType.Popup));
             EventsAndAxesCommand = new Command(obj => NavigationService.NavigateToAsync("EventsAndAxesPopup", DisplayType.Popup, this));
             ExportCommand = new Command(obj => NavigationService.NavigateToAsync("ExportTypePopup", DisplayType.Popup, this));
+            ExportToExcelCommand = new Command(async obj => await ExportToExcel());
         }
+
+        /// <summary>The export popup's XLSX choice.</summary>
+        public ICommand ExportToExcelCommand { get; }
 
         /// <summary>Shows the data files of the app's folder; the one picked is charted.</summary>
         public ICommand OpenDataFileCommand { get; }
@@ -110,6 +119,28 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
             HOBODataViewModel.ChannelStateChangedHandled(information);
         }
 
+        /// <summary>
+        /// Writes the open file's channels, in the units the app shows, as an XLSX workbook named
+        /// after the file beside the data files, and tells its name.
+        /// </summary>
+        public async Task<FileData> ExportToExcel()
+        {
+            if (_parsedFile == null)
+                return null;
+            var metadata = new Dictionary<string, string>
+            {
+                { "dateTimeColName", "Date Time" },
+                { "deviceName", _parsedFile.Device.DeviceName },
+                { "serialNumber", _parsedFile.Device.SerialNumber },
+            };
+            var workbook = await Task.Run(() => (byte[])new ChannelParser(_parsedFile.ChannelDataList, Preferences.Units == 0, "yyyy/MM/dd HH:mm:ss")
+                .FormatData(new XlsxFileFormatter(), metadata, CancellationToken.None));
+            var name = Path.GetFileNameWithoutExtension(FileName) + ".xlsx";
+            var file = _fileService.CreateFile(workbook, name, _fileService.DetfaultLocation);
+            await DialogService.ShowToast(string.Format(ResourceLoader.GetResource("MessageReadoutSaved"), name), ToastType.Success);
+            return file;
+        }
+
         private async Task BuildChart()
         {
             IsChartRefresing = true;
@@ -117,7 +148,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
             {
                 _chartUnits = Preferences.Units;
                 // The parser's statistics units: 0 is US, any other value keeps the logged units.
-                HOBOParsedFile parsedFile = await new HOBOBufferParser().Parse(_fileData, _chartUnits == 0 ? 0 : 1);
+                HOBOParsedFile parsedFile = _parsedFile = await new HOBOBufferParser().Parse(_fileData, _chartUnits == 0 ? 0 : 1);
                 HOBODataViewModel = await Task.Run(() =>
                     new ChartDataBuilder().BuildChartData(Path.GetFileNameWithoutExtension(FileName), parsedFile,
                         deviceType: parsedFile.Device.DeviceType));
