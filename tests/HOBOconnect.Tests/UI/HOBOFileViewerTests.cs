@@ -8,6 +8,8 @@ using LightInject;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.HoboFileViewer;
+using NordeTor.UI.Popups;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -77,6 +79,27 @@ namespace HOBOconnect.Tests.UI
             Assert.Equal("Date Time", sheet.Cell(1, 2).GetString());
             Assert.StartsWith("Temperature", sheet.Cell(1, 3).GetString());
             Assert.Equal(new System.DateTime(2024, 5, 1, 8, 1, 0), sheet.Cell(3, 2).GetDateTime());
+        }
+
+        /// <summary>
+        /// The open file's logger button shows the logger the file came from.
+        /// </summary>
+        [Fact]
+        public async Task OpenFilesLogger_IsShownInItsDetailsPopup()
+        {
+            var (viewer, _) = await OpenDataFile();
+            var container = UISession.Start();
+            container.GetInstance<INavigationService>().ConfigureMapping(typeof(HOBOFileDeviceDetailsViewModel), typeof(HOBOFileDeviceDetailsPopup));
+            if (!container.CanGetInstance(typeof(HOBOFileDeviceDetailsViewModel), string.Empty))
+                container.Register<HOBOFileDeviceDetailsViewModel>();
+
+            viewer.DeviceDetailsCommand.Execute(null);
+            for (var waited = 0; waited < 100 && !PopupNavigation.Instance.PopupStack.Any(); waited++)
+                await Task.Delay(20);
+
+            var popup = Assert.IsType<HOBOFileDeviceDetailsPopup>(PopupNavigation.Instance.PopupStack.Last());
+            Assert.Equal("20123456", ((HOBOFileDeviceDetailsViewModel)popup.BindingContext).Title);
+            await PopupNavigation.Instance.PopAsync();
         }
     }
 }

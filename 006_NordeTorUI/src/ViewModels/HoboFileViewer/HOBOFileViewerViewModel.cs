@@ -43,7 +43,11 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
             EventsAndAxesCommand = new Command(obj => NavigationService.NavigateToAsync("EventsAndAxesPopup", DisplayType.Popup, this));
             ExportCommand = new Command(obj => NavigationService.NavigateToAsync("ExportTypePopup", DisplayType.Popup, this));
             ExportToExcelCommand = new Command(async obj => await ExportToExcel());
+            DeviceDetailsCommand = new Command(obj => NavigationService.NavigateToAsync<HOBOFileDeviceDetailsViewModel>(_parsedFile?.Device, DisplayType.Popup));
         }
+
+        /// <summary>Shows the open file's logger and its configuration.</summary>
+        public ICommand DeviceDetailsCommand { get; }
 
         /// <summary>The export popup's XLSX choice.</summary>
         public ICommand ExportToExcelCommand { get; }
