@@ -68,6 +68,8 @@ namespace HOBOconnect.Tests.UI
             navigation.ConfigureMapping("TimeZonePopup", typeof(TimeZonePopup));
             navigation.ConfigureMapping(typeof(StopLoggerCmdViewModel), typeof(StopLoggerCmdPopup));
             container.Register<StopLoggerCmdViewModel>(new PerContainerLifetime());
+            navigation.ConfigureMapping(typeof(PasswordViewModel), typeof(PasswordPopup));
+            container.Register<PasswordViewModel>(new PerContainerLifetime());
             var sections = new List<INavigationPage>
             {
                 new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
@@ -126,6 +128,17 @@ namespace HOBOconnect.Tests.UI
                 zones.DoneCommand.Execute(null);
                 WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
                 Assert.Equal(other.OptionKey, NordeTor.UI.Utilities.Preferences.GetTimeZoneIdForDevice("20123470"));
+
+                // The password button gives the logger a password, kept for its serial number.
+                details.PasswordCommand.Execute(null);
+                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
+                var password = (PasswordViewModel)PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Single().BindingContext;
+                password.Password = "secret1";
+                password.InvalidPassword = false;
+                password.SetPasswordCommand.Execute(null);
+                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
+                Assert.True(password.IsLocked);
+                Assert.Equal("secret1", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123470"]);
 
                 // Stop Logging asks first; Stop there stops the logger.
                 details.StopLoggingCommand.Execute(null);

@@ -51,6 +51,7 @@ namespace NordeTor.UI.ViewModels
             StopLoggingCommand = new Command(async () => await AskToStopLogging(), () => !IsBusy);
             ReadoutCommand = new Command(async () => await Readout(), () => !IsBusy);
             CalibrateCommand = new Command(async () => await Calibrate(), () => !IsBusy);
+            PasswordCommand = new Command(async () => await NavigationService.NavigateToAsync<PasswordViewModel>(null, DisplayType.Popup), () => !IsBusy);
         }
 
         public Device Device
@@ -84,6 +85,7 @@ namespace NordeTor.UI.ViewModels
                 (TimeZoneCommand as Command)?.ChangeCanExecute();
                 (ReadoutCommand as Command)?.ChangeCanExecute();
                 (CalibrateCommand as Command)?.ChangeCanExecute();
+                (PasswordCommand as Command)?.ChangeCanExecute();
             }
         }
 
@@ -103,6 +105,9 @@ namespace NordeTor.UI.ViewModels
         public ICommand ReadoutCommand { get; }
 
         public ICommand CalibrateCommand { get; }
+
+        /// <summary>Sets or removes the connected logger's password.</summary>
+        public ICommand PasswordCommand { get; }
 
         /// <summary>The connected logger is a pH logger (MX2501).</summary>
         private bool IsPHLogger => Device?.ModelNumber.ToString() == Utilities.Constants.MX2501PID;
