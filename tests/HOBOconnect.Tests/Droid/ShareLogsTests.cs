@@ -30,7 +30,7 @@ namespace HOBOconnect.Tests.Droid
     public class ShareLogsTests
     {
         /// <summary>The app's container with what the settings view model needs, and the platform services as the Android bootstrapper registers them.</summary>
-        private static (IServiceContainer container, IServiceContainer platform) StartSettings()
+        internal static (IServiceContainer container, IServiceContainer platform) StartSettings()
         {
             Sdk.Reset();
             var container = UISession.Start();
