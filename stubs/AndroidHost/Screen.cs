@@ -1,6 +1,6 @@
 // Stand-in for the Android OS starting the app: the phone's screen, as text. It shows the page on top (open
 // popups and modal pages over the navigation stack over the selected tab): the tabs, the title, then each
-// visible label, button, entry, switch, check box, picker and list item with a number. Typed commands reach
+// visible label, button, entry, search bar, switch, check box, picker and list item with a number. Typed commands reach
 // those elements as a touch would: tap N, type N text, back, tab N, quit. As the screen brings a page to the
 // front it sends the page Appearing (and the page it covers Disappearing), as a shown page gets them.
 using System;
@@ -237,7 +237,8 @@ namespace AndroidHost
                     if (tap == null && texts != null)
                         texts.Add(text);
                     else if (!string.IsNullOrWhiteSpace(text) || tap != null)
-                        Add((tap != null ? "> " : "") + text, tap);
+                        // An icon that takes a touch is named by its automation id, as a button without text is.
+                        Add((tap != null ? "> " : "") + (string.IsNullOrWhiteSpace(text) && tap != null ? label.AutomationId : text), tap);
                     return;
                 case Button button:
                     var caption = Printable(button.Text);
@@ -247,6 +248,9 @@ namespace AndroidHost
                 case Entry entry:
                     Add($"<{entry.Placeholder}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}>", null,
                         entry.IsEnabled && !entry.IsReadOnly ? value => { FromTouch(entry, Entry.TextProperty, value); entry.SendCompleted(); } : (Action<string>)null);
+                    return;
+                case SearchBar search:
+                    Add($"<{search.Placeholder}: {search.Text}>", null, value => FromTouch(search, SearchBar.TextProperty, value));
                     return;
                 case Switch toggle:
                     Add($"({(toggle.IsToggled ? "on" : "off")})", () => FromTouch(toggle, Switch.IsToggledProperty, !toggle.IsToggled));

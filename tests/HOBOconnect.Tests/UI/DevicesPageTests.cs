@@ -57,7 +57,7 @@ namespace HOBOconnect.Tests.UI
             };
 
             var mainPage = (NavigationPage)navigation.InitializeNavigation(sections).GetMainPage();
-            var page = Assert.IsType<DevicesPage>(((TabbedPage)mainPage.RootPage).Children.Single());
+            var page = Assert.IsType<DevicesPage>(((NavigationPage)((TabbedPage)mainPage.RootPage).Children.Single()).RootPage);
             var viewModel = container.GetInstance<DevicesViewModel>();
             Assert.Same(viewModel, page.BindingContext);
             Assert.Equal("Devices", page.Title);

@@ -50,8 +50,9 @@ namespace NordeTor.UI.Services.NavigationService
                 page.BindingContext = GetViewModelInstance(section.ViewModel);
                 page.Behaviors.Add(new PageLifeCycleAwareBehavior());
                 page.Title = section.Title;
-                page.IconImageSource = section.Icon;
-                _tabbedPage.Children.Add(page);
+                // Each tab has its own navigation bar, which shows the page's title view and toolbar
+                // items; the bar of the navigation page around the tabs is hidden by the tabbed page.
+                _tabbedPage.Children.Add(new NavigationPage(page) { Title = section.Title, IconImageSource = section.Icon });
             }
 
             _tabbedPage.CurrentPageChanged += OnCurrentTabChanged;
