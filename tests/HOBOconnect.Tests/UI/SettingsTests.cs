@@ -219,6 +219,21 @@ namespace HOBOconnect.Tests.UI
             Preferences.IsVerboseLoggingMode = false;
         }
 
+        [Fact]
+        public void DevelopmentCloud_InDeveloperMode_SelectsThatEnvironment()
+        {
+            var environment = Preferences.CurrentEnvironment;
+            Preferences.CurrentEnvironment = (int)CloudEnvironment.Production;
+            var (page, _, _) = ShowSettings(developerMode: true);
+            var development = All<Grid>(page).Single(g => g.Children.OfType<Label>().Any(l => l.Text == AppResources.ResourceManager.GetString("LabelDevelopmentCloud")))
+                .Children.OfType<Switch>().Single();
+
+            ((IElementController)development).SetValueFromRenderer(Switch.IsToggledProperty, true);
+
+            Assert.Equal((int)CloudEnvironment.Development, Preferences.CurrentEnvironment);
+            Preferences.CurrentEnvironment = environment;
+        }
+
         /// <summary>
         /// After a sign-in that failed (the credentials stay stored), Retry signs in with them once
         /// the cloud answers, and gives way to Logout.
