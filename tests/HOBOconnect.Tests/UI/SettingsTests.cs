@@ -274,6 +274,7 @@ namespace HOBOconnect.Tests.UI
                 Assert.True(Shown(ButtonOf(page, AppResources.TitleLogout)));
                 // Signed out as the settings' logout leaves it.
                 settings.LoginService.Logout();
+                Assert.False(await Eventually(() => Shown(ButtonOf(page, AppResources.TitleLogout)), shown => !shown));
                 settings.LoginService.HasLoggedIn = false;
                 settings.LoginService.CurrentAccountStatus = AccountStatus.Inactive;
                 secure.Remove("Username");

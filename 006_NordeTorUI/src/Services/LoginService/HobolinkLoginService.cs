@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using LorraVex;
 using LorraVex.Cloud;
+using LorraVex.Cloud.HOBOlink;
 using LorraVex.Cloud.Services;
 using LorraVex.Common;
 using LorraVex.Platform.Network;
@@ -94,6 +95,9 @@ namespace NordeTor.UI.Services.LoginService
             if (AccountService.Account != null)
                 AccountService.Logout();
             AuthStatus = CloudConnectionStatus.Disconnected;
+            // The account service reports sign-ins; a sign-out is reported here, so the settings
+            // stop showing the account as signed in.
+            Messenger.Current.Publish(new CloudConnectionStatusChangeMessage(new CloudResult(CloudConnectionStatus.Disconnected, CloudType.HOBOlink, string.Empty)));
         }
 
         private CloudConnectionStatus SetResult(CloudConnectionStatus status)
