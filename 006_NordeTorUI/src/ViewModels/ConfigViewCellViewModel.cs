@@ -26,7 +26,10 @@ namespace NordeTor.UI.ViewModels
             Config = config ?? new Dictionary<string, object>();
             PropertyEntry = propertyEntry ?? new List<PropertyEntry>();
             Config.TryGetValue("Title", out var title);
-            Title = title?.ToString() ?? PropertyEntry.FirstOrDefault()?.PropertyName;
+            // A title is a resource key, or the text itself when no resource has that key.
+            Title = title == null ? PropertyEntry.FirstOrDefault()?.PropertyName : ResourceLoader.GetResource(title.ToString()) ?? title.ToString();
+            // The settings of an opened HOBO file are shown only.
+            IsEnabled = !IsHoboFileViewMode;
             GalraLio.AppMessenger.Subscribe<DeviceConfigurationValuesUpdatedMessage>(OnConfigurationValuesUpdated);
         }
 

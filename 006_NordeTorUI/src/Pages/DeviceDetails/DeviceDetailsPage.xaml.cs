@@ -4,8 +4,8 @@ using Xamarin.Forms.Xaml;
 namespace NordeTor.UI.Pages
 {
     /// <summary>
-    /// The connected logger: its readings, starting, stopping, reading it out and calibrating it. The
-    /// navigation service binds it to the DeviceDetailsViewModel.
+    /// The connected logger: its readings, its settings, starting, stopping, reading it out and
+    /// calibrating it. The navigation service binds it to the DeviceDetailsViewModel.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DeviceDetailsPage : ContentPage
@@ -13,6 +13,8 @@ namespace NordeTor.UI.Pages
         public DeviceDetailsPage()
         {
             InitializeComponent();
+            // The page closes itself; its settings need no close button of their own.
+            configurationView.HideBackButton();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using LorraVex.Devices.Properties;
+using NordeTor.UI.Controls.Components;
 using NordeTor.UI.Popups;
 using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals;
@@ -10,8 +11,8 @@ namespace NordeTor.UI.ViewCells.Config
 {
     /// <summary>
     /// The logging interval row. It holds the elements UICustomization.UpdateVisibilityOfControls
-    /// looks up by name: the single interval, the list of intervals and the edit button; the
-    /// button, shown only for a list of intervals, opens the logging intervals popup.
+    /// looks up by name: the single interval (edited in place), the list of intervals and the edit
+    /// button; the button, shown only for a list of intervals, opens the logging intervals popup.
     /// </summary>
     public class LoggingIntervalViewCell : BaseConfigViewCell
     {
@@ -29,7 +30,10 @@ namespace NordeTor.UI.ViewCells.Config
 
         protected override View CreateValueView()
         {
-            var single = new ContentView { Content = CreateValueLabel() };
+            // A logger with one interval has it edited in place.
+            var picker = new TelnotroTimePicker { IsDaysVisible = false };
+            picker.SetBinding(TelnotroTimePicker.TimeProperty, nameof(MultipleLoggingIntervalConfigViewCellViewModel.Interval));
+            var single = new ContentView { Content = picker };
             var multiple = CreateValueLabel();
             multiple.IsVisible = false;
             var edit = new Button { Text = "..." };

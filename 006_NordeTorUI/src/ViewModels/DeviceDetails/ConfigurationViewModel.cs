@@ -1,6 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using LorraVex.Devices;
+using NordeTor.UI.Utilities;
+using NordeTor.UI.Utilities.DynamicUI;
+using Xamarin.Forms;
+using Device = LorraVex.Devices.Device;
 
 namespace NordeTor.UI.ViewModels.DeviceDetails
 {
@@ -12,6 +16,7 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
     {
         private IDevice _device;
         private bool _isHoboFileViewMode;
+        private List<View> _rows;
 
         public IDevice Device
         {
@@ -20,13 +25,11 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         }
 
         /// <summary>
-        /// The logger's settings, by name, with their current (or changed) values.
+        /// The logger's setting rows, built by UIFactory from its model's layout when first shown:
+        /// the rows of every category, leaving out those whose properties the logger lacks. The
+        /// rows read and set the properties through the device service's connected device.
         /// </summary>
-        public IList<KeyValuePair<string, string>> Settings =>
-            (Device as Device)?.DeviceProperties?.Values
-                .OrderBy(entry => entry.PropertyName)
-                .Select(entry => new KeyValuePair<string, string>(entry.PropertyName, entry.GetPropertyValue()?.AsString))
-                .ToList() ?? new List<KeyValuePair<string, string>>();
+        public IList<View> Rows => _rows ?? (_rows = BuildRows());
 
         public bool IsHoboFileViewMode
         {
@@ -44,7 +47,32 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         public void SetupDevice(IDevice device)
         {
             Device = device;
-            OnPropertyChanged(nameof(Settings));
+            _rows = null;
+            OnPropertyChanged(nameof(Rows));
+        }
+
+        private List<View> BuildRows()
+        {
+            var rows = new List<View>();
+            if (!(Device is Device device))
+                return rows;
+            // Only one configuration is shown at a time: the rows of the last one are reused.
+            ConfigViewCellViewModel.IsHoboFileViewMode = IsHoboFileViewMode;
+            UIFactory.InvalidateCache();
+            // Models with a layout of their own have "<model>.json"; the others share the base one.
+            var model = device.ModelNumber.ToString();
+            var own = ResourceLoader.GetEmbeddedResourceString(typeof(ConfigurationViewModel).Assembly, model + ".json") != null;
+            foreach (var category in MetadataExtractor.GetCategories(own ? model : null).Values.OfType<List<object>>())
+            {
+                foreach (var config in category.OfType<Dictionary<string, object>>())
+                {
+                    var entries = ((List<object>)config["PropertyName"]).Select(name => device.GetProperty(name.ToString())).ToList();
+                    var row = entries.Contains(null) ? null : UIFactory.GetView(config, entries);
+                    if (row != null)
+                        rows.Add(row);
+                }
+            }
+            return rows;
         }
     }
 }

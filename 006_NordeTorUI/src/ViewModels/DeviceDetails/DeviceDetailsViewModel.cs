@@ -30,7 +30,7 @@ namespace NordeTor.UI.ViewModels
     /// The details screen of the connected logger. Its device is the one the device service holds
     /// as connected; leaving the screen (or failing to open it) closes that connection. While it is
     /// open it shows the readings the connection's keep-alive polls, and starts, stops and reads
-    /// out the logger; a pH or conductivity logger is calibrated from here.
+    /// out the logger and changes its settings; a pH or conductivity logger is calibrated from here.
     /// </summary>
     public class DeviceDetailsViewModel : BaseViewModel
     {
@@ -69,6 +69,9 @@ namespace NordeTor.UI.ViewModels
         public string Title => Device == null ? string.Empty : $"{Device.DeviceName} {Device.SerialNumber}";
 
         public string StatusText { get => _statusText; set => SetProperty(ref _statusText, value); }
+
+        /// <summary>The logger's settings, changed in place; the next launch writes them.</summary>
+        public ConfigurationViewModel Configuration { get; } = new ConfigurationViewModel();
 
         /// <summary>The latest readings of the logger's sensors.</summary>
         public List<SensorReading> Readings { get => _readings; set => SetProperty(ref _readings, value); }
@@ -125,6 +128,8 @@ namespace NordeTor.UI.ViewModels
         {
             Device = _deviceService.ConnectedDevice;
             Readings = new List<SensorReading>(Device?.SensorReadings ?? new List<SensorReading>());
+            Configuration.IsHoboFileViewMode = false;
+            Configuration.SetupDevice(Device);
             HasDeviceBatteryLowMessageShownOnDialogue = false;
             if (!_subscribed)
             {

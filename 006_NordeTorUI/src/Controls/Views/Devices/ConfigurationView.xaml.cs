@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 namespace NordeTor.UI.Controls.Views.Devices
 {
     /// <summary>
-    /// A logger's settings, name and value, from its configuration view model.
+    /// A logger's setting rows, from its configuration view model.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurationView : ContentView

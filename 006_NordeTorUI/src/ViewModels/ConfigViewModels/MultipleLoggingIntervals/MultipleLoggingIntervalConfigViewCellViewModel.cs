@@ -69,6 +69,23 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
         /// <summary>A zero interval, or a plan that leaves the last segment fewer than the minimum samples.</summary>
         public bool IsError { get => _isError; private set => SetProperty(ref _isError, value); }
 
+        /// <summary>
+        /// The interval of a logger with one interval (property "LoggingInterval"); a new whole
+        /// number of seconds is written to it and told to the other settings.
+        /// </summary>
+        public TimeSpan Interval
+        {
+            get => TimeIntervals.FirstOrDefault()?.TimeInterval ?? TimeSpan.Zero;
+            set
+            {
+                if (value == Interval || value.TotalSeconds < 1 || PropertyEntry.FirstOrDefault()?.PropertyName != "LoggingInterval")
+                    return;
+                DeviceService.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)value.TotalSeconds));
+                UpdateValues();
+                GalraLio.AppMessenger.Publish(new DeviceConfigurationValuesUpdatedMessage("LoggingInterval", null));
+            }
+        }
+
         public ICommand AddLoggingIntervalCommand { get; }
 
         public ICommand DeleteLoggingIntervalCommand { get; }
@@ -98,6 +115,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
                 TimeIntervals.Add(new LoggingIntervalData { TimeInterval = TimeSpan.FromSeconds(interval), NumberOfSamples = MinimumNumberOfSamples });
             }
             ConfigurationValue = string.Join(", ", TimeIntervals.Select(t => t.TimeInterval.ToString()));
+            OnPropertyChanged(nameof(Interval));
             Renumber();
         }
 
@@ -157,7 +175,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
             }
             DeviceService.SetProperty(entry.PropertyName, new PropertyValue(TAG_TYPEID.TYPEIDDynamic_Intervals, intervals));
             if (DeviceService.GetProperty("LoggingInterval") != null)
-                DeviceService.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TP_TYPEID_SI32, (int)TimeIntervals[0].TimeInterval.TotalSeconds));
+                DeviceService.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)TimeIntervals[0].TimeInterval.TotalSeconds));
             UpdateValues();
             GalraLio.AppMessenger.Publish(new DeviceConfigurationValuesUpdatedMessage(entry.PropertyName));
             await NavigationService.HideDialog();
