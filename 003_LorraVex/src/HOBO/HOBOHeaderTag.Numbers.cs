@@ -14,8 +14,8 @@ namespace LorraVex.HOBO
         public const uint kTAG_USB_PRODUCT = 34821;
         public const uint kTAG_USB_SERIAL = 34822;
         public const uint kTAG_START_TIME = 34823;
-        public const uint kTAG_INTERVAL = 34825;
-        public const uint kTAG_DELAY = 34826;
+        public const uint kTAG_INTERVAL = 34826;
+        public const uint kTAG_DELAY = 34825;
         public const uint kTAG_DESCRIPTION = 34827;
         public const uint kTAG_ENABLED = 34828;
         public const uint kTAG_SELECTED = 34829;

@@ -74,6 +74,9 @@ namespace HOBOconnect.Tests.UI
             {
                 Assert.Equal("North tank", reread.GetProperty("Description")?.GetPropertyValue()?.AsString);
                 Assert.True(reread.GetProperty("StealthMode").GetPropertyValue().AsBoolean);
+                // The interval and the start delay are kept apart in the header.
+                Assert.Equal(device.GetProperty("LoggingInterval").GetPropertyValue().AsInteger32, reread.GetProperty("LoggingInterval").GetPropertyValue().AsInteger32);
+                Assert.NotEqual(device.GetProperty("Delay").GetPropertyValue().AsInteger32, reread.GetProperty("LoggingInterval").GetPropertyValue().AsInteger32);
             }
             finally
             {
