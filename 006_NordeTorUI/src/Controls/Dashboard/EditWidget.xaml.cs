@@ -25,9 +25,11 @@ namespace NordeTor.UI.Controls.Dashboard
         private string _oldWidgetName;
         protected override void OnBindingContextChanged()
         {
+            // The context is handed on to the name entry first, also when it is null: an entry
+            // left on a widget once this tile is swapped out would write through a null view model.
             // A null context keeps the previously captured name.
-            if (BindingContext == null) return;
             base.OnBindingContextChanged();
+            if (BindingContext == null) return;
             _oldWidgetName = ViewModel.WidgetName;
         }
 

@@ -21,6 +21,11 @@ namespace NordeTor.UI.ViewModels.Dashboard
         public WidgetType WidgetType { get; set; }
         public string WidgetName { get; set; }
         public List<ChartData> ChartDataSource { get; set; } = new List<ChartData>();
+
+        /// <summary>The same widget of the same dashboard, as the repository removes a widget by a copy made from its view model.</summary>
+        public override bool Equals(object obj) => obj is WidgetDTO widget && widget.WidgetId == WidgetId && widget.DashboardId == DashboardId;
+
+        public override int GetHashCode() => WidgetId;
     }
 
     /// <summary>A logger channel shown on a widget.</summary>

@@ -92,7 +92,8 @@ namespace NordeTor.UI.ViewModels.Dashboard
             if (!_shouldUpdateWidgets)
                 return;
 
-            var devices = _deviceService.GetDevices();
+            // The loggers heard in this batch; the device service keeps no list of them.
+            var devices = message.DiscoveredDevices;
             foreach (var widget in Widgets.ToList())
             {
                 widget.OnUpdate(devices);

@@ -33,11 +33,14 @@ namespace NordeTor.UI.ViewModels.Dashboard
             DoneCommand = new Command(Done);
         }
 
-        /// <summary>The widget whose channels are chosen; set by the popup that shows this.</summary>
+        /// <summary>
+        /// The widget whose channels are chosen; set by the popup that shows this. Always taken:
+        /// widgets equal by id, and a new widget takes the id of a deleted last one.
+        /// </summary>
         public IWidgetViewModel WidgetViewModel
         {
             get => _widgetViewModel;
-            set => SetProperty(ref _widgetViewModel, value);
+            set { _widgetViewModel = value; OnPropertyChanged(); }
         }
 
         public EditChannelsViewModel EditChannelsViewModel { get; }
@@ -108,8 +111,10 @@ namespace NordeTor.UI.ViewModels.Dashboard
             GalraLio.AppMessenger.Publish(new DashboardAdvertismentUpdate(true));
         }
 
+        /// <summary>The widget takes the kind checked on its edit tile, as the channel editing step's Done does.</summary>
         private async void Done(object obj)
         {
+            WidgetViewModel?.OnWidgetChanged();
             await NavigationService.NavigateBack();
         }
     }
