@@ -31,6 +31,7 @@ namespace AndroidHost
         string _shownHeader;
         Page _appeared;
         bool _touched;
+        int _blocked;
         DateTime _shownAt;
 
         public Screen(TextWriter output, Func<Android.App.Activity> front)
@@ -144,6 +145,17 @@ namespace AndroidHost
         static void FromTouch(VisualElement element, BindableProperty property, object value) =>
             ((IElementController)element).SetValueFromRenderer(property, value);
 
+        static readonly BindablePropertyKey IsFocusedKey = (BindablePropertyKey)typeof(VisualElement)
+            .GetField("IsFocusedPropertyKey", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
+        /// <summary>Typing as on a phone: the entry takes the focus, gets the text and Done, and gives the focus up.</summary>
+        static void Typed(VisualElement element, Action type)
+        {
+            ((IVisualElementController)element).SetValueFromRenderer(IsFocusedKey, true);
+            type();
+            ((IVisualElementController)element).SetValueFromRenderer(IsFocusedKey, false);
+        }
+
         static IEnumerable<string> Words(List<Item> items) =>
             items.Select(item => new string(item.Line.Where(c => !char.IsDigit(c) && c != '.' && c != ',' && c != '-').ToArray()));
 
@@ -204,13 +216,13 @@ namespace AndroidHost
         }
 
         void Add(string line, Action tap, Action<string> type = null) =>
-            _items.Add(new Item { Line = line, Tap = tap, Type = type });
+            _items.Add(new Item { Line = line, Tap = _blocked > 0 ? null : tap, Type = _blocked > 0 ? null : type });
 
         /// <summary>Texts of a tappable thing (a list item, a view with a tap gesture) are one line; its controls are numbered on their own.</summary>
         void Group(string mark, Action tap, Action<List<string>> fill)
         {
             int at = _items.Count;
-            var item = new Item { Tap = tap };
+            var item = new Item { Tap = _blocked > 0 ? null : tap };
             _items.Add(item);
             var texts = new List<string>();
             fill(texts);
@@ -225,6 +237,24 @@ namespace AndroidHost
             text == null ? null : new string(text.Where(c => c < '\uE000' || c > '\uF8FF').Select(c => c == '\n' ? ' ' : c).ToArray());
 
         void Walk(Element element, List<string> texts)
+        {
+            // A disabled or input-transparent view takes no touch, for itself or what it holds, as
+            // Android's renderers intercept the touch there.
+            bool blocks = element is VisualElement view && (!view.IsEnabled || view.InputTransparent);
+            if (blocks)
+                _blocked++;
+            try
+            {
+                WalkVisible(element, texts);
+            }
+            finally
+            {
+                if (blocks)
+                    _blocked--;
+            }
+        }
+
+        void WalkVisible(Element element, List<string> texts)
         {
             if (element is VisualElement visual && !visual.IsVisible)
                 return;
@@ -247,7 +277,7 @@ namespace AndroidHost
                     return;
                 case Entry entry:
                     Add($"<{entry.Placeholder}: {(entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text)}>", null,
-                        entry.IsEnabled && !entry.IsReadOnly ? value => { FromTouch(entry, Entry.TextProperty, value); entry.SendCompleted(); } : (Action<string>)null);
+                        entry.IsEnabled && !entry.IsReadOnly ? value => Typed(entry, () => { FromTouch(entry, Entry.TextProperty, value); entry.SendCompleted(); }) : (Action<string>)null);
                     return;
                 case SearchBar search:
                     Add($"<{search.Placeholder}: {search.Text}>", null, value => FromTouch(search, SearchBar.TextProperty, value));
