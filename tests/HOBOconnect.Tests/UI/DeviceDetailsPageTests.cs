@@ -54,6 +54,7 @@ namespace HOBOconnect.Tests.UI
         [Fact]
         public void TappingALogger_OpensItsDetails_WithReadings_AndReadoutSavesADataFile()
         {
+            Sdk.Reset();
             var container = UISession.Start();
             NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
             SensorDefProperties.Instance.PopulateSensorDictionary();
@@ -61,6 +62,8 @@ namespace HOBOconnect.Tests.UI
                 container.RegisterInstance<IFileService>(new TempFileService());
             if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
                 container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
+                container.Register<ILocationService>(factory => null);
             var files = container.GetInstance<IFileService>();
             var navigation = container.GetInstance<INavigationService>();
             navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
@@ -100,11 +103,15 @@ namespace HOBOconnect.Tests.UI
                 WaitFor(() => details.Readings.Any(r => r.Ordinal == 1 && r.Value >= 20.0 && r.Value <= 30.0));
 
                 var readout = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.ReadoutCommand);
+                NordeTor.UI.Utilities.Preferences.UploadData = true;
                 readout.Command.Execute(null);
 
                 WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
+                NordeTor.UI.Utilities.Preferences.UploadData = false;
                 var saved = Path.Combine(files.RootDirectory, details.LastReadoutFile);
                 Assert.Equal(device.DeviceMemory.GetHeaderAndDeviceData(), File.ReadAllBytes(saved));
+                // With read-out uploads on, the file goes through the upload queue to the cloud.
+                WaitFor(() => { lock (Sdk.Uploads.Uploaded) return Sdk.Uploads.Uploaded.Any(u => u.Data.SequenceEqual(File.ReadAllBytes(saved))); });
 
                 // Start Logging opens the start options; Done saves the choice and launches.
                 details.StartLoggingCommand.Execute(null);

@@ -254,7 +254,8 @@ namespace NordeTor.UI.ViewModels
 
         /// <summary>
         /// Reads the logger's memory out and saves it as a data file in the file service's
-        /// default folder, named by serial number and readout time.
+        /// default folder, named by serial number and readout time. With read-out uploads on, the
+        /// file goes to the upload queue for the signed-in account.
         /// </summary>
         public async Task<bool> Readout()
         {
@@ -264,6 +265,7 @@ namespace NordeTor.UI.ViewModels
             IsBusy = true;
             try
             {
+                var readoutStart = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 if (!await device.OffloadDeviceMemory(CancellationToken.None))
                 {
                     await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageReadoutFailed"), string.Empty, AppResources.ButtonClose);
@@ -273,6 +275,8 @@ namespace NordeTor.UI.ViewModels
                 var fileName = $"{device.SerialNumber} {DateTime.Now:yyyy-MM-dd HH_mm_ss}.hobo";
                 var file = fileService.CreateFile(device.DeviceMemory.GetHeaderAndDeviceData(), fileName, fileService.DetfaultLocation);
                 LastReadoutFile = file?.FilePath ?? fileName;
+                if (Preferences.UploadData)
+                    Bootstrapper.Container.GetInstance<IUploadReadoutQueueService>().AddReadoutToQueue(fileName, readoutStart, Preferences.Username, Preferences.Password);
                 await DialogService.ShowToast(string.Format(ResourceLoader.GetResource("MessageReadoutSaved"), fileName), ToastType.Success);
                 return true;
             }
