@@ -40,7 +40,7 @@ namespace HOBOconnect.Tests.UI
                 container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
             // The host's location service and secure storage, which no part provides yet.
             if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
             SensorDefProperties.Instance.PopulateSensorDictionary();
@@ -76,14 +76,6 @@ namespace HOBOconnect.Tests.UI
             {
                 await reread.Disconnect();
             }
-        }
-
-        private class MemoryStorage : ISecureStorage
-        {
-            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
-            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
-            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
-            public bool Remove(string key) => _values.Remove(key);
         }
     }
 }

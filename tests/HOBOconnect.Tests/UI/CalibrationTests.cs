@@ -36,14 +36,6 @@ namespace HOBOconnect.Tests.UI
     [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
     public class CalibrationTests
     {
-        private static void WaitFor(Func<bool> condition, int seconds = 60)
-        {
-            var until = DateTime.UtcNow.AddSeconds(seconds);
-            while (!condition() && DateTime.UtcNow < until)
-                Thread.Sleep(20);
-            Assert.True(condition());
-        }
-
         /// <summary>
         /// The details of a connected pH logger open its pH calibration; the electrode read stable
         /// in the pH 7 and pH 4 buffers gives the offset and slope that are written to the logger.
@@ -55,7 +47,7 @@ namespace HOBOconnect.Tests.UI
             SensorDefProperties.Instance.PopulateSensorDictionary();
             NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
             if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             var navigation = container.GetInstance<INavigationService>();
             navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
             navigation.ConfigureMapping(typeof(PHCalibrationPopupViewModel), typeof(PHCalibrationPopup));
@@ -74,9 +66,9 @@ namespace HOBOconnect.Tests.UI
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
             var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
             GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123471"));
+            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123471"));
             devices.FilteredDevices.First(d => d.SerialNumber == "20123471").ItemTappedCommand.Execute(null);
-            WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
+            UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
             var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
             var details = (DeviceDetailsViewModel)page.BindingContext;
 
@@ -85,25 +77,25 @@ namespace HOBOconnect.Tests.UI
             Messenger.Current.Subscribe(track);
             try
             {
-                WaitFor(() => details.Device == device && device.IsConnected);
+                UISession.WaitFor(() => details.Device == device && device.IsConnected);
                 var calibrate = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.CalibrateCommand);
                 Assert.True(calibrate.IsVisible);
                 calibrate.Command.Execute(null);
-                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
+                UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
                 var calibration = (PHCalibrationPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Single().BindingContext;
 
                 // The offset in pH 7, then the pH 4 buffer; pH 10 is skipped.
-                WaitFor(() => last?.CalibrationState == CalibrationState.Offset && last.ReadingStatus == ReadingStatus.Stable);
+                UISession.WaitFor(() => last?.CalibrationState == CalibrationState.Offset && last.ReadingStatus == ReadingStatus.Stable);
                 calibration.NextCommand.Execute(null);
-                WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.RunState == RunState.Started);
+                UISession.WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.RunState == RunState.Started);
                 mock.SolutionPH = 4.0;
-                WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.ReadingStatus == ReadingStatus.Stable && Math.Abs(last.CurrentReading.Mv - 177.5) < 2);
+                UISession.WaitFor(() => last.CalibrationState == CalibrationState.Point1 && last.ReadingStatus == ReadingStatus.Stable && Math.Abs(last.CurrentReading.Mv - 177.5) < 2);
                 calibration.NextCommand.Execute(null);
-                WaitFor(() => last.CalibrationState == CalibrationState.Point2);
+                UISession.WaitFor(() => last.CalibrationState == CalibrationState.Point2);
                 calibration.NextCommand.Execute(null);
-                WaitFor(() => last.CalibrationState == CalibrationState.ReviewAndSave);
+                UISession.WaitFor(() => last.CalibrationState == CalibrationState.ReviewAndSave);
                 calibration.NextCommand.Execute(null);
-                WaitFor(() => last.CalibrationState == CalibrationState.CalDone);
+                UISession.WaitFor(() => last.CalibrationState == CalibrationState.CalDone);
 
                 // The logger holds it: slope in ten-thousandths, offset in thousandths of a mV
                 // (sign inverted), a date, then each buffer's mV, temperature and pH.
@@ -116,21 +108,13 @@ namespace HOBOconnect.Tests.UI
                 Assert.Equal(0f, UtilityMethods.ConvertToFloat(held, 10 + 24 + 8));
 
                 calibration.NextCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
+                UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PHCalibrationPopup>().Any());
             }
             finally
             {
                 Messenger.Current.Unsubscribe(track);
                 details.CloseConnection().Wait();
             }
-        }
-
-        private class MemoryStorage : ISecureStorage
-        {
-            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
-            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
-            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
-            public bool Remove(string key) => _values.Remove(key);
         }
     }
 }

@@ -39,14 +39,6 @@ namespace HOBOconnect.Tests.UI
     [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
     public class DeviceDetailsPageTests
     {
-        private static void WaitFor(Func<bool> condition, int seconds = 20)
-        {
-            var until = DateTime.UtcNow.AddSeconds(seconds);
-            while (!condition() && DateTime.UtcNow < until)
-                Thread.Sleep(20);
-            Assert.True(condition());
-        }
-
         /// <summary>
         /// A tap on a listed logger connects to it and opens its details page, which shows the
         /// readings of the connection; its readout button saves the logger's memory as a data file.
@@ -61,7 +53,7 @@ namespace HOBOconnect.Tests.UI
             if (!container.CanGetInstance(typeof(IFileService), string.Empty))
                 container.RegisterInstance<IFileService>(new TempFileService());
             if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
             var files = container.GetInstance<IFileService>();
@@ -89,72 +81,72 @@ namespace HOBOconnect.Tests.UI
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
             var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
             GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123470"));
+            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123470"));
 
             devices.FilteredDevices.First(d => d.SerialNumber == "20123470").ItemTappedCommand.Execute(null);
 
-            WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
+            UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
             var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
             var details = Assert.IsType<DeviceDetailsViewModel>(page.BindingContext);
             try
             {
-                WaitFor(() => details.Device == device);
+                UISession.WaitFor(() => details.Device == device);
                 Assert.Contains("20123470", page.Title);
-                WaitFor(() => details.Readings.Any(r => r.Ordinal == 1 && r.Value >= 20.0 && r.Value <= 30.0));
+                UISession.WaitFor(() => details.Readings.Any(r => r.Ordinal == 1 && r.Value >= 20.0 && r.Value <= 30.0));
 
                 var readout = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.ReadoutCommand);
                 NordeTor.UI.Utilities.Preferences.UploadData = true;
                 readout.Command.Execute(null);
 
-                WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
+                UISession.WaitFor(() => details.LastReadoutFile != null && !details.IsBusy, 60);
                 NordeTor.UI.Utilities.Preferences.UploadData = false;
                 var saved = Path.Combine(files.RootDirectory, details.LastReadoutFile);
                 Assert.Equal(device.DeviceMemory.GetHeaderAndDeviceData(), File.ReadAllBytes(saved));
                 // With read-out uploads on, the file goes through the upload queue to the cloud.
-                WaitFor(() => { lock (Sdk.Uploads.Uploaded) return Sdk.Uploads.Uploaded.Any(u => u.Data.SequenceEqual(File.ReadAllBytes(saved))); });
+                UISession.WaitFor(() => { lock (Sdk.Uploads.Uploaded) return Sdk.Uploads.Uploaded.Any(u => u.Data.SequenceEqual(File.ReadAllBytes(saved))); });
 
                 // Start Logging opens the start options; Done saves the choice and launches.
                 details.StartLoggingCommand.Execute(null);
-                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
+                UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
                 var start = (StartLoggingPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Single().BindingContext;
                 start.SelectedStartOption = start.StartOptions[2];
                 start.DoneCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
-                WaitFor(() => device.HeaderState == HEADER_STATE.READY && !details.IsBusy, 60);
+                UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StartLoggingPopup>().Any());
+                UISession.WaitFor(() => device.HeaderState == HEADER_STATE.READY && !details.IsBusy, 60);
                 Assert.Equal(0, device.GetProperty("Delay").GetPropertyValue().AsInteger32);
                 Assert.Equal((sbyte)Definitions.StartOptions.OnButtonPush, device.GetProperty("StartType").GetPropertyValue().AsInteger8);
                 Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
 
                 // The time zone chosen for the logger is kept for its serial number.
                 details.TimeZoneCommand.Execute(null);
-                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
+                UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
                 var zones = (TimeZoneLoggingPopupViewModel)PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Single().BindingContext;
                 var other = zones.TimeZones.First(t => t.OptionKey != TimeZoneInfo.Local.Id);
                 other.IsCheckVisible = true;
                 Assert.Single(zones.TimeZones, t => t.IsCheckVisible);
                 zones.DoneCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
+                UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
                 Assert.Equal(other.OptionKey, NordeTor.UI.Utilities.Preferences.GetTimeZoneIdForDevice("20123470"));
 
                 // The password button gives the logger a password, kept for its serial number.
                 details.PasswordCommand.Execute(null);
-                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
+                UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
                 var password = (PasswordViewModel)PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Single().BindingContext;
                 password.Password = "secret1";
                 password.InvalidPassword = false;
                 password.SetPasswordCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
+                UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
                 Assert.True(password.IsLocked);
                 Assert.Equal("secret1", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123470"]);
 
                 // Stop Logging asks first; Stop there stops the logger.
                 details.StopLoggingCommand.Execute(null);
-                WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
+                UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
                 var stop = (StopLoggerCmdViewModel)PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Single().BindingContext;
                 stop.StopLoggerCommand.Execute(null);
-                WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
+                UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<StopLoggerCmdPopup>().Any());
                 Thread.Sleep(200);
-                WaitFor(() => !details.IsBusy);
+                UISession.WaitFor(() => !details.IsBusy);
                 Assert.Empty(PopupNavigation.Instance.PopupStack.OfType<DialogPage>());
             }
             finally
@@ -162,14 +154,6 @@ namespace HOBOconnect.Tests.UI
                 details.CloseConnection().Wait();
             }
             Assert.False(device.IsConnected);
-        }
-
-        private class MemoryStorage : ISecureStorage
-        {
-            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
-            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
-            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
-            public bool Remove(string key) => _values.Remove(key);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace HOBOconnect.Tests.UI
         {
             var (container, platform) = ShareLogsTests.StartSettings();
             if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             if (!container.CanGetInstance(typeof(HelpAboutViewModel), string.Empty))
             {
                 container.Register<HelpAboutViewModel>(new PerContainerLifetime());
@@ -288,13 +288,6 @@ namespace HOBOconnect.Tests.UI
             }
         }
 
-        private class MemoryStorage : ISecureStorage
-        {
-            private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
-            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
-            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
-            public bool Remove(string key) => _values.Remove(key);
-        }
 
         /// <summary>Storage access not granted yet; a request grants it.</summary>
         private class StoragePermission : IPermissionService

@@ -83,5 +83,23 @@ namespace HOBOconnect.Tests.UI
         {
             public void HideKeyboard() { }
         }
+
+        /// <summary>Waits for what the app does on its own threads, then checks it.</summary>
+        public static void WaitFor(System.Func<bool> condition, int seconds = 60)
+        {
+            var until = System.DateTime.UtcNow.AddSeconds(seconds);
+            while (!condition() && System.DateTime.UtcNow < until)
+                System.Threading.Thread.Sleep(20);
+            Xunit.Assert.True(condition());
+        }
+
+        /// <summary>The phone's secure storage, kept in memory.</summary>
+        public class MemoryStorage : ISecureStorage
+        {
+            private readonly System.Collections.Generic.Dictionary<string, string> _values = new System.Collections.Generic.Dictionary<string, string>();
+            public Task<string> GetAsync(string key) => Task.FromResult(_values.TryGetValue(key, out var value) ? value : null);
+            public Task SetAsync(string key, string value) { _values[key] = value; return Task.CompletedTask; }
+            public bool Remove(string key) => _values.Remove(key);
+        }
     }
 }
