@@ -92,6 +92,7 @@ namespace HOBOconnect.Tests.UI
             {
                 UISession.WaitFor(() => details.Device == device);
                 Assert.Contains("20123470", page.Title);
+                Assert.Contains(NordeTor.UI.Utilities.Preferences.ConnectedDevices, d => d.SerialNumber == "20123470");
                 UISession.WaitFor(() => details.Readings.Any(r => r.Ordinal == 1 && r.Value >= 20.0 && r.Value <= 30.0));
 
                 var readout = page.Content.LogicalChildren.OfType<Button>().Single(b => b.Command == details.ReadoutCommand);

@@ -127,6 +127,10 @@ namespace NordeTor.UI.ViewModels
         public override Task InitializeAsync()
         {
             Device = _deviceService.ConnectedDevice;
+            // A logger the app has connected to is one of "my devices" (the devices filter, and
+            // the settings' reset).
+            if (Device != null && !Preferences.ConnectedDevices.Any(d => d.SerialNumber == Device.SerialNumber))
+                Preferences.ConnectedDevices = Preferences.ConnectedDevices.Append(new Models.KnownDevice { SerialNumber = Device.SerialNumber, Name = Device.DeviceName }).ToList();
             Readings = new List<SensorReading>(Device?.SensorReadings ?? new List<SensorReading>());
             Configuration.IsHoboFileViewMode = false;
             Configuration.SetupDevice(Device);
