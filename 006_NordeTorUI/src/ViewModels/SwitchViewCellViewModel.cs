@@ -137,7 +137,7 @@ namespace NordeTor.UI.ViewModels
             {
                 // Only the first entry's property is written. Nothing is written when there are no
                 // entries.
-                DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.TYPEIDBoolean, isInverted ? !IsOn : IsOn));
+                DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.BOOL, isInverted ? !IsOn : IsOn));
             }
         }
         #endregion

@@ -53,7 +53,7 @@ namespace NordeTor.UI.ViewModels
         internal void TextValueChanged(string newTextValue)
         {
             // Each edit is written immediately as a STRING value.
-            if(PropertyEntry?.Any() ?? false) DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.TYPEIDString, newTextValue));
+            if(PropertyEntry?.Any() ?? false) DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.STRING, newTextValue));
         }
         #endregion
 

@@ -6,10 +6,11 @@ namespace LorraVex.Devices.Properties
     public enum TAG_TYPEID
     {
         TYPEIDUnknown = 0,
-        BOOL,
-        STRING,
-        TP_TYPEID_SI32,
-        TYPEIDBoolean,
+        // Names the configuration rows use for the boolean, string and 32-bit integer types.
+        BOOL = TYPEIDBoolean,
+        STRING = TYPEIDString,
+        TP_TYPEID_SI32 = TYPEIDInt32,
+        TYPEIDBoolean = 4,
         TYPEIDByteStream,
         TYPEIDDateTime,
         TYPEIDDictionary,
