@@ -226,6 +226,7 @@ namespace LorraVex
 		private static void RegisterCommonServices()
 		{
 			if (UseMockBleImplementation) Container.Register<IScanner, MockNativeBleImplementation>("BLE", new PerContainerLifetime());
+			if (UseMockBleImplementation) Container.Register<IConnector, MockNativeBleConnector>(new PerContainerLifetime());
 			Container.Register<IBulkOperationQueue, BulkOperationQueue>(new PerRequestLifeTime());
 
 			Container.Register<Platform.Devices.BLE.IBLEInfo, BLEInfo>(new PerContainerLifetime());

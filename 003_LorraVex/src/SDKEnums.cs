@@ -7,9 +7,12 @@ namespace LorraVex
     {
         Light = 0,
         CX,
-        Connect,
         Desktop,
         GENERAL,
+        /// <summary>
+        /// The phone app's mode, for MX and CX loggers alike: the same as GENERAL.
+        /// </summary>
+        Connect = GENERAL,
         MX,
         Mobile,
         NoFilters,

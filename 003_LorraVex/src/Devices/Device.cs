@@ -361,6 +361,10 @@ namespace LorraVex.Devices
                         return null;
                     }
                     new DevicePropertiesOperation(_logger).PopulateDeviceWithPropertiesAndHeaderTags(this, token);
+                    // The firmware versions in the header just read, as a data file's reader takes them.
+                    var tags = HOBO.HOBOHeaderTag.GetHeaderTagList(DeviceMemory.GetHeaderData() ?? Array.Empty<byte>());
+                    PICFirmwareVersion = HOBO.HOBOHeaderTag.FindTagInList("TAG_INTERFACE_FW_VERSION", tags)?.GetBytesAsUnsignedInt16() ?? 0;
+                    RadioFirmwareVersion = HOBO.HOBOHeaderTag.FindTagInList("TAG_USB_VERSION", tags)?.GetBytesAsUnsignedInt16() ?? 0;
                 }
                 else
                 {

@@ -74,8 +74,11 @@ namespace LorraVex.Firmware
                 {
                     result = FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED;
                 }
-                // Any end but completion is a failed update for the poller.
-                progress.Status = result == FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED ? result : FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED;
+                // The logger loader ends with COMPLETED_PIC, a radio loader with
+                // FIRMWARE_UPDATED_DEVICE_DISCONNETED once the logger restarts on the new image;
+                // any other end is a failed update for the poller.
+                bool completed = result == FIRMWARE_UPDATE_STATUS.COMPLETED_PIC || result == FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATED_DEVICE_DISCONNETED;
+                progress.Status = completed ? FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED : FIRMWARE_UPDATE_STATUS.FW_UPGRADATION_FAILED;
             });
             return Task.FromResult(progress.Status);
         }

@@ -346,7 +346,7 @@ namespace LorraVex.Firmware
                 firmwareUpdateStatus = FIRMWARE_UPDATE_STATUS.DOWNLOADING_FIRMWARE_BINARY;
                 if (device.PICFirmwareVersion < picVersion)
                 {
-                    var downloadPICStatus = await DownloadFirmware(model.ToString(), "PIC", accountService);
+                    var downloadPICStatus = await DownloadFirmware(UtilityMethods.ModelNameFromNumber((short)model), "PIC", accountService);
                     if (downloadPICStatus.Item1 != FIRMWARE_UPDATE_STATUS.DOWNLOADED)
                     {
                         PublishFirmewareUpdateMessage(device, STATUS_CODES.Failed, downloadPICStatus.Item1.GetDescription(),
@@ -366,7 +366,7 @@ namespace LorraVex.Firmware
 
                 if (device.RadioFirmwareVersion < radioVersion)
                 {
-                    var downloadRadioStatus = await DownloadFirmware(model.ToString(), "RADIO", accountService);
+                    var downloadRadioStatus = await DownloadFirmware(UtilityMethods.ModelNameFromNumber((short)model), "RADIO", accountService);
                     if (downloadRadioStatus.Item1 != FIRMWARE_UPDATE_STATUS.DOWNLOADED)
                     {
                         PublishFirmewareUpdateMessage(device, STATUS_CODES.Failed, downloadRadioStatus.Item1.GetDescription(),
@@ -532,7 +532,7 @@ namespace LorraVex.Firmware
                 PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
                     Definitions.DOWNLOADING_FIRMWARE_BINARY, FIRMWARE_UPDATE_STATUS.DOWNLOADING_FIRMWARE_BINARY, _progressPercentage);
 
-                var downloadRadioStatus = await DownloadFirmware(model.ToString(), "RADIO", accountService);
+                var downloadRadioStatus = await DownloadFirmware(UtilityMethods.ModelNameFromNumber(model), "RADIO", accountService);
 
                 if (downloadRadioStatus.Item1 != FIRMWARE_UPDATE_STATUS.DOWNLOADED)
                 {
@@ -760,7 +760,7 @@ namespace LorraVex.Firmware
                 PublishFirmewareUpdateMessage(device, STATUS_CODES.Inprogress,
                     Definitions.DOWNLOADING_FIRMWARE_BINARY, FIRMWARE_UPDATE_STATUS.DOWNLOADING_FIRMWARE_BINARY, 30);
 
-                var downloadRadioStatus = await DownloadFirmware(model.ToString(), "RADIO_SECURE", accountService);
+                var downloadRadioStatus = await DownloadFirmware(UtilityMethods.ModelNameFromNumber(model), "RADIO_SECURE", accountService);
                 if (downloadRadioStatus.Item1 != FIRMWARE_UPDATE_STATUS.DOWNLOADED)
                 {
                     PublishFirmewareUpdateMessage(device, STATUS_CODES.Failed, downloadRadioStatus.Item1.GetDescription(),

@@ -86,7 +86,7 @@ namespace HOBOconnect.Tests.LorraVex
         private class HostAppService : INordeTorService
         {
             public string ApplicationName => "HOBOconnect";
-            public SDKMode RequiredSdkMode => default(SDKMode);
+            public SDKMode RequiredSdkMode => SDKMode.Connect;
             public string LogFolderName => "logs";
             public string RootFolderName => Folder;
             public string AppVersion => "1.0";

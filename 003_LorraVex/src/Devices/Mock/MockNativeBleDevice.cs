@@ -84,6 +84,14 @@ namespace LorraVex.Devices.Mock
         /// </summary>
         private readonly byte[] _phCalibration = new byte[8 + 3 * 12];
 
+        /// <summary>
+        /// The radio image a firmware update writes: DFU start gives its size, the init packet
+        /// its CRC, each DFU write its next bytes.
+        /// </summary>
+        private readonly List<byte> _image = new List<byte>();
+        private int _imageSize;
+        private ushort _imageCrc;
+
         public MockNativeBleDevice(int serialNumber, short modelNumber, byte statusBits, byte batteryPercent)
         {
             SerialNumber = serialNumber;
@@ -214,9 +222,11 @@ namespace LorraVex.Devices.Mock
             };
             CommandResponse.CurrentCommand = outboundCommand;
 
+            // The logger acts on every command; only some are answered.
+            var answer = Answer(command);
             if (outboundCommand.IsReponseExpected)
             {
-                foreach (var packet in BuildPackets(STATUS_CODES.SUCCESS, Answer(command)))
+                foreach (var packet in BuildPackets(STATUS_CODES.SUCCESS, answer))
                 {
                     (bool complete, STATUS_CODES status) = response.ProcessPacket(packet, logger);
                     if (complete || status != STATUS_CODES.SUCCESS)
@@ -330,9 +340,46 @@ namespace LorraVex.Devices.Mock
                     StatusBits = (byte)(StatusBits & ~0x0E);
                     return Echo(bytes, 0);
 
+                case "RADIOV2DFUSTART":
+                    // The image size in argument bytes 8 to 11, least significant first.
+                    _imageSize = BitConverter.ToInt32(command.ArgumentBytes, 8);
+                    _image.Clear();
+                    return Echo(bytes, 0);
+
+                case "DFUINITPKT":
+                    // The image's CRC in the last two argument bytes, least significant first.
+                    _imageCrc = BitConverter.ToUInt16(command.ArgumentBytes, command.ArgumentBytes.Length - 2);
+                    return Echo(bytes, 0);
+
+                case "DFUWRITE":
+                    _image.AddRange(command.ArgumentBytes);
+                    return Echo(bytes, 0);
+
+                case "DFUACTIVATE":
+                    RestartOnImage();
+                    return Echo(bytes, 0);
+
                 default:
                     return Echo(bytes, 0);
             }
+        }
+
+        /// <summary>
+        /// The logger restarts, on the image written when it is whole and has the CRC announced,
+        /// and its link drops. An image for this logger starts with its firmware version (2 bytes,
+        /// most significant first); it has one firmware, whose version the header's interface
+        /// firmware tag holds.
+        /// </summary>
+        private void RestartOnImage()
+        {
+            var image = _image.ToArray();
+            if (image.Length >= 2 && image.Length == _imageSize && UtilityMethods.ComputeCRC16(image) == _imageCrc)
+            {
+                var memory = _memory;
+                HOBOHeaderTag.ReplaceHeaderTagValue(ref memory, HOBOHeaderTag.kTAG_INTERFACE_FW_VERSION, new[] { image[0], image[1] });
+            }
+            _image.Clear();
+            (NorsaFen.Current.GetInstance<IConnector>() as LorraVex.Platform.BLE.Mock.MockNativeBleConnector)?.LinkDropped(this);
         }
 
         /// <summary>
