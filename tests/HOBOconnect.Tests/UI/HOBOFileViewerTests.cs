@@ -63,7 +63,7 @@ namespace HOBOconnect.Tests.UI
 
         /// <summary>
         /// The export popup's XLSX choice writes the open file as a workbook beside it: its
-        /// channel's samples under their times.
+        /// channel's samples under their times, and its logger's settings on their own sheet.
         /// </summary>
         [Fact]
         public async Task ExportingTheOpenFile_WritesItsSamplesToAWorkbook()
@@ -79,6 +79,8 @@ namespace HOBOconnect.Tests.UI
             Assert.Equal("Date Time", sheet.Cell(1, 2).GetString());
             Assert.StartsWith("Temperature", sheet.Cell(1, 3).GetString());
             Assert.Equal(new System.DateTime(2024, 5, 1, 8, 1, 0), sheet.Cell(3, 2).GetDateTime());
+            // The settings sheet lists the logger the file came from.
+            Assert.Contains(workbook.Worksheet(3).CellsUsed(), c => c.GetString() == "20123456");
         }
 
         /// <summary>

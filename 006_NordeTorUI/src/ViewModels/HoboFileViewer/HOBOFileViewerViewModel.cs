@@ -5,6 +5,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using LorraVex.HOBO;
+using LightInject;
+using LorraVex.Devices.Properties;
 using LorraVex.HOBO.Export;
 using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
@@ -137,8 +139,16 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
                 { "deviceName", _parsedFile.Device.DeviceName },
                 { "serialNumber", _parsedFile.Device.SerialNumber },
             };
+            var device = _parsedFile.Device;
+            // The settings sheet is written from the logger's configuration as the SDK reads it from the file.
+            var formatter = new XlsxFileFormatter
+            {
+                DeviceInformation = new PropertyDictonaryToObjectService<DeviceConfiguratioInfo>(LorraVex.NorsaFen.Current.Logger).Convert(device)
+                    .GetDeviceInformation(device, _parsedFile.ChannelDataList, new Dictionary<int, string>(), Preferences.GetTimeZoneIdForDevice(device.SerialNumber),
+                        Bootstrapper.Container.GetInstance<IAppVersion>().GetVersion(), Preferences.Units == 0)
+            };
             var workbook = await Task.Run(() => (byte[])new ChannelParser(_parsedFile.ChannelDataList, Preferences.Units == 0, "yyyy/MM/dd HH:mm:ss")
-                .FormatData(new XlsxFileFormatter(), metadata, CancellationToken.None));
+                .FormatData(formatter, metadata, CancellationToken.None));
             var name = Path.GetFileNameWithoutExtension(FileName) + ".xlsx";
             var file = _fileService.CreateFile(workbook, name, _fileService.DetfaultLocation);
             await DialogService.ShowToast(string.Format(ResourceLoader.GetResource("MessageReadoutSaved"), name), ToastType.Success);
