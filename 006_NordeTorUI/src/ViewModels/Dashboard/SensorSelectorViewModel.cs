@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using LorraVex.Devices;
+using LorraVex.Sensors;
 using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
 using NordeTor.BL.Messages;
@@ -57,7 +58,7 @@ namespace NordeTor.UI.ViewModels.Dashboard
                 DeviceName = device.DeviceName,
                 ChannelNumber = r.Ordinal,
                 SensorType = r.Sensor.SensorType,
-                DisplayName = string.IsNullOrEmpty(r.ChannelName) ? r.SensorName : r.ChannelName,
+                DisplayName = string.IsNullOrEmpty(r.SensorName) ? SENSOR_LABELS.STRING[(int)r.Sensor.SensorType] : r.SensorName,
                 UsUnit = r.USUnits,
                 SiUnit = r.SIUnits,
             }).ToList();

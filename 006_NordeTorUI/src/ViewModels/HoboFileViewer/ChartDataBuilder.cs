@@ -130,7 +130,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
         private string GetLegendTitle(DeviceSensors deviceSensor, ChannelData channel, short modelNumber)
         {
             string channelName = channel.GetChannelName() + " ";
-            string readingType = channel.GetReadingType() + " ";
+            string readingType = string.IsNullOrEmpty(channel.GetReadingType()) ? "" : channel.GetReadingType() + " ";
             switch (_deviceType)
             {
                 case DeviceType.HID:
@@ -216,7 +216,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer
         if (!(hoboDataViewModel.ChartDataSource.Count() > channelDatachannel))
         {
                 string channelName = channel.GetChannelName() + " ";
-                string readingType = channel.GetReadingType() + " ";
+                string readingType = string.IsNullOrEmpty(channel.GetReadingType()) ? "" : channel.GetReadingType() + " ";
                 string legendTitle = GetLegendTitle(deviceSensor, channel, modelNumber);
 
                 var sensorBitSize = entry?.GetUpdatedSensorProperties().PropAdvertBitSize;
