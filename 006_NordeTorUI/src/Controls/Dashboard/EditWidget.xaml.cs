@@ -82,7 +82,8 @@ namespace NordeTor.UI.Controls.Dashboard
         }
 
         /// <summary>
-        /// Leaving the field with an empty name restores the name captured at binding.
+        /// Leaving the field with an empty name restores the name captured at binding; the name left
+        /// is saved with the widget.
         /// </summary>
         private void WidgetTextUnfocused(object sender, FocusEventArgs e)
         {
@@ -92,6 +93,8 @@ namespace NordeTor.UI.Controls.Dashboard
             {
                 ViewModel.WidgetName = _oldWidgetName;
             }
+            // The name is stored with the widget; its current type is kept.
+            ViewModel.OnWidgetChanged(ViewModel.WidgetType);
         }
     }
 }
