@@ -217,6 +217,9 @@ namespace LorraVex.Utilities
                 case (0x2403):
                     return "MX1102";
                 case (0x2406):
+                case (0x2407):
+                case (0x2408):
+                case (0x2409):
                     return "MX2001";
                 case (0x2500):
                     return "MX2501";
