@@ -265,15 +265,16 @@ namespace Android.Content.PM {
 		public long LongVersionCode { get; internal set; }
 	}
 
-	/// <summary>The installed app's package: its version is the version of the app's start assembly.</summary>
+	/// <summary>The installed app's package: its version is the one its AndroidManifest.xml, shipped beside the app, names.</summary>
 	public partial class PackageManager : Java.Lang.Object {
 		public PackageInfo GetPackageInfo (string packageName, int flags)
 		{
-			var version = (System.Reflection.Assembly.GetEntryAssembly ()?.GetName ().Version) ?? new Version (1, 0);
+			var manifest = System.Xml.Linq.XElement.Load (System.IO.Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml"));
+			System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
 			return new PackageInfo {
 				PackageName = packageName,
-				VersionName = $"{version.Major}.{version.Minor}.{Math.Max (0, version.Build)}",
-				LongVersionCode = Math.Max (0, version.Revision),
+				VersionName = (string) manifest.Attribute (android + "versionName"),
+				LongVersionCode = (long) manifest.Attribute (android + "versionCode"),
 			};
 		}
 	}
