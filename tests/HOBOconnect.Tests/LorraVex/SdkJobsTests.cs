@@ -4,8 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Cloud;
@@ -14,7 +16,11 @@ using LorraVex.Devices;
 using LorraVex.Devices.Connection;
 using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
+using LorraVex.Devices.Properties;
+using LorraVex.Devices.Configuration;
 using LorraVex.Firmware;
+using LorraVex.HOBO;
+using LorraVex.HOBO.Export.PDF;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
 using LorraVex.Platform.BLE.Mock;
@@ -56,6 +62,60 @@ namespace HOBOconnect.Tests.LorraVex
             return (app, folder, $"http://127.0.0.1:{port}/");
         }
 
+        /// <summary>
+        /// The cloud account services as the SDK's common services name them (the Android
+        /// bootstrapper registers those, the test session does not).
+        /// </summary>
+        private static void RegisterAccountServices()
+        {
+            var sdk = (IServiceContainer)typeof(NorsaFen).GetField("Container", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (var name in new[] { "HOBOlink", "InTemp" })
+                if (!sdk.CanGetInstance(typeof(IAccountService), name))
+                    sdk.Register(typeof(IAccountService), typeof(NorsaFen).Assembly.GetType($"LorraVex.Cloud.{name}.{name}AccountService"), name, new PerContainerLifetime());
+        }
+
+        /// <summary>
+        /// A logger named and launched, read out after a few records, as a parsed data file.
+        /// </summary>
+        private static HOBOParsedFile ReadOut(MockNativeBleDevice mock)
+        {
+            var device = Connected(mock);
+            try
+            {
+                device.SetProperty("Description", new PropertyValue(TAG_TYPEID.TYPEIDString, "North tank"));
+                Assert.Equal(ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY, device.ConfigureDevice().Result.ConfigureState);
+                Thread.Sleep(1200);
+                Assert.True(device.OffloadDeviceMemory(CancellationToken.None).Result);
+            }
+            finally
+            {
+                device.Disconnect().Wait();
+            }
+            return new HOBOBufferParser().Parse(device.DeviceMemory.GetHeaderAndDeviceData()).Result;
+        }
+
+        [Fact]
+        public async Task PdfReport_OfAReadOutFile_NamesTheLoggerAndItsReadings()
+        {
+            RegisterAccountServices();
+            var file = ReadOut(new MockNativeBleDevice(20123501, 0x2301, 0x00, 80));
+            var temperature = file.ChannelDataList.First(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData();
+            var details = new Dictionary<string, string> { ["USER_FIRST_AND_LAST_NAME"] = "Ann Lee", ["USER_EMAIL_ADDRESS_LENGTH"] = "ann@example.com", ["READOUT_DATE_LEN"] = "01-Jan-2025 10:00:00" };
+
+            var pdf = await new PdfFileGenerator(new PdfGenerationService()).GeneratePdfReport(file, false, LorraVexSession.Folder, "report.pdf", details, new List<byte[]>(), true, "UTC", "UTC", CancellationToken.None);
+
+            Assert.Equal(pdf, File.ReadAllBytes(Path.Combine(LorraVexSession.Folder, "report.pdf")));
+            using (var document = UglyToad.PdfPig.PdfDocument.Open(pdf))
+            {
+                var text = string.Join("\n", document.GetPages().Select(p => p.Text));
+                Assert.Contains("20123501", text);
+                Assert.Contains("North tank", text);
+                Assert.Contains("MX2301", text);
+                Assert.Contains(temperature.Average(p => p.value).ToString("##.00"), text);
+                Assert.Contains(temperature[0].value.ToString("0.00"), text);
+            }
+        }
+
         [Fact]
         public async Task FirmwareUpdate_TheLoggerTakesTheServedImage_AndReportsItsVersion()
         {
@@ -64,13 +124,10 @@ namespace HOBOconnect.Tests.LorraVex
             NorsaFen.RegisterService(typeof(IScanner), typeof(NoScanner));
             HOBOconnect.Tests.UI.UISession.Start();
             var (app, folder, url) = Cloud();
-            // The logger cloud's account service, whose firmware path follows the custom base URL
-            // (the app's container holds it under the name HOBOlink).
-            var account = (IAccountService)Activator.CreateInstance(typeof(NorsaFen).Assembly.GetType("LorraVex.Cloud.HOBOlink.HOBOlinkAccountService"),
-                session.GetInstance<ILogger>(), session.GetInstance<IWebService>(), session.GetInstance<IFirmwareManager>());
-            account.ChangeEnvironment(CloudEnvironment.Custom, url);
-            var steps = new List<FirmwareUpdateStatusMessage>();
-            Action<FirmwareUpdateStatusMessage> handler = m => { lock (steps) steps.Add(new FirmwareUpdateStatusMessage { FirmwareUpdateStatus = m.FirmwareUpdateStatus, Status = m.Status }); };
+            RegisterAccountServices();
+            NorsaFen.Current.CloudManager.HOBOlink.ChangeEnvironment(CloudEnvironment.Custom, url);
+            var steps = new List<FIRMWARE_UPDATE_STATUS>();
+            Action<FirmwareUpdateStatusMessage> handler = m => { lock (steps) steps.Add(m.FirmwareUpdateStatus); };
             session.Subscribe(handler);
             var device = Connected(new MockNativeBleDevice(20123500, 0x2201, 0x00, 80));
             try
@@ -80,10 +137,10 @@ namespace HOBOconnect.Tests.LorraVex
                 File.WriteAllBytes(Path.Combine(folder, "firmware", "MX2201", "RADIO", "528.bin"), new byte[] { 0x02, 0x10 }.Concat(Enumerable.Range(0, 1100).Select(i => (byte)i)).ToArray());
                 Assert.Equal(0x0203, device.PICFirmwareVersion);
 
-                await session.GetInstance<IFirmwareManager>().UpdateFirmWare(device, device.ModelNumber, account, CancellationToken.None);
+                await device.UpdateFirmware(device.ModelNumber, CancellationToken.None);
 
-                Assert.Contains(steps, s => s.FirmwareUpdateStatus == FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_IN_PROGRESS);
-                Assert.Equal(FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED, steps.Last().FirmwareUpdateStatus);
+                Assert.Contains(FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_IN_PROGRESS, steps);
+                Assert.Equal(FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED, steps.Last());
                 Assert.True(device.IsConnected);
                 Assert.Equal(528, device.PICFirmwareVersion);
             }

@@ -262,8 +262,9 @@ namespace LorraVex.HOBO.Export.PDF
             var alarmInfoDefault = new Dictionary<string, string>();
 
             //High and low alarm values
-            string alarmChannel = UtilityMethods.GetAlarmSensorPropertiesForCX(parsedFile.Device, MeasurementType.Temperature.ToString()).PropertyName;
-            var alarmValues = GetHighAndLowAlarmValues(parsedFile, alarmChannel, defaultValue, sensorChannels);
+            // The CX models have an alarm channel; the others none, and no alarm values.
+            string alarmChannel = UtilityMethods.GetAlarmSensorPropertiesForCX(parsedFile.Device, MeasurementType.Temperature.ToString())?.PropertyName;
+            var alarmValues = alarmChannel == null ? default : GetHighAndLowAlarmValues(parsedFile, alarmChannel, defaultValue, sensorChannels);
 
             //High Alarm Status and chart info
             bool isHighTempAlarmed = (alarmValues.HighAlarmValue != null) && parsedFile.ChannelDataList
