@@ -239,7 +239,7 @@ namespace CloudServer
                         place["id"] = known["id"].DeepClone();
                     }
                     foreach (var config in shipment["cloudLoggerConfigs"]?.AsArray() ?? new JsonArray())
-                        if (config is JsonObject o && (long?)o["id"] is null or 0) o["id"] = store.NewId();
+                        if (config is JsonObject o && (long?)o["id"] is null or 0) o["id"] = (long)store.NewId();
                     store.State.Shipments.Add(shipment);
                     store.Save();
                     return Results.Json(shipment);

@@ -11,6 +11,7 @@ using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Cloud;
+using LorraVex.Cloud.InTemp;
 using LorraVex.Cloud.Services;
 using LorraVex.Devices;
 using LorraVex.Devices.Connection;
@@ -113,6 +114,46 @@ namespace HOBOconnect.Tests.LorraVex
                 Assert.Contains("MX2301", text);
                 Assert.Contains(temperature.Average(p => p.value).ToString("##.00"), text);
                 Assert.Contains(temperature[0].value.ToString("0.00"), text);
+            }
+        }
+
+        [Fact]
+        public async Task Shipment_CreatedForTheSignedInOrganization_IsKeptAndReadBackByTheServer()
+        {
+            var session = LorraVexSession.Start();
+            RegisterAccountServices();
+            var (app, folder, url) = Cloud();
+            try
+            {
+                var inTemp = (InTempAccountService)NorsaFen.Current.CloudManager.InTemp;
+                inTemp.ChangeEnvironment(CloudEnvironment.Custom, url);
+                var user = (AuthenticationResponseModel)(await inTemp.Login("ann", "secret")).ResponseObject;
+                inTemp.SetAccountDetails(new InTempAccount(user.UserId, "ann", (int)user.Passkey, "secret", "", CloudType.InTemp, CloudConnectionStatus.Ok, user.FirstName, user.LastName, "", "ann"));
+                long organization = user.Accounts.Single().AccountId;
+                var shipments = new InTempShipmentService(session.GetInstance<ILogger>(), session.GetInstance<IWebService>());
+
+                var created = (ShipmentInfoModel)(await shipments.CreateShipment(organization, new ShipmentInfoModel
+                {
+                    ShipmentNumber = "1701",
+                    ShipmentStatus = ShipmentStatus.Planned,
+                    Origin = new ShipmentLocation { Location = "Boston", Area = "Dock 1" },
+                    Destination = new ShipmentLocation { Location = "Denver", Area = "Cold room" },
+                    CloudLoggerConfigs = new List<CloudLoggerConfig> { new CloudLoggerConfig { SerialNumber = 20123502, Label = "Pallet 1", ProductCode = LoggerType.CX502, Status = DeviceConfigurationStatus.Planned } }
+                })).ResponseObject;
+
+                Assert.Contains("Pallet 1", File.ReadAllText(Path.Combine(folder, "state.json")));
+                Assert.Equal(new[] { "Boston", "Denver" }, ((List<ShipmentLocation>)(await shipments.GetShipmentLocations(organization)).ResponseObject).Select(l => l.Location));
+                var byNumber = (ShipmentInfoModel)(await shipments.GetShipmentDetailsFromShipmentNumber(organization, 1701)).ResponseObject;
+                var byConfig = (ShipmentInfoModel)(await shipments.GetShipmentDetailsFromConfigId(organization, created.CloudLoggerConfigs[0].Id)).ResponseObject;
+                var bySerial = (ShipmentInfoModel)(await shipments.GetShipmentDetailsFromSerialNumber(organization, "20123502")).ResponseObject;
+                Assert.All(new[] { byNumber, byConfig, bySerial }, s => Assert.Equal(created.Id, s.Id));
+                Assert.Equal(ShipmentStatus.Planned, bySerial.ShipmentStatus);
+                Assert.Equal("Pallet 1", bySerial.CloudLoggerConfigs.Single().Label);
+                Assert.Equal(created.Origin.Id, byNumber.Origin.Id);
+            }
+            finally
+            {
+                await app.StopAsync();
             }
         }
 
