@@ -22,7 +22,8 @@ namespace LorraVex.Devices.Mock
     /// reply. Its memory starts with the header a logger leaves the factory with; writes
     /// change it and reads return it. Once launched it logs a record every interval until
     /// stopped, and what it advertises follows. A pH logger's electrode reads the solution it
-    /// stands in, and the logger keeps the pH calibration written to it.
+    /// stands in (during a pH calibration, the buffer the calibration reads), and the logger
+    /// keeps the pH calibration written to it.
     /// </summary>
     public class MockNativeBleDevice : IDataStream
     {
@@ -297,6 +298,10 @@ namespace LorraVex.Devices.Mock
                     // Two leading bytes, then the pH calibration the logger holds.
                     return new byte[2].Concat(_phCalibration).ToArray();
 
+                case "CONTROLPHCAL":
+                    FollowPHCalibration(bytes[5] == (byte)DeviceCommands.CommandCONTROLPHCAL.PHCAL_ControlType.TYPE_START);
+                    return Echo(bytes, 0);
+
                 case "SETPHCAL":
                     // Slope, offset and date in bytes 5 to 12.
                     Array.Copy(bytes, 5, _phCalibration, 0, 8);
@@ -380,6 +385,24 @@ namespace LorraVex.Devices.Mock
             }
             _image.Clear();
             (NorsaFen.Current.GetInstance<IConnector>() as LorraVex.Platform.BLE.Mock.MockNativeBleConnector)?.LinkDropped(this);
+        }
+
+        /// <summary>
+        /// While a pH calibration runs (from CONTROLPHCAL start to its stop or cancel), the
+        /// electrode stands in the buffer that the calibration's current step reads, as a user
+        /// moves the probe to the bottle the step asks for: pH 7, then 4, then 10.
+        /// </summary>
+        private void FollowPHCalibration(bool running)
+        {
+            Messenger.Current.Unsubscribe<Calibration.pH.PHCalibrationDataMessage>(StandInBuffer);
+            if (running)
+                Messenger.Current.Subscribe<Calibration.pH.PHCalibrationDataMessage>(StandInBuffer);
+        }
+
+        private void StandInBuffer(Calibration.pH.PHCalibrationDataMessage message)
+        {
+            if (message.CalibrationState <= Calibration.pH.CalibrationState.Point2)
+                SolutionPH = new[] { 7.0, 4.0, 10.0 }[(int)message.CalibrationState];
         }
 
         /// <summary>

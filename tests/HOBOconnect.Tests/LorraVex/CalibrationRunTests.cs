@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Threading;
+using LorraVex;
+using LorraVex.Advertisements;
+using LorraVex.Common;
+using LorraVex.Devices;
+using LorraVex.Devices.Calibration.pH;
+using LorraVex.Devices.Mock;
+using LorraVex.Platform.BLE;
+using LorraVex.Logs;
+using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
+using Xunit;
+using static LorraVex.Commands.DeviceCommands;
+
+namespace HOBOconnect.Tests.LorraVex
+{
+    /// <summary>
+    /// Calibrations of the simulated loggers run to their end, as the calibration popups drive them.
+    /// </summary>
+    [Collection("Test collection for HOBOconnect.Tests.LorraVex.MockLoggerTests")]
+    public class CalibrationRunTests
+    {
+        private static (Device, ILogger) Connected(MockNativeBleDevice mock)
+        {
+            var logger = LorraVexSession.Start().GetInstance<ILogger>();
+            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            Assert.Same(device, device.Connect("", CancellationToken.None).Result);
+            return (device, logger);
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(40);
+            while (!condition() && DateTime.UtcNow < deadline)
+                Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
+        /// <summary>
+        /// The simulated electrode stands in the buffer each step reads (pH 7, 4, 10), so all three
+        /// read stable and the logger answers the calibration written to it.
+        /// </summary>
+        [Fact]
+        public void PHCalibration_ReadsThreeBuffers_AndTheLoggerHoldsThem()
+        {
+            var (device, logger) = Connected(new MockNativeBleDevice(20123481, 0x2500, 0x00, 80));
+            PHCalibrationDataMessage last = null;
+            Action<PHCalibrationDataMessage> track = message => last = message;
+            Messenger.Current.Subscribe(track);
+            try
+            {
+                var calibration = new PHCalibration(device, logger);
+                foreach (var step in new[] { CalibrationState.Offset, CalibrationState.Point1, CalibrationState.Point2 })
+                {
+                    calibration.Start().Wait();
+                    WaitFor(() => last.CalibrationState == step && last.RunState == RunState.Started && last.ReadingStatus == ReadingStatus.Stable);
+                    calibration.Stop().Wait();
+                    calibration.Next().Wait();
+                }
+                WaitFor(() => last.CalibrationState == CalibrationState.ReviewAndSave);
+                calibration.Next().Wait();
+                WaitFor(() => last.CalibrationState == CalibrationState.CalDone);
+
+                var held = device.ExecuteCommand(new CommandGETPHCAL(logger)).Result.ResponseData;
+                Assert.InRange(UtilityMethods.ConvertBytesToUInt16(held, 2) / 10000.0, 0.97, 1.03);
+                Assert.Equal(new[] { 7f, 4f, 10f }, new[] { 0, 1, 2 }.Select(i => MathF.Round(UtilityMethods.ConvertToFloat(held, 10 + 12 * i + 8))));
+            }
+            finally
+            {
+                Messenger.Current.Unsubscribe(track);
+                device.Disconnect().Wait();
+            }
+        }
+    }
+}
