@@ -355,7 +355,7 @@ namespace LorraVex.Devices
                     {
                         _logger?.Error($"Device.Connect: Authentication with {SerialNumber} ended with {authentication}");
                         await CloseLink();
-                        await PublishConnectionState(STATUS_CODES.FAILED,
+                        await PublishConnectionState(authentication == LOGGER_AUTHENTICATION_STATUS.AUTHENTICATION_FAILED ? STATUS_CODES.AUTHENTICATION_FAILED : STATUS_CODES.FAILED,
                             authentication == LOGGER_AUTHENTICATION_STATUS.AUTHENTICATION_FAILED ? STATUS_CODES.AUTHENTICATION_FAILED : STATUS_CODES.DEVICE_RESPONSE_ERROR,
                             statusHandler);
                         return null;

@@ -10,8 +10,8 @@ namespace NordeTor.UI.ViewModels
     /// <summary>
     /// Password of the connected logger: Set gives the logger the typed password (4 to 10
     /// characters, checked by the entry's validation), Reset removes a password the logger has,
-    /// Cancel leaves it. The password is remembered for the logger's serial number, so connecting
-    /// again uses it.
+    /// Cancel leaves it. A password stored for the logger's serial number no longer holds after a
+    /// change, so the next connection to a locked logger asks for it and keeps what is typed.
     /// </summary>
     public class PasswordViewModel : BaseViewModel
     {
@@ -68,7 +68,7 @@ namespace NordeTor.UI.ViewModels
             var device = _deviceService.ConnectedDevice;
             if (await _deviceService.SetPassword(password) && device != null)
             {
-                Preferences.LoggerPassword[device.SerialNumber] = string.IsNullOrEmpty(password) ? null : password;
+                Preferences.LoggerPassword[device.SerialNumber] = null;
                 IsLocked = !string.IsNullOrEmpty(password);
             }
             await HideDialog();

@@ -129,7 +129,7 @@ namespace HOBOconnect.Tests.UI
                 UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<TimeZonePopup>().Any());
                 Assert.Equal(other.OptionKey, NordeTor.UI.Utilities.Preferences.GetTimeZoneIdForDevice("20123470"));
 
-                // The password button gives the logger a password, kept for its serial number.
+                // The password button gives the logger a password; one stored for it no longer holds.
                 details.PasswordCommand.Execute(null);
                 UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
                 var password = (PasswordViewModel)PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Single().BindingContext;
@@ -138,7 +138,7 @@ namespace HOBOconnect.Tests.UI
                 password.SetPasswordCommand.Execute(null);
                 UISession.WaitFor(() => !PopupNavigation.Instance.PopupStack.OfType<PasswordPopup>().Any());
                 Assert.True(password.IsLocked);
-                Assert.Equal("secret1", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123470"]);
+                Assert.Null(NordeTor.UI.Utilities.Preferences.LoggerPassword["20123470"]);
 
                 // Stop Logging asks first; Stop there stops the logger.
                 details.StopLoggingCommand.Execute(null);

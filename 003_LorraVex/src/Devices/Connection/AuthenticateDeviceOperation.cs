@@ -122,7 +122,7 @@ namespace LorraVex.Devices.Connection
 
             // A rejected passkey is reported as a failed authentication. An empty passkey on
             // anything but a temperature logger is reported as not responding instead.
-            if (MyCommandResponse.CommandStatus == STATUS_CODES.DEVICE_RESPONSE_ERROR)
+            if (MyCommandResponse.CommandStatus == STATUS_CODES.AUTHENTICATION_FAILED)
             {
                 if (string.IsNullOrEmpty(passKey) && telnotroDevice.DeviceType != DeviceType.TEMPERATURE_DATA_LOGGER)
                    return LOGGER_AUTHENTICATION_STATUS.DEVICE_NOT_RESPONDING;

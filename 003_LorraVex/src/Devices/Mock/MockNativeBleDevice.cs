@@ -93,6 +93,12 @@ namespace LorraVex.Devices.Mock
         private int _imageSize;
         private ushort _imageCrc;
 
+        /// <summary>
+        /// The password PASSKEY set on the logger, null while it has none; a locked logger
+        /// refuses any other key.
+        /// </summary>
+        private byte[] _passkey;
+
         public MockNativeBleDevice(int serialNumber, short modelNumber, byte statusBits, byte batteryPercent)
         {
             SerialNumber = serialNumber;
@@ -169,7 +175,7 @@ namespace LorraVex.Devices.Mock
                 Array.Copy(BitConverter.GetBytes(SerialNumber), 0, data, 1, 4);
                 Array.Copy(BitConverter.GetBytes(ModelNumber), 0, data, 5, 2);
                 data[7] = PACKET_REVISION;
-                data[8] = 0;
+                data[8] = (byte)(_passkey != null ? 0x01 : 0);
                 data[9] = StatusBits;
                 data[10] = 0;
                 // The same raw readings as NEWREAD64 answers.
@@ -227,7 +233,7 @@ namespace LorraVex.Devices.Mock
             var answer = Answer(command);
             if (outboundCommand.IsReponseExpected)
             {
-                foreach (var packet in BuildPackets(STATUS_CODES.SUCCESS, answer))
+                foreach (var packet in BuildPackets(RefusesKey(command) ? STATUS_CODES.FAILED : STATUS_CODES.SUCCESS, answer))
                 {
                     (bool complete, STATUS_CODES status) = response.ProcessPacket(packet, logger);
                     if (complete || status != STATUS_CODES.SUCCESS)
@@ -337,6 +343,15 @@ namespace LorraVex.Devices.Mock
                     _stoppedAt = null;
                     StatusBits = 0x12;
                     return Echo(bytes, 0);
+
+                case "PASSKEY":
+                    {
+                        // Setting (mode 0 in byte 5) keeps the key; an empty key unlocks.
+                        var key = PasskeyOf(bytes);
+                        if (bytes[5] == 0)
+                            _passkey = key.Length == 0 ? null : key;
+                        return Echo(bytes, 0);
+                    }
 
                 case "STOPLGR":
                     LogSamples();
@@ -471,6 +486,24 @@ namespace LorraVex.Devices.Mock
                     _memory[bit / 8] &= (byte)~mask;
             }
             return bit;
+        }
+
+        /// <summary>
+        /// The key of a PASSKEY command: from byte 6 up to the closing byte.
+        /// </summary>
+        private static byte[] PasskeyOf(byte[] commandBytes)
+        {
+            return commandBytes.Skip(6).Take(commandBytes.Length - 7).ToArray();
+        }
+
+        /// <summary>
+        /// Whether the command authenticates (PASSKEY in mode 1) with a key other than the one
+        /// the locked logger keeps.
+        /// </summary>
+        private bool RefusesKey(DeviceCommands command)
+        {
+            return command.CommandName == "PASSKEY" && command.CommandBytes[5] == 1
+                && _passkey != null && !_passkey.SequenceEqual(PasskeyOf(command.CommandBytes));
         }
 
         private static byte[] Echo(byte[] commandBytes, int fieldLength)

@@ -150,11 +150,16 @@ namespace NordeTor.UI.ViewModels.Devices
             await NavigationService.GetMainPage().Navigation.PushPopupAsync(new DevicePasswordPopup(this));
         }
 
-        /// <summary>A tap connects with the password stored for this logger (none for an open one).</summary>
+        /// <summary>
+        /// A tap connects with the password stored for this logger (none for an open one); a
+        /// locked logger with none stored asks for it first.
+        /// </summary>
         private Task OnItemTapped()
         {
             if (string.IsNullOrEmpty(Password))
                 Password = Preferences.LoggerPassword[SerialNumber] ?? string.Empty;
+            if (string.IsNullOrEmpty(Password) && (Device?.NativeDevice?.Advertisement?.IsPasswordLocked() ?? false))
+                return ShowDevicePasswordPopup();
             Connect();
             return Task.CompletedTask;
         }
