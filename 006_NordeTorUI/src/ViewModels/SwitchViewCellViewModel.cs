@@ -80,7 +80,7 @@ namespace NordeTor.UI.ViewModels
             else if(keyChanged == "IsGatewayLogger" && configPropertyName.Equals("PowerSaveBLEMode"))
             {
                 // In gateway logger mode, BLE Advertising has to be on.
-                var gatewayMode = DeviceService.GetProperty("IsGatewayLogger").GetPropertyValue().AsBoolean;
+                var gatewayMode = ConfiguredDevice.GetProperty("IsGatewayLogger").GetPropertyValue().AsBoolean;
                 // The switch is locked while gateway mode is on, and unlocked again when it is
                 // off.
                 IsEnabled = gatewayMode is false;
@@ -89,7 +89,7 @@ namespace NordeTor.UI.ViewModels
                 if (gatewayMode)
                 {
                     IsOn = true;
-                    DeviceService.SetProperty("PowerSaveBLEMode", new PropertyValue(false));
+                    ConfiguredDevice?.SetProperty("PowerSaveBLEMode", new PropertyValue(false));
                 }
 
                 return true;
@@ -113,7 +113,7 @@ namespace NordeTor.UI.ViewModels
                 base.UpdateValues();
 
                 // get the property
-                propertyEntry = DeviceService.GetProperty(configPropertyName);
+                propertyEntry = ConfiguredDevice?.GetProperty(configPropertyName);
 
                 if (propertyEntry is object && (PropertyEntry?.Any() ?? false))
                 {
@@ -137,7 +137,7 @@ namespace NordeTor.UI.ViewModels
             {
                 // Only the first entry's property is written. Nothing is written when there are no
                 // entries.
-                DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.BOOL, isInverted ? !IsOn : IsOn));
+                ConfiguredDevice?.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.BOOL, isInverted ? !IsOn : IsOn));
             }
         }
         #endregion

@@ -47,13 +47,13 @@ namespace NordeTor.UI.ViewModels
             base.UpdateValues(message);
 
             // We assume it is a string entry
-            ConfigurationValue = DeviceService.GetProperty(PropertyEntry[0].PropertyName)?.GetPropertyValue()?.AsString ?? "";
+            ConfigurationValue = ConfiguredDevice?.GetProperty(PropertyEntry[0].PropertyName)?.GetPropertyValue()?.AsString ?? "";
         }
 
         internal void TextValueChanged(string newTextValue)
         {
             // Each edit is written immediately as a STRING value.
-            if(PropertyEntry?.Any() ?? false) DeviceService.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.STRING, newTextValue));
+            if(PropertyEntry?.Any() ?? false) ConfiguredDevice?.SetProperty(PropertyEntry[0].PropertyName, new PropertyValue(TAG_TYPEID.STRING, newTextValue));
         }
         #endregion
 

@@ -53,7 +53,7 @@ namespace HOBOconnect.Tests.UI
 
             var setup = container.GetInstance<BulkConfigurationSetupViewModel>();
             var group = setup.CreateGroup("Tanks");
-            group.Configurations.Add(new Configuration { ConfigurationName = "North", Device = device });
+            group.Configurations.Add(new Configuration { ConfigurationName = device.DeviceName, Device = device });
             var done = new TaskCompletionSource<bool>();
             var statuses = new List<WorkItemStatus>();
             var service = container.GetInstance<IBulkConfigurationService>();

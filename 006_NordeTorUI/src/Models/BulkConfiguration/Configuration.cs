@@ -26,6 +26,10 @@ namespace NordeTor.UI.Models.BulkConfiguration
             set
             {
                 _device = value; 
+                // A logger that is not connected holds no settings yet: its configuration starts
+                // from those of its model's definition, as the logger's do before its header is read.
+                if (value is LorraVex.Devices.Device device && !device.IsConnected)
+                    device.MergeProperties(new LorraVex.Utilities.PropertyParser(LorraVex.NorsaFen.Current.Logger, device).ParseLoggerYamlFile(device.ModelNumber.ToString(), true));
                 ConfigurationViewModel = new ConfigurationViewModel();
                 ConfigurationViewModel.SetupDevice(_device);
             }

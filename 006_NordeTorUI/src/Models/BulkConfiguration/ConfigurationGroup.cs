@@ -45,14 +45,16 @@ namespace NordeTor.UI.Models.BulkConfiguration
         }
 
         /// <summary>
-        /// Copies the settings changed on the source logger to the other loggers of its model in
-        /// this group.
+        /// Copies the name typed for the source logger and the settings changed on it to the
+        /// other loggers of its model in this group.
         /// </summary>
         public void ApplyToSameModel(Configuration source)
         {
             var changed = GetChangedProperties(source);
             foreach (var configuration in Configurations.Where(c => c != source && c.Device?.ModelNumber == source.Device?.ModelNumber))
             {
+                if (source.ConfigurationName != source.Device?.DeviceName)
+                    configuration.ConfigurationName = source.ConfigurationName;
                 var device = configuration.Device as LorraVex.Devices.Device;
                 foreach (var property in changed)
                     device?.DeviceProperties.SetProperty(property.Key, property.Value);

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using LightInject;
 using LorraVex.Bulk.WorkItems;
+using LorraVex.Devices.Properties;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Models.BulkConfiguration;
 using NordeTor.UI.Resources;
@@ -57,8 +58,9 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
         }
 
         /// <summary>
-        /// Queues one configure work item a logger, with the settings changed on it and the
-        /// password remembered for it, and starts the queue. Returns how many were queued.
+        /// Queues one configure work item a logger, with the settings changed on it, the name
+        /// typed for it and the password remembered for it, and starts the queue. Returns how
+        /// many were queued.
         /// </summary>
         public int QueueConfigurations()
         {
@@ -67,6 +69,9 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
             {
                 var properties = ConfigurationGroup.GetChangedProperties(configuration);
                 var serialNumber = configuration.Device.SerialNumber;
+                // A name typed for the configuration names the logger.
+                if (!string.IsNullOrWhiteSpace(configuration.ConfigurationName) && configuration.ConfigurationName != configuration.Device.DeviceName)
+                    properties["Description"] = new PropertyValue(TAG_TYPEID.STRING, configuration.ConfigurationName.Trim());
                 var workItem = new ConfigureWorkItem(serialNumber, Preferences.LoggerPassword[serialNumber] ?? string.Empty, properties) { Name = serialNumber };
                 if (_bulkConfigurationService.Add(workItem))
                     queued++;

@@ -47,6 +47,8 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
             Configuration = group?.Configurations.FirstOrDefault(c => c.Device != null
                 && c.Device.DeviceName == deviceSummary?.DeviceName
                 && c.Device.ModelNumber == deviceSummary?.ModelNumber);
+            // Its rows are built again: another configuration shown since may have taken them.
+            Configuration?.ConfigurationViewModel.SetupDevice(Configuration.Device);
         }
 
         public void Apply()

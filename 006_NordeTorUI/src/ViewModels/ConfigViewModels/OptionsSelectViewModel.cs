@@ -93,7 +93,7 @@ namespace NordeTor.UI.ViewModels
             var entry = PropertyEntry.FirstOrDefault();
             if (selected != null && entry != null)
             {
-                DeviceService.SetProperty(entry.PropertyName, new PropertyValue(selected.Value ?? selected.Option));
+                ConfiguredDevice?.SetProperty(entry.PropertyName, new PropertyValue(selected.Value ?? selected.Option));
                 ConfigurationValue = selected.Option;
             }
             await NavigationService.NavigateBack();

@@ -79,7 +79,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
         public string ReferenceTime { get => referenceTime; set => SetProperty(ref referenceTime, value); }
 
         /// <summary>A viewed file of a water level logger can be paired with an external HOBO file.</summary>
-        public bool IsMxCTDDeviceFile => IsHoboFileViewMode && DeviceService.ConnectedDevice?.ModelNumber == 9222;
+        public bool IsMxCTDDeviceFile => IsHoboFileViewMode && ConfiguredDevice?.ModelNumber == 9222;
         public string SelectedHoboFileName { get => selectedHoboFileName; set => SetProperty(ref selectedHoboFileName, value); }
 
         /// <summary>The number format of the reference level in the chosen units ("F3").</summary>
@@ -128,11 +128,11 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
                 ? (float)ToSI(WaterDensity, WaterDensityUnits, manualDensity)
                 : (float)(WaterDensities.FirstOrDefault(o => o.IsCheckVisible)?.Value ?? 0f);
 
-            DeviceService.SetProperty("ReferenceWaterLevel", new PropertyValue((float)ToSI(WaterDepth, ReferenceWaterLevelUnits, level)));
-            DeviceService.SetProperty("ReferenceWaterLevelUnits", new PropertyValue(SelectedUnits(ReferenceWaterLevelUnits)));
-            DeviceService.SetProperty("ReferenceWaterLevelTime", new PropertyValue(referenceTimeOffset));
-            DeviceService.SetProperty("WaterDensity", new PropertyValue(density));
-            DeviceService.SetProperty("WaterDensityUnits", new PropertyValue(SelectedUnits(WaterDensityUnits)));
+            ConfiguredDevice?.SetProperty("ReferenceWaterLevel", new PropertyValue((float)ToSI(WaterDepth, ReferenceWaterLevelUnits, level)));
+            ConfiguredDevice?.SetProperty("ReferenceWaterLevelUnits", new PropertyValue(SelectedUnits(ReferenceWaterLevelUnits)));
+            ConfiguredDevice?.SetProperty("ReferenceWaterLevelTime", new PropertyValue(referenceTimeOffset));
+            ConfiguredDevice?.SetProperty("WaterDensity", new PropertyValue(density));
+            ConfiguredDevice?.SetProperty("WaterDensityUnits", new PropertyValue(SelectedUnits(WaterDensityUnits)));
             await base.SaveTapped();
         }
 
@@ -182,7 +182,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
             }
         }
 
-        private PropertyValue Read(string name) => DeviceService.GetProperty(name)?.GetPropertyValue();
+        private PropertyValue Read(string name) => ConfiguredDevice?.GetProperty(name)?.GetPropertyValue();
 
         private static ObservableCollection<IOptionItem> UnitOptions(LorraVex.Utilities.IUnit unit)
         {

@@ -27,7 +27,7 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
         /// <summary>
         /// The logger's setting rows, built by UIFactory from its model's layout when first shown:
         /// the rows of every category, leaving out those whose properties the logger lacks. The
-        /// rows read and set the properties through the device service's connected device.
+        /// rows read and set the properties of this logger.
         /// </summary>
         public IList<View> Rows => _rows ?? (_rows = BuildRows());
 
@@ -62,15 +62,23 @@ namespace NordeTor.UI.ViewModels.DeviceDetails
             // Models with a layout of their own have "<model>.json"; the others share the base one.
             var model = device.ModelNumber.ToString();
             var own = ResourceLoader.GetEmbeddedResourceString(typeof(ConfigurationViewModel).Assembly, model + ".json") != null;
-            foreach (var category in MetadataExtractor.GetCategories(own ? model : null).Values.OfType<List<object>>())
+            ConfigViewCellViewModel.RowsDevice = device;
+            try
             {
-                foreach (var config in category.OfType<Dictionary<string, object>>())
+                foreach (var category in MetadataExtractor.GetCategories(own ? model : null).Values.OfType<List<object>>())
                 {
-                    var entries = ((List<object>)config["PropertyName"]).Select(name => device.GetProperty(name.ToString())).ToList();
-                    var row = entries.Contains(null) ? null : UIFactory.GetView(config, entries);
-                    if (row != null)
-                        rows.Add(row);
+                    foreach (var config in category.OfType<Dictionary<string, object>>())
+                    {
+                        var entries = ((List<object>)config["PropertyName"]).Select(name => device.GetProperty(name.ToString())).ToList();
+                        var row = entries.Contains(null) ? null : UIFactory.GetView(config, entries);
+                        if (row != null)
+                            rows.Add(row);
+                    }
                 }
+            }
+            finally
+            {
+                ConfigViewCellViewModel.RowsDevice = null;
             }
             return rows;
         }

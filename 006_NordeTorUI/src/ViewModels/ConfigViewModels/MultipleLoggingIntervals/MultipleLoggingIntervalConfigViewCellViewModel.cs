@@ -80,7 +80,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
             {
                 if (value == Interval || value.TotalSeconds < 1 || PropertyEntry.FirstOrDefault()?.PropertyName != "LoggingInterval")
                     return;
-                DeviceService.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)value.TotalSeconds));
+                ConfiguredDevice?.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)value.TotalSeconds));
                 UpdateValues();
                 GalraLio.AppMessenger.Publish(new DeviceConfigurationValuesUpdatedMessage("LoggingInterval", null));
             }
@@ -111,7 +111,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
             }
             if (!TimeIntervals.Any())
             {
-                var interval = DeviceService.GetProperty("LoggingInterval")?.GetPropertyValue()?.AsInteger32 ?? 60;
+                var interval = ConfiguredDevice?.GetProperty("LoggingInterval")?.GetPropertyValue()?.AsInteger32 ?? 60;
                 TimeIntervals.Add(new LoggingIntervalData { TimeInterval = TimeSpan.FromSeconds(interval), NumberOfSamples = MinimumNumberOfSamples });
             }
             ConfigurationValue = string.Join(", ", TimeIntervals.Select(t => t.TimeInterval.ToString()));
@@ -173,9 +173,9 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals
                 interval.Points = data.IsNumberOfSamplesVisible ? (int)data.NumberOfSamples : 0;
                 intervals.Add(interval);
             }
-            DeviceService.SetProperty(entry.PropertyName, new PropertyValue(TAG_TYPEID.TYPEIDDynamic_Intervals, intervals));
-            if (DeviceService.GetProperty("LoggingInterval") != null)
-                DeviceService.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)TimeIntervals[0].TimeInterval.TotalSeconds));
+            ConfiguredDevice?.SetProperty(entry.PropertyName, new PropertyValue(TAG_TYPEID.TYPEIDDynamic_Intervals, intervals));
+            if (ConfiguredDevice?.GetProperty("LoggingInterval") != null)
+                ConfiguredDevice?.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, (int)TimeIntervals[0].TimeInterval.TotalSeconds));
             UpdateValues();
             GalraLio.AppMessenger.Publish(new DeviceConfigurationValuesUpdatedMessage(entry.PropertyName));
             await NavigationService.HideDialog();
