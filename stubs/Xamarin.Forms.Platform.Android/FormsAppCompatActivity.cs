@@ -1,6 +1,7 @@
 // Stand-in of Xamarin.Forms' Android platform (Xamarin.Forms.Platform.Android): the activity that hosts a
 // Forms Application. LoadApplication makes it the current application, whose MainPage is what the screen
 // shows; the activity's lifecycle becomes the application's start, sleep and resume, and Back goes to the page.
+// Its Platform makes the renderers of the pages the application shows.
 using System;
 using Android.OS;
 using AndroidX.AppCompat.App;
@@ -8,6 +9,7 @@ using AndroidX.AppCompat.App;
 namespace Xamarin.Forms.Platform.Android {
 	public class FormsAppCompatActivity : AppCompatActivity {
 		Application application;
+		Platform platform;
 		bool started, paused;
 
 		/// <summary>The layout of the tab bar (a layout resource id).</summary>
@@ -23,6 +25,8 @@ namespace Xamarin.Forms.Platform.Android {
 			if (!Forms.IsInitialized)
 				throw new InvalidOperationException ("Call Forms.Init (Activity, Bundle) before LoadApplication.");
 			this.application = application ?? throw new ArgumentNullException (nameof (application));
+			platform?.Dispose ();
+			platform = new Platform (this, application);
 			Application.SetCurrentApplication (application);
 		}
 

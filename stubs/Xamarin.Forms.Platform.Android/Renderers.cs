@@ -1,12 +1,14 @@
 // Stand-in of Xamarin.Forms' Android platform (Xamarin.Forms.Platform.Android): the renderer and effect base
 // classes that the app derives from. A renderer is a view group that follows its Forms element: setting the
 // element raises OnElementChanged, and each property change of it reaches OnElementPropertyChanged; its
-// native control is a view of the Android stand-in, which draws nothing.
+// native control is a view of the Android stand-in, which draws nothing. A renderer attaches the element's
+// platform effects (to itself as their container, to its control as theirs) and detaches them when disposed.
 using System;
 using System.ComponentModel;
 using Android.Content;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
+using Xamarin.Forms.Internals;
 using AView = Android.Views.View;
 using AViewGroup = Android.Views.ViewGroup;
 
@@ -21,7 +23,7 @@ namespace Xamarin.Forms.Platform.Android {
 		public VisualElementChangedEventArgs (VisualElement oldElement, VisualElement newElement) : base (oldElement, newElement) { }
 	}
 
-	public interface IVisualElementRenderer : IDisposable {
+	public interface IVisualElementRenderer : IRegisterable, IDisposable {
 		VisualElement Element { get; }
 		AView View { get; }
 		event EventHandler<VisualElementChangedEventArgs> ElementChanged;
@@ -29,7 +31,7 @@ namespace Xamarin.Forms.Platform.Android {
 	}
 
 	/// <summary>A renderer of one Forms element.</summary>
-	public abstract class VisualElementRenderer<TElement> : AViewGroup, IVisualElementRenderer where TElement : VisualElement {
+	public abstract class VisualElementRenderer<TElement> : AViewGroup, IVisualElementRenderer, IEffectControlProvider where TElement : VisualElement {
 		protected VisualElementRenderer (Context context) : base (context) { }
 
 		public TElement Element { get; private set; }
@@ -49,7 +51,16 @@ namespace Xamarin.Forms.Platform.Android {
 			if (element != null)
 				element.PropertyChanged += OnElementPropertyChanged;
 			OnElementChanged (new ElementChangedEventArgs<TElement> (old, element));
+			EffectUtilities.RegisterEffectControlProvider (this, old, element);
 		}
+
+		void IEffectControlProvider.RegisterEffect (Effect effect)
+		{
+			if (effect is PlatformEffect platformEffect)
+				OnRegisterEffect (platformEffect);
+		}
+
+		protected virtual void OnRegisterEffect (PlatformEffect effect) => effect.SetContainer (this);
 
 		protected virtual void OnElementChanged (ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke (this, new VisualElementChangedEventArgs (e.OldElement, e.NewElement));
 
@@ -57,8 +68,10 @@ namespace Xamarin.Forms.Platform.Android {
 
 		protected override void Dispose (bool disposing)
 		{
-			if (disposing && Element != null)
+			if (disposing && Element != null) {
 				Element.PropertyChanged -= OnElementPropertyChanged;
+				EffectUtilities.UnregisterEffectControlProvider (this, Element);
+			}
 			base.Dispose (disposing);
 		}
 	}
@@ -90,6 +103,17 @@ namespace Xamarin.Forms.Platform.Android {
 		}
 
 		protected virtual TNativeView CreateNativeControl () => null;
+
+		protected override void OnRegisterEffect (PlatformEffect effect)
+		{
+			base.OnRegisterEffect (effect);
+			effect.SetControl (Control);
+		}
+	}
+
+	/// <summary>The renderer of an element whose type has none of its own: a view group that holds its effects.</summary>
+	public class DefaultRenderer : VisualElementRenderer<VisualElement> {
+		public DefaultRenderer (Context context) : base (context) { }
 	}
 
 	public class FormsEditText : EditText {

@@ -239,8 +239,8 @@ namespace Android.Content.Res {
 	public partial class Resources {
 		static readonly Configuration configuration = new Configuration ();
 		public virtual Configuration Configuration => configuration;
-		/// <summary>No resource table is loaded by name here: every name answers 0 (not found).</summary>
-		public virtual int GetIdentifier (string name, string defType, string defPackage) => 0;
+		/// <summary>The id of a platform view that this stand-in lays out (android:id/search_plate); other names answer 0 (not found).</summary>
+		public virtual int GetIdentifier (string name, string defType, string defPackage) => name == "android:id/search_plate" ? Android.Resource.Id.SearchPlate : 0;
 	}
 
 	/// <summary>Colours for view states; here one colour for every state.</summary>

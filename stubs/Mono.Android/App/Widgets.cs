@@ -223,8 +223,26 @@ namespace Android.Widget {
 		}
 	}
 
+	/// <summary>
+	/// A search field laid out as Android lays it out: the search bar holds the badge, the search button and
+	/// the edit frame; the edit frame holds the magnifier and the search plate (android:id/search_plate); the
+	/// plate holds the text field and the close button.
+	/// </summary>
 	public partial class SearchView : LinearLayout {
-		public SearchView (Context context) : base (context) { }
+		public SearchView (Context context) : base (context)
+		{
+			var plate = new LinearLayout (context) { Id = Android.Resource.Id.SearchPlate };
+			plate.AddView (new AutoCompleteTextView (context));
+			plate.AddView (new ImageView (context));
+			var editFrame = new LinearLayout (context);
+			editFrame.AddView (new ImageView (context));
+			editFrame.AddView (plate);
+			var bar = new LinearLayout (context);
+			bar.AddView (new TextView (context));
+			bar.AddView (new ImageView (context));
+			bar.AddView (editFrame);
+			AddView (bar);
+		}
 	}
 
 	public partial class ImageView : View {
@@ -326,6 +344,11 @@ namespace Android {
 		public sealed partial class String {
 			public const int Cancel = 17039360;
 			public const int Ok = 17039370;
+		}
+
+		/// <summary>Ids of the platform's own views (the search view's plate).</summary>
+		public sealed partial class Id {
+			public const int SearchPlate = 16909291;
 		}
 	}
 }
