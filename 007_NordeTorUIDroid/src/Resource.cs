@@ -2,7 +2,7 @@ namespace NordeTor.UI.Droid
 {
     /// <summary>
     /// Ids of the resources in this part's Resources folder, as the Android build numbers them
-    /// (drawables 0x7f08…, ids 0x7f0a…, layouts 0x7f0c…, styles 0x7f11…).
+    /// (drawables 0x7f08…, ids 0x7f0a…, layouts 0x7f0c… after the app's own two, styles 0x7f11…).
     /// </summary>
     public partial class Resource
     {
@@ -32,8 +32,8 @@ namespace NordeTor.UI.Droid
 
         public partial class Layout
         {
-            public const int picker_list_item_layout = 0x7f0c0001;
-            public const int sci_chart_layout = 0x7f0c0002;
+            public const int picker_list_item_layout = 0x7f0c0003;
+            public const int sci_chart_layout = 0x7f0c0004;
         }
 
         public partial class Style

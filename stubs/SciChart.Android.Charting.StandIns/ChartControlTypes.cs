@@ -2,7 +2,8 @@
 // controls (007: DroidSciChart, FastLineSeries, CircularDataSeries, the annotation tooltip and
 // long-press modifier) use and no part holds: written from those callers, with the members they
 // call or override. Like the rest of the binding they forward to Java, which does not run here
-// (see stubs/Mono.Android): calls change nothing and return default values.
+// (see stubs/Mono.Android): what is set reads back, other calls change nothing and return default
+// values; an XY data series keeps the values appended to it.
 using System;
 using Android.Runtime;
 
@@ -42,8 +43,27 @@ namespace SciChart.Charting.Model.DataSeries {
 			JNIEnv.FinishCreateInstance (Handle, __id, __args);
 		}
 
+		// The values, kept here as the library's Java side (not here) keeps them; a FIFO series drops its oldest.
+		readonly System.Collections.Generic.List<TX> xValues = new System.Collections.Generic.List<TX> ();
+		readonly System.Collections.Generic.List<TY> yValues = new System.Collections.Generic.List<TY> ();
+		public System.Collections.Generic.IReadOnlyList<TX> XValues => xValues;
+		public System.Collections.Generic.IReadOnlyList<TY> YValues => yValues;
+		public override int Count => xValues.Count;
+		public override bool HasValues => xValues.Count > 0;
+
+		public override void Clear (bool retainCapacity)
+		{
+			xValues.Clear ();
+			yValues.Clear ();
+		}
+
 		public void Append (TX x, TY y)
-			=> JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "append", "(Ljava/lang/Comparable;Ljava/lang/Comparable;)V"), new JValue (JavaValues.ToJava (x)), new JValue (JavaValues.ToJava (y)));
+		{
+			xValues.Add (x);
+			yValues.Add (y);
+			if (IsFifo && xValues.Count > FifoCapacity.IntValue ())
+				RemoveAt (0);
+		}
 
 		/// <summary>Appends the pairs x[i], y[i] in order.</summary>
 		public void Append (TX[] x, TY[] y)
@@ -54,11 +74,13 @@ namespace SciChart.Charting.Model.DataSeries {
 				Append (x [i], y [i]);
 		}
 
-		public void UpdateXAt (int index, TX x)
-			=> JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "updateXAt", "(ILjava/lang/Comparable;)V"), new JValue (index), new JValue (JavaValues.ToJava (x)));
+		public void UpdateXAt (int index, TX x) => xValues [index] = x;
 
 		public void RemoveAt (int index)
-			=> JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "removeAt", "(I)V"), new JValue (index));
+		{
+			xValues.RemoveAt (index);
+			yValues.RemoveAt (index);
+		}
 	}
 
 	[Register ("com/scichart/charting/model/dataSeries/XyyDataSeries", DoNotGenerateAcw = true)]

@@ -27,8 +27,9 @@ namespace SciChart.Charting.Model {
 		public bool Remove (global::SciChart.Charting.Visuals.Axes.IAxis item) => Remove ((Java.Lang.Object) item);
 		public System.Collections.Generic.IEnumerator<global::SciChart.Charting.Visuals.Axes.IAxis> GetEnumerator () => new Enumerator<global::SciChart.Charting.Visuals.Axes.IAxis> (this, o => (global::SciChart.Charting.Visuals.Axes.IAxis) o);
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
+		/// <summary>The axis of that id among those the collection holds (its peer keeps them), or null.</summary>
 		public global::SciChart.Charting.Visuals.Axes.IAxis GetAxisById (string axisId)
-			=> global::Java.Lang.Object.GetObject<global::SciChart.Charting.Visuals.Axes.IAxis> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getAxisById", "(Ljava/lang/String;)Lcom/scichart/charting/visuals/axes/IAxis;"), new JValue (JNIEnv.NewString (axisId))), JniHandleOwnership.TransferLocalRef);
+			=> System.Linq.Enumerable.FirstOrDefault (this, axis => axis.AxisId == axisId);
 	}
 
 	[Register ("com/scichart/charting/model/ChartModifierCollectionBase", DoNotGenerateAcw = true)]

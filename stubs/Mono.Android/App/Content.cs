@@ -241,6 +241,11 @@ namespace Android.Content.Res {
 		public virtual Configuration Configuration => configuration;
 		/// <summary>The id of a platform view that this stand-in lays out (android:id/search_plate); other names answer 0 (not found).</summary>
 		public virtual int GetIdentifier (string name, string defType, string defPackage) => name == "android:id/search_plate" ? Android.Resource.Id.SearchPlate : 0;
+
+		/// <summary>A resource id that the app's resources do not hold.</summary>
+		public class NotFoundException : System.Exception {
+			public NotFoundException (string message) : base (message) { }
+		}
 	}
 
 	/// <summary>Colours for view states; here one colour for every state.</summary>

@@ -3,6 +3,8 @@
 // colours and text, and touch events reach the listeners only when something dispatches them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
@@ -94,14 +96,70 @@ namespace Android.Views {
 		public T FindViewById<T> (int id) where T : View => FindById (id) as T;
 		internal virtual View FindById (int id) => Id == id && id != 0 ? this : null;
 
-		/// <summary>The layout with that id, added to root (then root is returned): here an empty frame, as no layout file is read.</summary>
+		/// <summary>
+		/// The views of the layout with that id, added to root (then root is returned). The layout is the XML
+		/// file that the app's assembly carries as "layout/NAME.xml" beside its Resource.Layout.NAME id; each
+		/// element is the widget of that name (or the view class registered under that Java name), with the id
+		/// that its android:id names in the assembly's Resource.Id; a merge element adds its views to root.
+		/// </summary>
 		public static View Inflate (Context context, int resource, ViewGroup root)
 		{
-			var view = new Android.Widget.FrameLayout (context);
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic)) {
+				var names = assembly.GetManifestResourceNames ();
+				if (!names.Any (n => n.StartsWith ("layout/", StringComparison.Ordinal)))
+					continue;
+				var resources = assembly.GetTypes ().Where (t => t.Name == "Resource" && !t.IsNested).ToList ();
+				var layout = resources.Select (r => r.GetNestedType ("Layout")).Where (t => t != null)
+					.SelectMany (t => t.GetFields ()).FirstOrDefault (f => f.IsLiteral && (int) f.GetRawConstantValue () == resource
+						&& names.Contains ("layout/" + f.Name + ".xml"));
+				if (layout == null)
+					continue;
+				var ids = resources.Select (r => r.GetNestedType ("Id")).Where (t => t != null).SelectMany (t => t.GetFields ()).ToList ();
+				using var stream = assembly.GetManifestResourceStream ("layout/" + layout.Name + ".xml");
+				var xml = XElement.Load (stream);
+				if (xml.Name.LocalName != "merge")
+					return Add (Build (context, xml, ids), root);
+				foreach (var child in xml.Elements ())
+					root.AddView (Build (context, child, ids));
+				return root;
+			}
+			throw new Android.Content.Res.Resources.NotFoundException ($"no layout resource 0x{resource:x8}");
+		}
+
+		static View Add (View view, ViewGroup root)
+		{
 			if (root == null)
 				return view;
 			root.AddView (view);
 			return root;
+		}
+
+		static View Build (Context context, XElement element, List<System.Reflection.FieldInfo> ids)
+		{
+			string name = element.Name.LocalName;
+			var type = name.Contains ('.')
+				? AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic).SelectMany (Types)
+					.First (t => t.GetCustomAttributes (typeof (Android.Runtime.RegisterAttribute), false)
+						.Any (r => ((Android.Runtime.RegisterAttribute) r).Name == name.Replace ('.', '/')))
+				: typeof (View).Assembly.GetType ("Android.Widget." + name) ?? typeof (View).Assembly.GetType ("Android.Views." + name);
+			var view = (View) Activator.CreateInstance (type, context);
+			string id = (string) element.Attribute (XName.Get ("id", AndroidNamespace));
+			if (id != null)
+				view.Id = (int) ids.First (f => f.Name == id.Substring (id.IndexOf ('/') + 1)).GetRawConstantValue ();
+			foreach (var child in element.Elements ())
+				((ViewGroup) view).AddView (Build (context, child, ids));
+			return view;
+		}
+
+		const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
+
+		static IEnumerable<Type> Types (System.Reflection.Assembly assembly)
+		{
+			try {
+				return assembly.GetTypes ();
+			} catch (System.Reflection.ReflectionTypeLoadException e) {
+				return e.Types.Where (t => t != null);
+			}
 		}
 	}
 

@@ -1,5 +1,6 @@
 // Stand-in of the Android platform (Mono.Android): java.lang types seen from .NET.
-// No Java runs here: an object's Handle stays IntPtr.Zero and an empty handle converts to null.
+// No Java runs here: an object has a Handle only when the binding code created it (see JavaObjects), and an
+// empty handle converts to null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,7 +20,11 @@ namespace Java.Lang {
 		protected virtual IntPtr ThresholdClass => IntPtr.Zero;
 		protected virtual Type ThresholdType => typeof (Object);
 
-		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { handle = value; }
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
+		{
+			handle = value;
+			JavaObjects.Bind (value, this);
+		}
 
 		public void Dispose ()
 		{
@@ -37,11 +42,7 @@ namespace Java.Lang {
 			=> GetObject<T> (handle, transfer);
 
 		public static IJavaObject GetObject (IntPtr handle, JniHandleOwnership transfer, Type type = null)
-		{
-			if (handle == IntPtr.Zero)
-				return null;
-			throw new NotSupportedException ("no Java objects exist in this stand-in of Android");
-		}
+			=> handle == IntPtr.Zero ? null : JavaObjects.Peer (handle, type);
 	}
 
 	/// <summary>Marker of Java interfaces bound as .NET interfaces.</summary>

@@ -1,27 +1,28 @@
 // Stand-in of the Android platform (Mono.Android): java.util and java.text types that the binding code names.
-// No Java runs here: these carry no Java object (Handle is IntPtr.Zero).
+// No Java runs here: these carry no Java object (Handle is IntPtr.Zero); a list's peer keeps its items.
 using System;
 using Android.Runtime;
 
 namespace Java.Util {
 
-	/// <summary>A java.util.ArrayList peer: the list lives in Java, so with no Java here its calls change nothing and return defaults.</summary>
+	/// <summary>A java.util.ArrayList peer: the list lives in Java, which is not here, so its peer keeps the items.</summary>
 	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
 	public partial class ArrayList : Java.Lang.Object {
+		readonly System.Collections.Generic.List<Java.Lang.Object> items = new System.Collections.Generic.List<Java.Lang.Object> ();
 		public ArrayList () { }
 		protected ArrayList (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public virtual void Add (int location, Java.Lang.Object @object) { }
-		public virtual bool Add (Java.Lang.Object @object) => false;
-		public virtual bool AddAll (int location, System.Collections.ICollection collection) => false;
-		public virtual bool AddAll (System.Collections.ICollection collection) => false;
-		public virtual Java.Lang.Object Set (int location, Java.Lang.Object @object) => null;
-		public virtual void Clear () { }
-		public virtual bool Contains (Java.Lang.Object @object) => false;
-		public virtual bool Remove (Java.Lang.Object @object) => false;
-		public virtual Java.Lang.Object Remove (int location) => null;
-		public virtual int IndexOf (Java.Lang.Object @object) => -1;
-		public virtual Java.Lang.Object Get (int location) => null;
-		public virtual int Size () => 0;
+		public virtual void Add (int location, Java.Lang.Object @object) => items.Insert (location, @object);
+		public virtual bool Add (Java.Lang.Object @object) { items.Add (@object); return true; }
+		public virtual bool AddAll (int location, System.Collections.ICollection collection) { items.InsertRange (location, System.Linq.Enumerable.Cast<Java.Lang.Object> (collection)); return collection.Count > 0; }
+		public virtual bool AddAll (System.Collections.ICollection collection) => AddAll (items.Count, collection);
+		public virtual Java.Lang.Object Set (int location, Java.Lang.Object @object) { var old = items [location]; items [location] = @object; return old; }
+		public virtual void Clear () => items.Clear ();
+		public virtual bool Contains (Java.Lang.Object @object) => items.Contains (@object);
+		public virtual bool Remove (Java.Lang.Object @object) => items.Remove (@object);
+		public virtual Java.Lang.Object Remove (int location) { var old = items [location]; items.RemoveAt (location); return old; }
+		public virtual int IndexOf (Java.Lang.Object @object) => items.IndexOf (@object);
+		public virtual Java.Lang.Object Get (int location) => items [location];
+		public virtual int Size () => items.Count;
 	}
 
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]

@@ -1,6 +1,7 @@
 // Stand-in of the Android platform (Mono.Android): the JNI bridge of Android.Runtime and Java.Interop.
-// No Java virtual machine runs here: every JNI call reaches no Java, returns an empty handle
-// (IntPtr.Zero) or the default value of its type, and changes nothing.
+// No Java virtual machine runs here: the Java objects of the binding code are kept by JavaObjects (what
+// is set on them reads back); every other JNI call returns an empty handle (IntPtr.Zero) or the default
+// value of its type, and changes nothing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,8 +38,8 @@ namespace Android.Runtime {
 
 	/// <summary>One JNI argument: a primitive value or an object handle.</summary>
 	public struct JValue {
-		readonly long value;
-		readonly IntPtr handle;
+		internal readonly long value;
+		internal readonly IntPtr handle;
 		public JValue (bool value) : this ((long) (value ? 1 : 0)) { }
 		public JValue (int value) : this ((long) value) { }
 		public JValue (long value) { this.value = value; handle = IntPtr.Zero; }
@@ -46,6 +47,12 @@ namespace Android.Runtime {
 		public JValue (double value) : this (BitConverter.DoubleToInt64Bits (value)) { }
 		public JValue (IntPtr value) { this.value = 0; handle = value; }
 		public JValue (IJavaObject value) : this (value == null ? IntPtr.Zero : value.Handle) { }
+		internal IntPtr Handle => handle;
+		internal bool Boolean => value != 0;
+		internal int Int => (int) value;
+		internal long Long => value;
+		internal float Float => BitConverter.Int32BitsToSingle ((int) value);
+		internal double Double => BitConverter.Int64BitsToDouble (value);
 	}
 
 	public static class JNINativeWrapper {
@@ -56,7 +63,7 @@ namespace Android.Runtime {
 	public static unsafe class JNIEnv {
 		public static IntPtr FindClass (string classname) => IntPtr.Zero;
 		public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle) => cachedJniClassHandle;
-		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
+		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => JavaObjects.MethodId (name, signature);
 		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
 		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) => IntPtr.Zero;
@@ -67,60 +74,63 @@ namespace Android.Runtime {
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static void DeleteLocalRef (IntPtr jobject) { }
 
-		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters) => IntPtr.Zero;
-		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => IntPtr.Zero;
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => JavaObjects.New ();
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => JavaObjects.New ();
+		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* constructorParameters) => JavaObjects.New ();
+		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue[] constructorParameters) => JavaObjects.New ();
+		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters) => JavaObjects.New ();
+		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => JavaObjects.New ();
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
 
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => false;
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => false;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => 0;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+		static JValue? First (JValue* parms) => parms == null ? null : parms [0];
+		static JValue? First (JValue[] parms) => parms == null || parms.Length == 0 ? null : parms [0];
 
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => false;
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms));
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms));
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Handle;
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Handle;
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Handle;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Boolean;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Boolean;
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Boolean;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Int;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Int;
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Int;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Long;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Long;
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Long;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Float;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Float;
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Float;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Double;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Double;
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Double;
+
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null);
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms));
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms));
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Handle;
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Handle;
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Handle;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Boolean;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Boolean;
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Boolean;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Int;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Int;
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Int;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Long;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Long;
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Long;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Float;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Float;
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Float;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => JavaObjects.Call (jobject, jmethod, null).Double;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Double;
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaObjects.Call (jobject, jmethod, First (parms)).Double;
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { }
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { }
@@ -155,8 +165,8 @@ namespace Android.Runtime {
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double value) { }
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
-		public static IntPtr NewString (string text) => IntPtr.Zero;
-		public static string GetString (IntPtr value, JniHandleOwnership transfer) => null;
+		public static IntPtr NewString (string text) => text == null ? IntPtr.Zero : JavaObjects.New (text);
+		public static string GetString (IntPtr value, JniHandleOwnership transfer) => JavaObjects.Text (value);
 		public static IntPtr NewArray<T> (T[] array) => IntPtr.Zero;
 		public static void CopyArray<T> (IntPtr src, T[] dest) { }
 		public static void CopyArray<T> (T[] src, IntPtr dest) { }
@@ -194,8 +204,8 @@ namespace Android.Runtime {
 	}
 
 	public static class CharSequence {
-		public static IntPtr ToLocalJniHandle (string value) => IntPtr.Zero;
-		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value) => value == null ? IntPtr.Zero : value.Handle;
+		public static IntPtr ToLocalJniHandle (string value) => JNIEnv.NewString (value);
+		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value) => value == null ? IntPtr.Zero : value.Handle != IntPtr.Zero ? value.Handle : JNIEnv.NewString (value.ToString ());
 		public static IntPtr ToLocalJniHandle (IEnumerable<char> value) => (value as IJavaObject)?.Handle ?? IntPtr.Zero;
 	}
 }
