@@ -46,6 +46,14 @@ namespace LorraVex.Bulk
         /// <returns>Method executed async</returns>
         public async Task ExecuteAsync(CancellationToken cancellationToken)
         {
+            // One run at a time: the services start a run from the thread pool on each Add, so a
+            // second start can come before the first has marked the queue started.
+            lock (_workItemQueue)
+            {
+                if (IsExecutionStarted)
+                    return;
+                IsExecutionStarted = true;
+            }
             _logger.Information("Queue Execution Started");
             this.QueueStatus = BulkOperationQueueStatus.EXECUTION_STARTED;
             this.IsExecutionStarted = true;

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
+using LorraVex.Bulk;
 using LorraVex.Cloud;
 using LorraVex.Cloud.InTemp;
 using LorraVex.Cloud.Services;
@@ -28,17 +29,24 @@ using LorraVex.Platform.BLE.Mock;
 using LorraVex.Platform.Network;
 using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
+using NordeTor.BL.Services;
 using Xunit;
 
 namespace HOBOconnect.Tests.LorraVex
 {
     /// <summary>
-    /// SDK jobs that no screen of this version starts, each run from its own call against
-    /// simulated loggers and the cloud stand-in. The cloud clients read their base URL from shared
-    /// static paths, so these run in one collection with the other tests that point them at a
-    /// server.
+    /// These jobs share the SDK's device manager, the cloud clients' static base URL and the
+    /// session's rebooting flag (which a firmware update raises and discovery obeys), so they run
+    /// alone, after the parallel tests.
     /// </summary>
-    [Collection("Test collection for HOBOconnect.Tests.LorraVex.CloudUploadTests")]
+    [CollectionDefinition("SDK jobs", DisableParallelization = true)]
+    public class SdkJobsCollection { }
+
+    /// <summary>
+    /// SDK jobs that no screen of this version starts, each run from its own call against
+    /// simulated loggers and the cloud stand-in.
+    /// </summary>
+    [Collection("SDK jobs")]
     public class SdkJobsTests
     {
         private static Device Connected(MockNativeBleDevice mock)
@@ -155,6 +163,45 @@ namespace HOBOconnect.Tests.LorraVex
             {
                 await app.StopAsync();
             }
+        }
+
+        [Fact]
+        public async Task BulkOffload_OfTwoLaunchedLoggers_GivesADataFileForEach()
+        {
+            var container = HOBOconnect.Tests.UI.UISession.Start();
+            // The app's device service starts the SDK's device manager.
+            container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
+            NorsaFen.RegisterService(typeof(IBulkOperationQueue), typeof(BulkOperationQueue), new PerRequestLifeTime());
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            foreach (var serial in new[] { 20123503, 20123504 })
+            {
+                var mock = new MockNativeBleDevice(serial, 0x2301, 0x00, 80);
+                await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
+                HOBOconnect.Tests.UI.UISession.WaitFor(() => NorsaFen.Current.DeviceManager.FindBySerialNumber(serial.ToString()) != null);
+                var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber(serial.ToString());
+                await device.Connect("", CancellationToken.None);
+                await device.ConfigureDevice();
+                await device.Disconnect();
+            }
+            Thread.Sleep(1200);
+            var fileService = new HOBOconnect.Tests.BL.TempFileService();
+            var offloads = new BulkOffloadService(new WorkItemSerialization(fileService), new WorkItemFactory(fileService, new HOBOconnect.Tests.BL.AppSettings(), null));
+            var completed = new CountdownEvent(2);
+            // As the app's readout does: each offloaded memory image saved as a data file.
+            offloads.StatusChanged += (item, status) =>
+            {
+                if (status != WorkItemStatus.COMPLETED) return;
+                fileService.CreateFile((byte[])((IWorkItem)item).Result, ((IWorkItem)item).Name + ".hobo", fileService.DetfaultLocation);
+                completed.Signal();
+            };
+
+            Assert.True(offloads.Add(NorsaFen.Current.DeviceManager.FindBySerialNumber("20123503"), ""));
+            Assert.True(offloads.Add(NorsaFen.Current.DeviceManager.FindBySerialNumber("20123504"), ""));
+            Assert.True(completed.Wait(TimeSpan.FromSeconds(60)));
+
+            var parsed = fileService.GetAllFiles().Select(f => { using (var stream = File.OpenRead(f)) return new HOBOBufferParser().Parse(stream).Result; }).ToList();
+            Assert.Equal(new[] { "20123503", "20123504" }, parsed.Select(p => p.Device.SerialNumber).OrderBy(n => n));
+            Assert.All(parsed, p => Assert.InRange(p.ChannelDataList.First(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData()[0].value, 20.0, 30.0));
         }
 
         [Fact]
