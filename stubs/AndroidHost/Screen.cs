@@ -357,6 +357,8 @@ namespace AndroidHost
 
         void Cell(Cell cell, Action tap)
         {
+            // As a list's adapter does, the platform makes the row's renderers as the row is shown.
+            Xamarin.Forms.Platform.Android.CellFactory.GetCell(cell, null, null, _front(), null);
             switch (cell)
             {
                 case TextCell text:

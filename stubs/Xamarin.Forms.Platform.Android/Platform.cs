@@ -1,14 +1,16 @@
 // Stand-in of Xamarin.Forms' Android platform (Xamarin.Forms.Platform.Android): the renderers of the pages
-// the application shows. When a page appears, each element on it (and each one added to it later, list
-// rows included) whose type has an exported renderer gets one, made with the activity's context and given
-// the element (SetElement); an element with effects and no renderer of its own gets the default renderer,
-// which holds them. Renderers attach the element's platform effects. When a page leaves the application
-// (popped, closed or replaced), the renderers of its elements are disposed, which detaches their effects.
+// the application shows. When a page appears, each element on it (and each one added to it later) whose
+// type has an exported renderer gets one, made with the activity's context and given the element
+// (SetElement); an element with effects and no renderer of its own gets the default renderer, which holds
+// them. Renderers attach the element's platform effects. When a page leaves the application (popped, closed
+// or replaced), the renderers of its elements are disposed, which detaches their effects. A list's rows get
+// theirs as the list's adapter shows them (CellFactory).
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Linq;
 using Android.Content;
+using Android.Views;
+using AView = Android.Views.View;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android {
@@ -18,7 +20,6 @@ namespace Xamarin.Forms.Platform.Android {
 		readonly Context context;
 		readonly Application application;
 		readonly HashSet<Page> pages = new HashSet<Page> ();
-		readonly HashSet<ListView> lists = new HashSet<ListView> ();
 
 		/// <summary>Makes renderers for the pages that the application shows from now on.</summary>
 		public Platform (Context context, Application application)
@@ -48,7 +49,7 @@ namespace Xamarin.Forms.Platform.Android {
 				return;
 			page.DescendantAdded += OnDescendantAdded;
 			page.DescendantRemoved += OnDescendantRemoved;
-			Attach (page, page);
+			Attach (page, context);
 		}
 
 		void OnModalPopped (object sender, ModalPoppedEventArgs e) => RemoveLeftPages ();
@@ -56,7 +57,7 @@ namespace Xamarin.Forms.Platform.Android {
 		void OnDescendantAdded (object sender, ElementEventArgs e)
 		{
 			if (PageOf (e.Element) == sender)
-				Attach (e.Element, (Page) sender);
+				Attach (e.Element, context);
 		}
 
 		void OnDescendantRemoved (object sender, ElementEventArgs e)
@@ -74,41 +75,14 @@ namespace Xamarin.Forms.Platform.Android {
 		}
 
 		/// <summary>Renderers for the element and what it holds, pages inside it aside (each has its own turn).</summary>
-		void Attach (Element element, Page page)
+		internal static void Attach (Element element, Context context)
 		{
 			if (element is VisualElement view && !(view is Page) && GetRenderer (view) == null
 				&& (view.Effects.Count > 0 || Registrar.Registered.GetHandlerTypeForObject (view) != null))
 				SetRenderer (view, CreateRendererWithContext (view, context));
-			if (element is ListView list)
-				AttachRows (list, page);
 			foreach (var child in ((IElementController) element).LogicalChildren.ToList ())
 				if (!(child is Page))
-					Attach (child, page);
-		}
-
-		/// <summary>The list's rows, as its adapter makes them, and those that come later.</summary>
-		void AttachRows (ListView list, Page page)
-		{
-			var rows = ((ITemplatedItemsView<Cell>) list).TemplatedItems;
-			if (lists.Add (list))
-				((INotifyCollectionChanged) rows).CollectionChanged += (sender, e) => {
-					if (pages.Contains (page) && PageOf (list) == page)
-						AttachRows (list, page);
-				};
-			foreach (var cell in Rows (list).ToList ())
-				Attach (cell, page);
-		}
-
-		static IEnumerable<Cell> Rows (ListView list)
-		{
-			var rows = ((ITemplatedItemsView<Cell>) list).TemplatedItems;
-			for (int i = 0; i < rows.Count; i++) {
-				if (!list.IsGroupingEnabled)
-					yield return rows [i];
-				else
-					foreach (var cell in rows.GetGroup (i))
-						yield return cell;
-			}
+					Attach (child, context);
 		}
 
 		/// <summary>Disposes the renderers of the element and what it holds.</summary>
@@ -118,9 +92,6 @@ namespace Xamarin.Forms.Platform.Android {
 				SetRenderer (view, null);
 				renderer.Dispose ();
 			}
-			if (element is ListView list)
-				foreach (var cell in Rows (list).ToList ())
-					Detach (cell);
 			foreach (var child in ((IElementController) element).LogicalChildren.ToList ())
 				if (!(child is Page))
 					Detach (child);
@@ -155,6 +126,18 @@ namespace Xamarin.Forms.Platform.Android {
 			application.ModalPopped -= OnModalPopped;
 			foreach (var page in pages.ToList ())
 				RemovePage (page);
+		}
+	}
+
+	/// <summary>The views of list and table rows, made as the list's adapter shows a row.</summary>
+	public static class CellFactory {
+		/// <summary>Gives the view of a row (a view cell's view and what it holds) its renderers, and returns the view's.</summary>
+		public static AView GetCell (Cell item, AView convertView, ViewGroup parent, Context context, VisualElement view)
+		{
+			if (!(item is ViewCell cell) || cell.View == null)
+				return convertView;
+			Platform.Attach (cell.View, context);
+			return Platform.GetRenderer (cell.View)?.View;
 		}
 	}
 }
