@@ -19,6 +19,7 @@ namespace NordeTor.UI.ViewModels
                 MaxLength = int.Parse(config["MaxLength"].ToString());
             else
                 MaxLength = 100;
+            UpdateValues();
         }
         #endregion
 

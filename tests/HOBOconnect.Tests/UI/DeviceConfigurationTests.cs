@@ -59,7 +59,9 @@ namespace HOBOconnect.Tests.UI
             {
                 var rows = All(page).OfType<BaseConfigViewCell>().ToList();
                 Assert.Equal(3, rows.Count);
-                Set(All(rows.OfType<TextEntryConfigViewCell>().Single()).OfType<Entry>().Single(), Entry.TextProperty, "North tank");
+                var name = All(rows.OfType<TextEntryConfigViewCell>().Single()).OfType<Entry>().Single();
+                Assert.Equal("Tank", name.Text);
+                Set(name, Entry.TextProperty, "North tank");
                 Set(All(rows.OfType<SwitchViewCell>().Single()).OfType<Switch>().Single(), Switch.IsToggledProperty, false);
                 Assert.True(await details.StartLogging());
             }

@@ -258,8 +258,8 @@ namespace NordeTor.UI.ViewModels
 
         /// <summary>
         /// Reads the logger's memory out and saves it as a data file in the file service's
-        /// default folder, named by serial number and readout time. With read-out uploads on, the
-        /// file goes to the upload queue for the signed-in account.
+        /// default folder, named by the logger's name (else its serial number) and readout time.
+        /// With read-out uploads on, the file goes to the upload queue for the signed-in account.
         /// </summary>
         public async Task<bool> Readout()
         {
@@ -276,7 +276,7 @@ namespace NordeTor.UI.ViewModels
                     return false;
                 }
                 var fileService = Bootstrapper.Container.GetInstance<IFileService>();
-                var fileName = $"{device.SerialNumber} {DateTime.Now:yyyy-MM-dd HH_mm_ss}.hobo";
+                var fileName = FileUtility.GetHoboFileName(device, DateTime.Now) + ".hobo";
                 var file = fileService.CreateFile(device.DeviceMemory.GetHeaderAndDeviceData(), fileName, fileService.DetfaultLocation);
                 LastReadoutFile = file?.FilePath ?? fileName;
                 if (Preferences.UploadData)
