@@ -152,8 +152,9 @@ namespace NordeTor.BL.Services
             if (!_bulkUploadQueue.IsExecutionStarted)
             {
                 // Execution is started in the background so Add returns without waiting for the
-                // upload to run.
-                Task.Run(() => { _bulkUploadQueue.ExecuteAsync(_cancellationTokenSource.Token); });
+                // upload to run; Add waits only until the queue has marked its execution started,
+                // so the next Add does not start a second one.
+                Task.Run(() => { _bulkUploadQueue.ExecuteAsync(_cancellationTokenSource.Token); }).Wait();
                 _logger.Information("Bulk Upload Execution Started");
             }
         }

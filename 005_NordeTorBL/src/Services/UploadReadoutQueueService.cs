@@ -2,6 +2,7 @@ using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
 using LorraVex;
 using LorraVex.Bulk;
+using LorraVex.Cloud;
 using LorraVex.Platform.Network;
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,13 @@ namespace NordeTor.BL.Services
       _fileService = fileService;
       _bulkUploadService = bulkUploadService;
       _networkService = NorsaFen.Current.GetInstance<INetworkService>();
+      // A sent readout leaves the queue folder, so it is not queued again; one the cloud did not
+      // take stays for the next try.
+      _bulkUploadService.StatusChanged += (workItem, status) =>
+      {
+        if (status == WorkItemStatus.COMPLETED && ((IWorkItem)workItem).Result is CloudResult sent && sent.Result == CloudConnectionStatus.Success)
+          _fileService.DeleteFile(Path.Combine(Constants.ReadoutUploadQueueFolderName, ((IWorkItem)workItem).Name));
+      };
     }
     
     public void AddReadoutToQueue (string fileName, long readoutStartTime, string username, string password)

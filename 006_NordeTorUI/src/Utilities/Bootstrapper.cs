@@ -41,6 +41,9 @@ namespace NordeTor.UI.Utilities
             Container.Register<ViewModels.BulkConfiguration.BulkConfigurationSetupViewModel>(new PerContainerLifetime());
             Container.Register<IAppSettings, StoredAppSettings>(new PerContainerLifetime());
             Container.Register<Services.FileService.IZipFileService, Services.FileService.ZipFileService>(new PerContainerLifetime());
+            // Configurations that failed to upload, restored from the settings for the retry pass.
+            Container.Register<ConfiguraionUploadQueue>(factory => new ConfiguraionUploadQueue(LorraVex.NorsaFen.Current.GetInstance<LorraVex.Cloud.Upload.Configuration.IConfigurationUploadService>(), LorraVex.NorsaFen.Current.Logger,
+                Newtonsoft.Json.JsonConvert.DeserializeObject<Queue<NordeTor.BL.Models.ConfigQueueItem>>(Preferences.ConfigQueueItems)), new PerContainerLifetime());
             // One list tile view model per discovered logger.
             Container.Register<IDevice, IDeviceInfo>((factory, device) => new DeviceInfoViewModel(device));
         }

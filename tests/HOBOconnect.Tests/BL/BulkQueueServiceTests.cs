@@ -95,11 +95,13 @@ namespace HOBOconnect.Tests.BL
         {
             _files.CreateFile(new byte[] { 6, 7 }, "logger4.hobo", "");
             var readouts = new UploadReadoutQueueService(_files, NewUploadService());
+            Sdk.Uploads.Gate = new TaskCompletionSource<bool>();
 
             readouts.AddReadoutToQueue("logger4.hobo", 1, "user", "secret");
+            Assert.True(_files.FileExist(Path.Combine(".ReadoutUploadQueue", "logger4.hobo")));
+            Sdk.Uploads.Gate.SetResult(true);
             await Sdk.Until(() => Sdk.Uploads.Uploaded.Count > 0);
 
-            Assert.True(_files.FileExist(Path.Combine(".ReadoutUploadQueue", "logger4.hobo")));
             Assert.Equal(("logger4.hobo", "user"), (Sdk.Uploads.Uploaded[0].FileName, Sdk.Uploads.Uploaded[0].Username));
         }
 

@@ -42,10 +42,6 @@ namespace HOBOconnect.Tests.Droid
                 container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
-            // The SDK's cloud account that settings shows (NorsaFen's own registration, which the test session skips).
-            var sdk = (IServiceContainer)typeof(NorsaFen).GetField("Container", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (!sdk.CanGetInstance(typeof(IAccountService), "HOBOlink"))
-                sdk.Register(typeof(IAccountService), typeof(NorsaFen).Assembly.GetType("LorraVex.Cloud.HOBOlink.HOBOlinkAccountService"), "HOBOlink", new PerContainerLifetime());
             // The app's main page, over which the progress dialog opens.
             var navigation = container.GetInstance<INavigationService>();
             if (navigation.GetMainPage() == null)

@@ -21,17 +21,6 @@ namespace HOBOconnect.Tests.UI
     [Collection("Test collection for HOBOconnect.Tests.LorraVex.CloudUploadTests")]
     public class HobolinkLoginServiceTests
     {
-        /// <summary>
-        /// The SDK's own registration of its cloud account service (NorsaFen's common services,
-        /// which the Android bootstrapper runs and the test session does not).
-        /// </summary>
-        private static void RegisterCloudAccountServices()
-        {
-            var sdk = (IServiceContainer)typeof(NorsaFen).GetField("Container", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (!sdk.CanGetInstance(typeof(IAccountService), "HOBOlink"))
-                sdk.Register(typeof(IAccountService), typeof(CloudManager).Assembly.GetType("LorraVex.Cloud.HOBOlink.HOBOlinkAccountService"), "HOBOlink", new PerContainerLifetime());
-        }
-
         [Fact]
         public async Task SignIn_WithTheAccountsCredentials_MarksTheAccountActive_AndWrongOnesAreRefused()
         {
@@ -44,7 +33,6 @@ namespace HOBOconnect.Tests.UI
             {
                 lock (store) store.AddUser("bea", "secret");
                 var container = UISession.Start();
-                RegisterCloudAccountServices();
                 NorsaFen.Current.CloudManager.HOBOlink.ChangeEnvironment(CloudEnvironment.Custom, $"http://127.0.0.1:{port}/");
                 var loginService = container.GetInstance<HobolinkLoginService>();
 

@@ -3,6 +3,7 @@ using HOBOconnect.Tests.LorraVex;
 using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
+using LorraVex.Cloud.Services;
 using LorraVex.Devices.Manager;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Interfaces;
@@ -35,6 +36,10 @@ namespace HOBOconnect.Tests.UI
                     // The SDK's device manager, as the platform bootstrapper registers it.
                     NorsaFen.RegisterService(typeof(AdvertisementDispatcher), typeof(AdvertisementDispatcher));
                     NorsaFen.RegisterService(typeof(IDeviceManager), typeof(DeviceManager));
+                    // The SDK's cloud account the app signs in to, as NorsaFen's own registration (which the test session skips) holds it.
+                    var sdk = (IServiceContainer)typeof(NorsaFen).GetField("Container", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                    if (!sdk.CanGetInstance(typeof(IAccountService), "HOBOlink"))
+                        sdk.Register(typeof(IAccountService), typeof(NorsaFen).Assembly.GetType("LorraVex.Cloud.HOBOlink.HOBOlinkAccountService"), "HOBOlink", new PerContainerLifetime());
                     FormsTestPlatform.Start();
                     Bootstrapper.Init();
                     var container = Bootstrapper.Container;

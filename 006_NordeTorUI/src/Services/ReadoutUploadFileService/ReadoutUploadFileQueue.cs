@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using LorraVex.Common;
 using NordeTor.BL.Interfaces;
+using NordeTor.UI.Utilities;
 using Xamarin.Forms;
 
 namespace NordeTor.UI.Services.ReadoutUploadFileService
@@ -38,6 +39,12 @@ namespace NordeTor.UI.Services.ReadoutUploadFileService
         public ReadoutUploadFileQueue(IUploadReadoutQueueService queueService)
         {
             _queueService = queueService;
+            // A sent file has left the queue folder, and so leaves the list.
+            _queueService._bulkUploadService.StatusChanged += (workItem, status) => Device.BeginInvokeOnMainThread(() =>
+            {
+                foreach (var sent in QueuedFiles.Where(q => !File.Exists(q.FilePath)).ToList())
+                    QueuedFiles.Remove(sent);
+            });
         }
 
         public ObservableCollection<QueuedUploadReadoutFile> QueuedFiles { get; } = new ObservableCollection<QueuedUploadReadoutFile>();
@@ -45,12 +52,12 @@ namespace NordeTor.UI.Services.ReadoutUploadFileService
         public bool IsUploadInProgress { get => _isUploadInProgress; set => SetProperty(ref _isUploadInProgress, value); }
         public bool IsTimerRunning { get => _isTimerRunning; set => SetProperty(ref _isTimerRunning, value); }
 
-        /// <summary>Queues every read-out file in storage that is not queued yet and lists them.</summary>
+        /// <summary>Queues every read-out file in storage that is not queued yet, for the signed-in account, and lists them.</summary>
         public Task OnStoragePermissionGranted()
         {
             return Task.Run(() =>
             {
-                var files = _queueService.PopulateReadoutFilesQueue().ToList();
+                var files = _queueService.PopulateReadoutFilesQueue(Preferences.Username, Preferences.Password).ToList();
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     foreach (var file in files.Where(f => !QueuedFiles.Any(q => q.FilePath == f)))

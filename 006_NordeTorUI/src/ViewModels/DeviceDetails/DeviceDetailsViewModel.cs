@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using LightInject;
 using LorraVex;
+using LorraVex.Cloud.Upload.Configuration;
 using LorraVex.Devices;
 using LorraVex.Devices.Calibration.Conductivity;
 using LorraVex.Devices.Calibration.pH;
@@ -216,12 +217,33 @@ namespace NordeTor.UI.ViewModels
                 bool started = status?.ConfigureState == ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY;
                 if (!started)
                     await DialogService.ShowMessage(AppResources.TitleConnectionError, ResourceLoader.GetResource("MessageStartLoggingFailed"), string.Empty, AppResources.ButtonClose);
+                else if (NorsaFen.Current.CloudManager.HOBOlink.Account != null)
+                    await UploadConfiguration(device);
                 return started;
             }
             finally
             {
                 IsBusy = false;
                 UpdateStatus();
+            }
+        }
+
+        /// <summary>
+        /// Sends a started logger's configuration to the signed-in account; one that fails to go
+        /// waits in the configuration upload queue, whose retry pass sends it later.
+        /// </summary>
+        private static async Task UploadConfiguration(Device device)
+        {
+            var configuration = new PropertyDictonaryToObjectService<ConfigurationPostRequest>(NorsaFen.Current.Logger).Convert(device);
+            var queue = Bootstrapper.Container.GetInstance<ConfiguraionUploadQueue>();
+            try
+            {
+                await NorsaFen.Current.GetInstance<IConfigurationUploadService>().UploadConfiguration(configuration, device.ModelNumber.ToString(), NorsaFen.Current.CloudManager.HOBOlink);
+            }
+            catch (Exception)
+            {
+                queue.Add(configuration, device.ModelNumber.ToString());
+                queue.Commit();
             }
         }
 

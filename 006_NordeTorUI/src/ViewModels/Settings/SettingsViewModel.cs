@@ -187,12 +187,13 @@ namespace NordeTor.UI.ViewModels.Settings
                     return;
 
                 Preferences.UploadData = value;
-                SetProperty(ref uploadData, value);
+                bool changed = SetProperty(ref uploadData, value);
                 var uploadEvent = AnalyticsConstants.HOBOlink_Share_On;
                 RecordEvent(uploadEvent);
                 // Null-conditional, so the change is still stored when no upload file service
-                // exists.
-                _uploadReadoutService?.ReadoutUploadFileService?.OnUploadDataChanged(value);
+                // exists. Only a change reaches it: setting the value it holds queues nothing again.
+                if (changed)
+                    _uploadReadoutService?.ReadoutUploadFileService?.OnUploadDataChanged(value);
             }
         }
 
@@ -941,8 +942,8 @@ namespace NordeTor.UI.ViewModels.Settings
             ApplicationLogger._LogInfo(this, "OnAppearing UpdateValues Called", "UpdateValues");
             // This must be cleared before the assignments below, or every guarded setter would
             // return and the view model would keep its defaults. Each assignment runs the full
-            // setter, so UploadData also notifies the upload service and records an analytics
-            // event.
+            // setter, so UploadData records an analytics event, and notifies the upload service
+            // when the value differs from the one the view model holds (the first call).
             isInitalising = false;
             Username = Preferences.Username;
             Password = Preferences.Password;
