@@ -206,8 +206,8 @@ namespace LorraVex.HOBO
         public const uint kTAG_INCLUDE_LOCATION_IN_EVENTS = 35009;
         public const uint kTAG_CLOUD_CONFIG_ID = 35010;
         public const uint kTAG_IS_GATEWAY_LOGGER = 35011;
-        public const uint kTAG_CONDUCTIVITY_CALIBRATION = 35041;
-        public const uint kTAG_CALIBRATION_POINTS = 35012;
+        public const uint kTAG_CONDUCTIVITY_CALIBRATION = 35040;
+        public const uint kTAG_CALIBRATION_POINTS = 35041;
         public const uint kTAG_LOW_BATT_AUDIBLE_ALARM_ENABLED = 35013;
         public const uint kTAG_END = 0xFFFF;
     }

@@ -6,6 +6,7 @@ using LorraVex.Advertisements;
 using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Calibration.pH;
+using Conductivity = LorraVex.Devices.Calibration.Conductivity;
 using LorraVex.Devices.Mock;
 using LorraVex.Platform.BLE;
 using LorraVex.Logs;
@@ -69,6 +70,52 @@ namespace HOBOconnect.Tests.LorraVex
                 var held = device.ExecuteCommand(new CommandGETPHCAL(logger)).Result.ResponseData;
                 Assert.InRange(UtilityMethods.ConvertBytesToUInt16(held, 2) / 10000.0, 0.97, 1.03);
                 Assert.Equal(new[] { 7f, 4f, 10f }, new[] { 0, 1, 2 }.Select(i => MathF.Round(UtilityMethods.ConvertToFloat(held, 10 + 12 * i + 8))));
+            }
+            finally
+            {
+                Messenger.Current.Unsubscribe(track);
+                device.Disconnect().Wait();
+            }
+        }
+
+        /// <summary>
+        /// The simulated probe stands in the solutions of the references given (it reads them 2 %
+        /// high); the calibration of two points is written and corrects the logger's conductivity.
+        /// </summary>
+        [Fact]
+        public void ConductivityCalibration_OfTwoPoints_CorrectsTheLoggersConductivity()
+        {
+            var (device, logger) = Connected(new MockNativeBleDevice(20123482, 0x2801, 0x00, 80));
+            Conductivity.ConductivityCalibrationDataMessage last = null;
+            Action<Conductivity.ConductivityCalibrationDataMessage> track = message => last = message;
+            Messenger.Current.Subscribe(track);
+            try
+            {
+                Assert.False(device.IsCalibrated);
+                var calibration = new Conductivity.ConductivityCalibration(device, logger);
+                foreach (var (step, reference) in new[] { (Conductivity.CalibrationState.Offset, 1000.0), (Conductivity.CalibrationState.Point1, 1413.0) })
+                {
+                    calibration.AddNewCalibrationPoint();
+                    calibration.Start(reference).Wait();
+                    WaitFor(() => last.CalibrationState == step && last.ReadingStatus == Conductivity.ReadingStatus.Stable);
+                    calibration.Stop().Wait();
+                    calibration.Next().Wait();
+                }
+                for (int skipped = 0; skipped < 3; skipped++)
+                {
+                    calibration.AddNewCalibrationPoint();
+                    calibration.Next().Wait();
+                }
+                WaitFor(() => last.CalibrationState == Conductivity.CalibrationState.ReviewAndSave);
+                calibration.Next().Wait();
+                WaitFor(() => last.CalibrationState == Conductivity.CalibrationState.CalDone);
+
+                var read = new CommandNEWREAD64(logger, device.GetSensorPropertiesOrdered(), device.ModelNumber);
+                device.ExecuteCommand(read).Wait();
+                Assert.InRange(read.SensorReadingDictionary[4], 1410, 1416);
+                device.Disconnect().Wait();
+                Assert.Same(device, device.Connect("", CancellationToken.None).Result);
+                Assert.True(device.IsCalibrated);
             }
             finally
             {

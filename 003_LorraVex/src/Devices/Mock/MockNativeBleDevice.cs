@@ -25,12 +25,12 @@ namespace LorraVex.Devices.Mock
     /// stands in (during a pH calibration, the buffer the calibration reads), and the logger
     /// keeps the pH calibration written to it.
     /// </summary>
-    public class MockNativeBleDevice : IDataStream
+    public partial class MockNativeBleDevice : IDataStream
     {
         /// <summary>
         /// Models the mock invents, all MX loggers the SDK supports.
         /// </summary>
-        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL };
+        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL, CTD_MODEL, CTD_MODEL + 1 };
 
         /// <summary>
         /// The pH logger (MX2501): a temperature channel and the pH electrode's millivolts.
@@ -61,7 +61,9 @@ namespace LorraVex.Devices.Mock
             { 0x2202, new[] { 12, 16 } },
             { 0x2301, new[] { 12, 14 } },
             { 0x2302, new[] { 12, 14 } },
-            { PH_MODEL, new[] { 12, 16 } }
+            { PH_MODEL, new[] { 12, 16 } },
+            { CTD_MODEL, new[] { 32, 32, 32, 32 } },
+            { CTD_MODEL + 1, new[] { 32, 32, 32, 32 } }
         };
 
         /// <summary>
@@ -133,6 +135,8 @@ namespace LorraVex.Devices.Mock
             Tag(HOBOHeaderTag.kTAG_USB_VERSION, new byte[] { 0x01, 0x05 });
             Tag(HOBOHeaderTag.kTAG_INTERFACE_FW_VERSION, new byte[] { 0x02, 0x03 });
             Tag(HOBOHeaderTag.kTAG_START_OF_DATA, new byte[] { 0, 0, HEADER_SIZE >> 8, HEADER_SIZE & 0xFF });
+            if (IsConductivityLogger)
+                FactoryConductivityCalibration(Tag);
             header.Add(0xFF);
             header.Add(0xFF);
             return header.ToArray();
@@ -182,6 +186,8 @@ namespace LorraVex.Devices.Mock
                 Array.Copy(BitConverter.GetBytes((ushort)RawReading(1)), 0, data, 11, 2);
                 Array.Copy(BitConverter.GetBytes((ushort)RawReading(2)), 0, data, 13, 2);
                 data[15] = BatteryPercent;
+                if (IsConductivityLogger)
+                    AdvertiseConductivity(data);
                 return data;
             }
         }
@@ -261,6 +267,8 @@ namespace LorraVex.Devices.Mock
         private byte[] Answer(DeviceCommands command)
         {
             byte[] bytes = command.CommandBytes ?? Array.Empty<byte>();
+            if (IsConductivityLogger && AnswerConductivity(command.CommandName, bytes) is byte[] conductivityReply)
+                return conductivityReply;
             switch (command.CommandName)
             {
                 case "EXCHANGEKEY":
@@ -430,6 +438,8 @@ namespace LorraVex.Devices.Mock
             int noise;
             lock (_randomLock)
                 noise = _random.Next(-40, 41);
+            if (IsConductivityLogger)
+                return ConductivityLoggerReading(ordinal, noise);
             if (ordinal == 1)
                 return 2048 + noise;
             if (ModelNumber == PH_MODEL)
@@ -456,8 +466,8 @@ namespace LorraVex.Devices.Mock
             int bit = HEADER_SIZE * 8;
             for (int record = 0; record < count; record++)
                 for (int channel = 0; channel < bits.Length; channel++)
-                    bit = PutBits(Sample(channel, record), bits[channel], bit);
-            bit = PutBits((1u << bits[0]) - 1, bits[0], bit);
+                    bit = PutBits(bits[channel] == 32 ? (uint)RawReading(channel + 1) : Sample(channel, record), bits[channel], bit);
+            bit = PutBits(uint.MaxValue >> (32 - bits[0]), bits[0], bit);
             bit = PutBits(EVENT_END_OF_FILE, EVENT_CODE_BITS, bit);
             // The data ends a byte after the event: the reader reads one byte past the bits it
             // takes.

@@ -25,10 +25,10 @@ namespace LorraVex.Firmware.Operations
         private Device TelnotroDevice;
         /// <summary>
         /// These are sensor ordinals, used as keys into the reading dictionary built in
-        /// RunReadings.
+        /// RunReadings: the same as ConductivityCalibration reads them.
         /// </summary>
-        private int kSENSOR_ORD_COND_FACTORY = 2;
-        private int kSENSOR_ORD_TEMP = 4;
+        private int kSENSOR_ORD_COND_FACTORY = 4;
+        private int kSENSOR_ORD_TEMP = 2;
         private const int kLOOP_PERIOD_SECONDS = 2;
         private Timer loopTimer = null;
         private bool IsKilled = false;
@@ -205,9 +205,9 @@ namespace LorraVex.Firmware.Operations
 
             dynamic newProp = new DynamicProperty();
 
-            // The date is stored as seconds since the iOS reference date. EditHOBOFile reads it
-            // back as a uint.
-            newProp.date = newCalibration.Date.secondsSinceIOSReference();
+            // The date is stored as seconds since the iOS reference date, a uint as the header
+            // reader stores it and the keep-alive reads it.
+            newProp.date = (uint)newCalibration.Date.secondsSinceIOSReference();
             List<DynamicProperty> points = new List<DynamicProperty>();
             for (int i = 0; i < newCalibration.CalPoints.Count; i++)
             {

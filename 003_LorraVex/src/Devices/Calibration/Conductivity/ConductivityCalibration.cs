@@ -139,9 +139,9 @@ namespace LorraVex.Devices.Calibration.Conductivity
         public Task Stop()
         {
             // Stops listening before saving so the saved status matches the last sample seen.
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
-                ConductivityCalOperation.StopListener();
+                await ConductivityCalOperation.StopListener();
 
                 CurrentRunState = RunState.Idle;
                 SaveCurrentCalPoint();
@@ -152,9 +152,9 @@ namespace LorraVex.Devices.Calibration.Conductivity
 
         public Task CancelReading()
         {
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
-                ConductivityCalOperation.StopListener();
+                await ConductivityCalOperation.StopListener();
 
                 CurrentRunState = RunState.Idle;
 
