@@ -1,7 +1,7 @@
 // Stand-in for the Android OS starting the app: the phone's screen, as text. It shows the page on top (open
 // popups and modal pages over the navigation stack over the selected tab): the tabs, the title, then each
 // visible label, button, entry, search bar, switch, check box, picker and list item with a number. Typed commands reach
-// those elements as a touch would: tap N, type N text, back, tab N, quit. As the screen brings a page to the
+// those elements as a touch would: tap N, type N text, hold N (a long press), back, tab N, quit. As the screen brings a page to the
 // front it sends the page Appearing (and the page it covers Disappearing), as a shown page gets them.
 using System;
 using System.Collections;
@@ -21,6 +21,7 @@ namespace AndroidHost
             public string Line;
             public Action Tap;
             public Action<string> Type;
+            public Element Element;
         }
 
         readonly TextWriter _output;
@@ -32,6 +33,7 @@ namespace AndroidHost
         Page _appeared;
         bool _touched;
         int _blocked;
+        Element _walking;
         DateTime _shownAt;
 
         public Screen(TextWriter output, Func<Android.App.Activity> front)
@@ -81,6 +83,9 @@ namespace AndroidHost
                 case "tap" when item?.Tap != null:
                     item.Tap();
                     break;
+                case "hold" when item?.Element != null:
+                    Hold(item.Element);
+                    break;
                 case "type" when item?.Type != null:
                     item.Type(words.Length > 2 ? words[2] : "");
                     break;
@@ -94,7 +99,7 @@ namespace AndroidHost
                     activity.Finish();
                     return;
                 default:
-                    _output.WriteLine("? tap N | type N text | back | tab N | quit");
+                    _output.WriteLine("? tap N | type N text | hold N | back | tab N | quit");
                     return;
             }
             // The screen is printed once what the touch started has had a moment to run.
@@ -216,13 +221,27 @@ namespace AndroidHost
         }
 
         void Add(string line, Action tap, Action<string> type = null) =>
-            _items.Add(new Item { Line = line, Tap = _blocked > 0 ? null : tap, Type = _blocked > 0 ? null : type });
+            _items.Add(new Item { Line = line, Tap = _blocked > 0 ? null : tap, Type = _blocked > 0 ? null : type, Element = _blocked > 0 ? null : _walking });
+
+        /// <summary>
+        /// A long press, delivered as the phone delivers it: the element's view, or the nearest one holding it,
+        /// whose renderer's view takes long clicks performs one.
+        /// </summary>
+        static void Hold(Element element)
+        {
+            for (; element != null; element = element.Parent)
+                if (element is VisualElement view && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view)?.View is Android.Views.View native && native.LongClickable)
+                {
+                    native.PerformLongClick();
+                    return;
+                }
+        }
 
         /// <summary>Texts of a tappable thing (a list item, a view with a tap gesture) are one line; its controls are numbered on their own.</summary>
         void Group(string mark, Action tap, Action<List<string>> fill)
         {
             int at = _items.Count;
-            var item = new Item { Tap = _blocked > 0 ? null : tap };
+            var item = new Item { Tap = _blocked > 0 ? null : tap, Element = _blocked > 0 ? null : _walking };
             _items.Add(item);
             var texts = new List<string>();
             fill(texts);
@@ -241,6 +260,8 @@ namespace AndroidHost
             // A disabled or input-transparent view takes no touch, for itself or what it holds, as
             // Android's renderers intercept the touch there.
             bool blocks = element is VisualElement view && (!view.IsEnabled || view.InputTransparent);
+            var outer = _walking;
+            _walking = element;
             if (blocks)
                 _blocked++;
             try
@@ -249,6 +270,7 @@ namespace AndroidHost
             }
             finally
             {
+                _walking = outer;
                 if (blocks)
                     _blocked--;
             }

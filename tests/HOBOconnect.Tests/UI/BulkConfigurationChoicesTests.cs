@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -7,20 +8,27 @@ using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Devices;
+using LorraVex.Devices.Manager;
 using LorraVex.Devices.Mock;
 using LorraVex.Logs;
 using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
+using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Interfaces;
 using NordeTor.UI.Models.BulkConfiguration;
+using NordeTor.UI.Pages;
 using NordeTor.UI.Popups.BulkConfiguration;
+using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.ViewCells.Config;
+using NordeTor.UI.ViewModels;
 using NordeTor.UI.ViewModels.BulkConfiguration;
 using NordeTor.UI.ViewModels.ConfigViewModels.MultipleLoggingIntervals;
+using NordeTor.UI.ViewModels.Devices;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using Device = LorraVex.Devices.Device;
 
@@ -38,14 +46,8 @@ namespace HOBOconnect.Tests.UI
         public async Task GroupConfigurationChosenInThePopup_IsWhatEachLoggerOfTheGroupGets()
         {
             Sdk.Reset();
-            var container = UISession.Start();
+            var container = UISession.StartWithHostServices();
             var deviceService = container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
-            if (!container.CanGetInstance(typeof(IFileService), string.Empty))
-                container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
-            if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
-                container.Register<ILocationService>(factory => null);
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mocks = new[] { 20123581, 20123582, 20123583 }.Select(serial => new MockNativeBleDevice(serial, 0x2301, 0x00, 80)).ToList();
             foreach (var mock in mocks)
@@ -79,7 +81,7 @@ namespace HOBOconnect.Tests.UI
 
             foreach (var mock in mocks)
             {
-                var reread = new Device(NorsaFen.Current.GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+                var reread = Found(mock);
                 await reread.Connect("", CancellationToken.None);
                 try
                 {
@@ -95,7 +97,58 @@ namespace HOBOconnect.Tests.UI
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<Element> All(Element element) =>
+        /// <summary>
+        /// A long press on a logger of the devices tab, as the platform delivers it to the tile's
+        /// long-press effect, opens the bulk mode with that logger selected; a second one is ticked,
+        /// and once the tab is left (which empties its list) the bulk configuration screen hands
+        /// both, the pressed one first, to the group they join.
+        /// </summary>
+        [Fact]
+        public void LongPressOnALogger_OpensTheBulkModeWithIt_AndBothTickedLoggersGoToTheGroup()
+        {
+            var container = UISession.StartWithHostServices();
+            // As Forms.Init does: the renderers and effects that the app's assemblies export (the
+            // Android part's long-press effect among them).
+            NordeTor.UI.Droid.Effects.AndroidLongPressEffect.Initialize();
+            Xamarin.Forms.Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+            var mainPage = (NavigationPage)container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
+            {
+                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
+                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
+            }).GetMainPage();
+            Application.Current.MainPage ??= mainPage;
+            var page = (DevicesPage)((NavigationPage)((TabbedPage)mainPage.RootPage).Children.Single()).RootPage;
+            var devices = container.GetInstance<DevicesViewModel>();
+            page.SendAppearing();
+            devices.SearchTextChanged(string.Empty);
+            var loggers = new[] { 20123591, 20123592 }.Select(serial => (IDevice)Found(new MockNativeBleDevice(serial, 0x2201, 0x00, 80))).ToList();
+            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = loggers });
+            UISession.WaitFor(() => loggers.All(l => devices.FilteredDevices.Any(d => d.Device == l)), 10);
+            var rows = ((ITemplatedItemsView<Cell>)page.Resources["ListViewTemplate"]).TemplatedItems;
+            View Tile(IDevice logger)
+            {
+                var row = (ViewCell)Enumerable.Range(0, rows.Count).Select(i => rows[i]).First(r => ((IDeviceInfo)r.BindingContext).Device == logger);
+                CellFactory.GetCell(row, null, null, Android.App.Application.Context, null);
+                return row.View;
+            }
+
+            Platform.GetRenderer(Tile(loggers[1]).FindByName<Grid>("AdvertisementTile")).View.PerformLongClick();
+            var bulk = devices.DevicesBulkConfigurationViewModel;
+            Assert.True(bulk.IsInBulkConfigurationMode);
+            var check = All(Tile(loggers[0])).OfType<CheckBox>().Single();
+            ((IElementController)check).SetValueFromRenderer(CheckBox.IsCheckedProperty, true);
+            devices.StopDiscovery();
+
+            container.GetInstance<BulkConfigurationSetupViewModel>().AddSelectedLoggersCommand.Execute(null);
+            Assert.Equal(new[] { loggers[1], loggers[0] }, container.GetInstance<SelectConfigurationGroupViewModel>().Devices);
+            // A second long press leaves the mode.
+            bulk.SwitchToToBulkConfigurationModeCommand.Execute(null);
+        }
+
+        private static Device Found(MockNativeBleDevice mock) =>
+            new Device(NorsaFen.Current.GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+
+        private static IEnumerable<Element> All(Element element) =>
             new[] { element }.Concat(element.LogicalChildren.SelectMany(All));
     }
 }

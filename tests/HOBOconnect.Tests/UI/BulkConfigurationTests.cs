@@ -34,15 +34,8 @@ namespace HOBOconnect.Tests.UI
         public async Task GroupedLogger_IsConfiguredWithTheSettingsChangedOnIt()
         {
             Sdk.Reset();
-            var container = UISession.Start();
+            var container = UISession.StartWithHostServices();
             container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
-            if (!container.CanGetInstance(typeof(IFileService), string.Empty))
-                container.Register<IFileService>(factory => new TempFileService(), new PerContainerLifetime());
-            // The host's location service and secure storage, which no part provides yet.
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
-            if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
-                container.Register<ILocationService>(factory => null);
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mock = new MockNativeBleDevice(20123480, 0x2301, 0x00, 80);
             await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);

@@ -50,11 +50,25 @@ namespace HOBOconnect.Tests.UI
                     container.Register<BaseViewModel>(new PerContainerLifetime());
                     container.Register<DevicesViewModel>(new PerContainerLifetime());
                     container.Register<DeviceDetailsViewModel>(new PerContainerLifetime());
+                    container.Register<NordeTor.UI.ViewModels.BulkConfiguration.SelectConfigurationGroupViewModel>(new PerContainerLifetime());
                     container.GetInstance<INavigationService>().ConfigureMapping(typeof(DevicesViewModel), typeof(DevicesPage));
                     _started = true;
                 }
             }
             return Bootstrapper.Container;
+        }
+
+        /// <summary>The container with the host's file service, secure storage and location service too.</summary>
+        public static IServiceContainer StartWithHostServices()
+        {
+            var container = Start();
+            if (!container.CanGetInstance(typeof(IFileService), string.Empty))
+                container.Register<IFileService>(factory => new HOBOconnect.Tests.BL.TempFileService(), new PerContainerLifetime());
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            if (!container.CanGetInstance(typeof(global::LorraVex.Utilities.ILocationService), string.Empty))
+                container.Register<global::LorraVex.Utilities.ILocationService>(factory => null);
+            return container;
         }
 
         private class HostAppVersion : IAppVersion

@@ -93,7 +93,7 @@ namespace NordeTor.UI.ViewModels.BulkConfiguration
         private void AddSelectedLoggers()
         {
             var devicesViewModel = Bootstrapper.Container.GetInstance<DevicesViewModel>();
-            var selected = devicesViewModel.DevicesBulkConfigurationViewModel?.SelectedDevices.Select(d => d.Device).Where(d => d != null).ToList();
+            var selected = devicesViewModel.DevicesBulkConfigurationViewModel?.SelectedDevices;
             if (selected == null || selected.Count == 0)
                 return;
 

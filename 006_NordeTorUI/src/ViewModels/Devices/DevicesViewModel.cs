@@ -491,6 +491,7 @@ namespace NordeTor.UI.ViewModels.Devices
 			var deviceInfo = Bootstrapper.Container.GetInstance<IDevice, IDeviceInfo>(updatedDevice);
 
 			DevicesBulkConfigurationViewModel.Devices = FilteredDevices;
+			DevicesBulkConfigurationViewModel.Follow(deviceInfo);
 
 			return deviceInfo;
 		}
