@@ -1445,6 +1445,9 @@ namespace LorraVex.Utilities
 
         public static DeviceType GetDeviceType(this short modelNumber)
         {
+            // A gateway takes the gateway path (network setup at once), simulated or not.
+            if (IsGateway(modelNumber.ToString()))
+                return DeviceType.CLIPX;
             if (NorsaFen.UseMockBleImplementation)
             {
                 return NorsaFen.Current.SDKMode == SDKMode.NoLegacySDKSupport ? DeviceType.Cable : DeviceType.Logger;

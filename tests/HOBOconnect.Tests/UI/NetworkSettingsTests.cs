@@ -17,9 +17,9 @@ namespace HOBOconnect.Tests.UI
         [Fact]
         public async Task A_gateway_network_setup_that_completes_is_announced_as_a_success()
         {
-            var container = UISession.Start();
-            container.Register<NetworkSettingsPopupViewModel>(new PerContainerLifetime());
-            var vm = container.GetInstance<NetworkSettingsPopupViewModel>();
+            UISession.Start();
+            // A view model of its own: the app's single one keeps following later setups.
+            var vm = new NetworkSettingsPopupViewModel();
             var success = new TaskCompletionSource<bool>();
             Action<GatewayNetworkConfigurationSuccess> handler = _ => success.TrySetResult(true);
             GalraLio.AppMessenger.Subscribe(handler);

@@ -28,9 +28,9 @@ namespace LorraVex.Devices.Mock
     public partial class MockNativeBleDevice : IDataStream
     {
         /// <summary>
-        /// Models the mock invents, all MX loggers the SDK supports.
+        /// Models the mock invents, MX loggers the SDK supports and the MX gateway.
         /// </summary>
-        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL, CTD_MODEL, CTD_MODEL + 1 };
+        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL, CTD_MODEL, CTD_MODEL + 1, GATEWAY_MODEL };
 
         /// <summary>
         /// The pH logger (MX2501): a temperature channel and the pH electrode's millivolts.
@@ -178,7 +178,7 @@ namespace LorraVex.Devices.Mock
                 data[0] = MAX_PACKET_LENGTH - 1;
                 Array.Copy(BitConverter.GetBytes(SerialNumber), 0, data, 1, 4);
                 Array.Copy(BitConverter.GetBytes(ModelNumber), 0, data, 5, 2);
-                data[7] = PACKET_REVISION;
+                data[7] = ModelNumber == GATEWAY_MODEL ? GATEWAY_PACKET_REVISION : PACKET_REVISION;
                 data[8] = (byte)(_passkey != null ? 0x01 : 0);
                 data[9] = StatusBits;
                 data[10] = 0;
@@ -267,6 +267,8 @@ namespace LorraVex.Devices.Mock
         private byte[] Answer(DeviceCommands command)
         {
             byte[] bytes = command.CommandBytes ?? Array.Empty<byte>();
+            if (ModelNumber == GATEWAY_MODEL)
+                return GatewayAnswer(command, bytes);
             if (IsConductivityLogger && AnswerConductivity(command.CommandName, bytes) is byte[] conductivityReply)
                 return conductivityReply;
             switch (command.CommandName)

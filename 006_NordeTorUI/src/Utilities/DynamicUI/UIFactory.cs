@@ -36,7 +36,10 @@ namespace NordeTor.UI.Utilities.DynamicUI
 			{"CO2AltitudeConfig",      typeof(CO2AltituteConfigView)},
 			{"DynamicSensorConfig",      typeof(DynamicSensorConfigView)},
 			{"RadioSelection", typeof(RadioButtonsViewCell)},
-			{"StaticInfo", typeof(StaticInfoViewCell)}
+			{"StaticInfo", typeof(StaticInfoViewCell)},
+			{"NetworkSettings", typeof(NetworkSettingsConfigViewCell)},
+			{"WiFiConfig", typeof(WiFiConfigViewCell)},
+			{"EthernetConfig", typeof(EthernetConfigViewCell)}
 		};
 
 		/// <summary>
