@@ -1,6 +1,6 @@
 // Stand-in for the Android OS starting the app: the phone's screen, as text. It shows the page on top (open
 // popups and modal pages over the navigation stack over the selected tab): the tabs, the title, then each
-// visible label, button, entry, search bar, switch, check box, picker and list item with a number. Typed commands reach
+// visible label, button, entry, search bar, switch, check box, picker, date, time and list item with a number. Typed commands reach
 // those elements as a touch would: tap N, type N text, hold N (a long press), back, tab N, quit. As the screen brings a page to the
 // front it sends the page Appearing (and the page it covers Disappearing), as a shown page gets them.
 using System;
@@ -314,6 +314,14 @@ namespace AndroidHost
                     Add($"{{{picker.Title}: {picker.Items.ElementAtOrDefault(picker.SelectedIndex)}}} ({picker.Items.Count} choices)",
                         () => FromTouch(picker, Picker.SelectedIndexProperty, picker.Items.Count == 0 ? -1 : (picker.SelectedIndex + 1) % picker.Items.Count),
                         value => FromTouch(picker, Picker.SelectedIndexProperty, int.TryParse(value, out var n) ? n - 1 : picker.Items.IndexOf(value)));
+                    return;
+                case DatePicker date:
+                    Add($"{{date: {date.Date:yyyy-MM-dd}}}", null,
+                        value => { if (DateTime.TryParse(value, out var day)) FromTouch(date, DatePicker.DateProperty, day.Date); });
+                    return;
+                case TimePicker time:
+                    Add($"{{time: {time.Time:hh\\:mm}}}", null,
+                        value => { if (TimeSpan.TryParse(value, out var clock)) FromTouch(time, TimePicker.TimeProperty, clock); });
                     return;
                 case ListView list:
                     Walk(list.Header as View, null);
