@@ -6,7 +6,7 @@ namespace LorraVex.HOBO
         // written in reduced byte format: these two-byte numbers start 0x88. The END tag is
         // written 0xFF 0xFF and known as 0xFFFF once read (IsKnownTag). The numbers that the code
         // writes as literals (water level, density, alarm limits, conductivity calibration,
-        // series name) are used as they stand; the others follow in order.
+        // series name, the stop options) are used as they stand; the others follow in order.
         public const uint kTAG_USB_VID = 34817;
         public const uint kTAG_USB_PID = 34818;
         public const uint kTAG_USB_VERSION = 34819;
@@ -97,7 +97,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_EEPROM_SERIAL_STRING = 34905;
         public const uint kTAG_SAMPLE_INTERVAL = 34906;
         public const uint kTAG_TRIGGER_THRESHOLD = 34907;
-        public const uint kTAG_WRAP = 34908;
+        public const uint kTAG_WRAP = 34915;
         public const uint kTAG_DA_DATA = 34909;
         public const uint kTAG_DA_ID = 34910;
         public const uint kTAG_DA_RAW_SERIES = 34911;
@@ -105,7 +105,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_DA_SUB_SERIAL = 34913;
         public const uint kTAG_DA_VERSION = 34914;
         public const uint kTAG_DA_SERIES_NAME = 34922;
-        public const uint kTAG_DA_PARAMS = 34915;
+        public const uint kTAG_DA_PARAMS = 34908;
         public const uint kTAG_DA_SERIES_NOTES = 34916;
         public const uint kTAG_WATER_DENSITY = 34925;
         public const uint kTAG_WATER_TEMP = 34917;
@@ -128,8 +128,8 @@ namespace LorraVex.HOBO
         public const uint kTAG_START_OF_EEDATA = 34936;
         public const uint kTAG_GROUP_START = 34937;
         public const uint kTAG_CHANNEL_BITSIZE = 34938;
-        public const uint kTAG_STOP_TIME = 34939;
-        public const uint kTAG_STOP_BTN = 34940;
+        public const uint kTAG_STOP_TIME = 34961;
+        public const uint kTAG_STOP_BTN = 34962;
         public const uint kTAG_STEALTH_MODE = 34941;
         public const uint kTAG_PULSE_LOCKOUT = 34942;
         public const uint kTAG_CHANNEL_EVENT_NAME = 34943;
@@ -150,8 +150,8 @@ namespace LorraVex.HOBO
         public const uint kTAG_STATE_CALIBRATION_OPTION = 34958;
         public const uint kTAG_LOCKOUT_TIME32 = 34959;
         public const uint kTAG_LCD_SCALE = 34960;
-        public const uint kTAG_STEINHART_HART_A = 34961;
-        public const uint kTAG_STEINHART_HART_B = 34962;
+        public const uint kTAG_STEINHART_HART_A = 34939;
+        public const uint kTAG_STEINHART_HART_B = 34940;
         public const uint kTAG_STEINHART_HART_C = 34963;
         public const uint kTAG_STEINHART_HART_D = 34964;
         public const uint kTAG_STEINHART_HART_OHMS = 34965;
@@ -159,7 +159,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_CALIBRATION_VALUE_2 = 34967;
         public const uint kTAG_CALIBRATION_VALUE_3 = 34968;
         public const uint kTAG_MIN_MAX_AVG_STDDEV = 34969;
-        public const uint kTAG_BTN_RESTART = 34970;
+        public const uint kTAG_BTN_RESTART = 34993;
         public const uint kTAG_ALARM_HYSTERESIS_MODE = 34971;
         public const uint kTAG_MAINTAIN_ALARM_MODE = 34972;
         public const uint kTAG_ALARM_BURST_MODE = 34973;
@@ -189,7 +189,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_WATER_DENSITY_UNITS = 35020;
         public const uint kTAG_CALC_WATER_LEVEL = 35021;
         public const uint kTAG_REM_SENSOR_PID = 34992;
-        public const uint kTAG_REM_SENSOR_CALIB_DATE = 34993;
+        public const uint kTAG_REM_SENSOR_CALIB_DATE = 34970;
         public const uint kTAG_ALARM_HYSTERESIS_LOW = 34994;
         public const uint kTAG_ALARM_HYSTERESIS_HIGH = 34995;
         public const uint kTAG_USER_ID = 34996;

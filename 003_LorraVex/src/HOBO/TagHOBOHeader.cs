@@ -650,11 +650,13 @@ namespace LorraVex.HOBO
                 TelnotroDevice.SetProperty("UserName", new PropertyValue(TAG_TYPEID.TYPEIDString, NorsaFen.Current.GetInstance<IUtilityService>().GetUserName()));
             }
 
-            // The data file's own tags (name, model, serial, versions, start of data, wrap and the
-            // ones set up above) that no required tag writes expand the header, so that a readout
-            // opens as a data file. The logger-only tags (numbered from HOBO_TAG_99_THRESHOLD) and
-            // the channel tags are not among them.
-            var requiredNumbers = FetchRequiredTagsForLogger().Where(t => t != null).Select(t => t.GetTagNumber()).ToList();
+            // The data file's own tags (name, model, serial, versions, start of data and the ones
+            // set up above) that neither a required tag nor the stop options (stop time, button,
+            // restart, wrap) write expand the header, so that a readout opens as a data file. The
+            // logger-only tags (numbered from HOBO_TAG_99_THRESHOLD) and the channel tags are not
+            // among them.
+            var requiredNumbers = FetchRequiredTagsForLogger().Where(t => t != null).Select(t => t.GetTagNumber())
+                .Concat(new[] { HOBOHeaderTag.kTAG_STOP_TIME, HOBOHeaderTag.kTAG_STOP_BTN, HOBOHeaderTag.kTAG_BTN_RESTART, HOBOHeaderTag.kTAG_WRAP }).ToList();
             var expansion = new List<byte>();
             foreach (var tag in HOBOHeaderTag.m_knownTagList.Values)
             {

@@ -147,9 +147,26 @@ namespace LorraVex.Devices.Mock
 
         /// <summary>
         /// The advertised state: 0x02 logging, 0x04 awaiting a delayed start, 0x08 awaiting a
-        /// button start, 0x10 not read out.
+        /// button start, 0x10 not read out. A launched logger follows the start type in its
+        /// header: it waits out its delay (next interval, date/time), or waits for its button,
+        /// which no one pushes here.
         /// </summary>
-        public byte StatusBits { get; private set; }
+        public byte StatusBits
+        {
+            get => _statusBits != 0x12 ? _statusBits : AwaitsButton ? (byte)0x18 : DelaysStart && DateTime.UtcNow < _launchedAt?.AddSeconds(_delaySeconds) ? (byte)0x14 : _statusBits;
+            private set => _statusBits = value;
+        }
+
+        private byte _statusBits;
+
+        /// <summary>
+        /// The start type of the header last written whole (the HOBO mark goes last).
+        /// </summary>
+        private Definitions.StartOptions _startType;
+
+        private bool AwaitsButton => _startType == Definitions.StartOptions.OnButtonPush || _startType == Definitions.StartOptions.OnButtonPushDelay;
+
+        private bool DelaysStart => _startType == Definitions.StartOptions.NextLoggingInterval || _startType == Definitions.StartOptions.AfterDelay || _startType == Definitions.StartOptions.OnDate;
 
         public byte BatteryPercent { get; }
 
@@ -336,6 +353,8 @@ namespace LorraVex.Devices.Mock
                         int address = UtilityMethods.ExtractInteger(bytes, 5, 2);
                         int length = Math.Max(0, Math.Min(bytes.Length - 7, _memory.Length - address));
                         Array.Copy(bytes, 7, _memory, address, length);
+                        if (address == 0 && _memory[1] == (byte)'O')
+                            _startType = (Definitions.StartOptions)(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", HOBOHeaderTag.GetHeaderTagList(_memory.Take(HEADER_SIZE).ToArray()))?.GetBytesAsUnsignedInt8() ?? 0);
                         return Echo(bytes, 0);
                     }
 
@@ -459,7 +478,7 @@ namespace LorraVex.Devices.Mock
             if (_launchedAt == null || !ChannelBits.TryGetValue(ModelNumber, out var bits))
                 return;
 
-            double elapsed = ((_stoppedAt ?? DateTime.UtcNow) - _launchedAt.Value).TotalSeconds - _delaySeconds;
+            double elapsed = AwaitsButton ? -1 : ((_stoppedAt ?? DateTime.UtcNow) - _launchedAt.Value).TotalSeconds - _delaySeconds;
             int recordBits = bits.Sum();
             int endBits = bits[0] + EVENT_CODE_BITS;
             int count = elapsed < 0 ? 0 : (int)(elapsed / _intervalSeconds) + 1;

@@ -66,7 +66,7 @@ namespace NordeTor.UI.ViewModels
             base.UpdateValues(message);
             var memory = DeviceService.GetProperty("StopType.MemoryOption")?.GetPropertyValue();
             if (memory != null)
-                WhenMemoryFull = memory.AsInteger8 == 1;
+                WhenMemoryFull = memory.AsInteger8 == 0;
             var time = DeviceService.GetProperty("StopType.TimeOption")?.GetPropertyValue();
             StopOnDate = time != null && time.AsInteger8 == 2;
             var date = DeviceService.GetProperty("StopType.TimeOption.DateTime")?.GetPropertyValue();
@@ -92,7 +92,7 @@ namespace NordeTor.UI.ViewModels
 
         private async Task Done()
         {
-            DeviceService.SetProperty("StopType.MemoryOption", new PropertyValue((byte)(WhenMemoryFull ? 1 : 0)));
+            DeviceService.SetProperty("StopType.MemoryOption", new PropertyValue((byte)(WhenMemoryFull ? 0 : 1)));
             DeviceService.SetProperty("StopType.TimeOption", new PropertyValue((byte)(StopOnDate ? 2 : 0)));
             if (StopOnDate)
                 DeviceService.SetProperty("StopType.TimeOption.DateTime", new PropertyValue(StopDate.Date.Add(StopTime).ToUniversalTime()));
