@@ -19,6 +19,7 @@ namespace LorraVex.Devices.Mock
     {
         private const short GATEWAY_MODEL = 0x5001;
         private const byte GATEWAY_PACKET_REVISION = 64;
+        private const string GATEWAY_VERSION = "1.0.0";
 
         private GATEWAY_NETWORK_TYPE _networkType = GATEWAY_NETWORK_TYPE.ETHERNET;
         private string _ssid = string.Empty;
@@ -102,8 +103,8 @@ namespace LorraVex.Devices.Mock
 
                 case "CommandGATEWAYSTATUS":
                     // Status flags (network connected in bits 2 and 3), then times, loggers in
-                    // range and message code, all 0.
-                    return Echo(bytes, 13, 0x08);
+                    // range and message code, all 0, then the gateway's version.
+                    return Echo(bytes, 13, 0x08).Concat(Encoding.ASCII.GetBytes(GATEWAY_VERSION)).ToArray();
 
                 case "GETGATEWAYNAME":
                 case "GATEWAYWEBSERVICEURL":
