@@ -657,6 +657,12 @@ namespace LorraVex.HOBO
             // among them.
             var requiredNumbers = FetchRequiredTagsForLogger().Where(t => t != null).Select(t => t.GetTagNumber())
                 .Concat(new[] { HOBOHeaderTag.kTAG_STOP_TIME, HOBOHeaderTag.kTAG_STOP_BTN, HOBOHeaderTag.kTAG_BTN_RESTART, HOBOHeaderTag.kTAG_WRAP }).ToList();
+            // Nor are the tags the model's own conversions write (such as the water parameters):
+            // a tag written twice would be read from its second place and edited in its first.
+            var special = new TagHOBOHeader(TelnotroDevice, Properties, _logger);
+            int specialEnd = new PropertyConversions(TelnotroDevice, _logger).ConvertOutboundSpecialProperties(special, 0);
+            for (uint at = 0; at < specialEnd; at += new HOBOHeaderTag(special.LoggerHeader, at).GetFullLength())
+                requiredNumbers.Add(new HOBOHeaderTag(special.LoggerHeader, at).GetTagNumber());
             var expansion = new List<byte>();
             foreach (var tag in HOBOHeaderTag.m_knownTagList.Values)
             {

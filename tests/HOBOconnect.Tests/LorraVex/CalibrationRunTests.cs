@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Common;
@@ -13,7 +15,15 @@ using LorraVex.Logs;
 using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
 using LorraVex.Utilities;
+using LightInject;
+using NordeTor.UI.Pages;
+using NordeTor.UI.Utilities;
+using NordeTor.UI.ViewCells.Config;
+using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.ConfigViewModels;
+using Xamarin.Forms;
 using Xunit;
+using Device = LorraVex.Devices.Device;
 using static LorraVex.Commands.DeviceCommands;
 
 namespace HOBOconnect.Tests.LorraVex
@@ -123,5 +133,74 @@ namespace HOBOconnect.Tests.LorraVex
                 device.Disconnect().Wait();
             }
         }
+    }
+}
+
+namespace HOBOconnect.Tests.UI
+{
+    [Collection("NorsaFen")]
+    public class WaterLevelCalibrationTests
+    {
+        /// <summary>
+        /// A water level logger's details show its water parameters row; what its popup sets is
+        /// written by the start, and a new reference level saved while it logs goes to the
+        /// logger at once through the reference water level calibration.
+        /// </summary>
+        [Fact]
+        public async Task WaterParameters_AreWrittenByTheStart_AndAReferenceSavedWhileLoggingAtOnce()
+        {
+            BL.Sdk.Reset();
+            var container = UISession.Start();
+            var deviceService = container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var mock = new MockNativeBleDevice(20123483, 0x2406, 0x00, 80);
+            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
+            await BL.Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123483") != null);
+            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123483");
+            await device.Connect("", CancellationToken.None);
+            await BL.Sdk.Until(() => deviceService.ConnectedDevice == device);
+
+            var details = container.GetInstance<DeviceDetailsViewModel>();
+            var page = new DeviceDetailsPage { BindingContext = details };
+            await details.InitializeAsync();
+            try
+            {
+                var water = (WaterParameterPopupViewModel)All(page).OfType<WaterDensityConfigViewCell>().Single().BindingContext;
+                water.ReferenceWaterLevelValue = "1.5";
+                water.WaterDensities[0].IsCheckVisible = false;
+                water.WaterDensities[1].IsCheckVisible = true;
+                await ((AsyncCommand)water.SaveCommand).ExecuteAsync();
+                Assert.True(await details.StartLogging());
+                // The scanner hears it logging, as it advertises again and again.
+                await BL.Sdk.Until(() =>
+                {
+                    NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60).Wait();
+                    return device.IsLogging;
+                });
+
+                water.ReferenceWaterLevelValue = "2.25";
+                await ((AsyncCommand)water.SaveCommand).ExecuteAsync();
+            }
+            finally
+            {
+                await details.CloseConnection();
+            }
+
+            var reread = new Device(NorsaFen.Current.GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            await reread.Connect("", CancellationToken.None);
+            try
+            {
+                Assert.True(reread.IsLogging);
+                Assert.Equal(2.25f, reread.GetProperty("ReferenceWaterLevel").GetPropertyValue().AsFloat);
+                Assert.Equal(1025f, reread.GetProperty("WaterDensity").GetPropertyValue().AsFloat);
+            }
+            finally
+            {
+                await reread.Disconnect();
+            }
+        }
+
+        private static IEnumerable<Element> All(Element element) =>
+            new[] { element }.Concat(element.LogicalChildren.SelectMany(All));
     }
 }

@@ -30,7 +30,7 @@ namespace LorraVex.Devices.Mock
         /// <summary>
         /// Models the mock invents, MX loggers the SDK supports and the MX gateway.
         /// </summary>
-        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL, CTD_MODEL, CTD_MODEL + 1, GATEWAY_MODEL };
+        private static readonly short[] MockModels = { 0x2201, 0x2202, 0x2301, 0x2302, PH_MODEL, CTD_MODEL, CTD_MODEL + 1, GATEWAY_MODEL, WATER_LEVEL_MODEL };
 
         /// <summary>
         /// The pH logger (MX2501): a temperature channel and the pH electrode's millivolts.
@@ -63,7 +63,8 @@ namespace LorraVex.Devices.Mock
             { 0x2302, new[] { 12, 14 } },
             { PH_MODEL, new[] { 12, 16 } },
             { CTD_MODEL, new[] { 32, 32, 32, 32 } },
-            { CTD_MODEL + 1, new[] { 32, 32, 32, 32 } }
+            { CTD_MODEL + 1, new[] { 32, 32, 32, 32 } },
+            { WATER_LEVEL_MODEL, new[] { 32, 32 } }
         };
 
         /// <summary>
@@ -137,6 +138,8 @@ namespace LorraVex.Devices.Mock
             Tag(HOBOHeaderTag.kTAG_START_OF_DATA, new byte[] { 0, 0, HEADER_SIZE >> 8, HEADER_SIZE & 0xFF });
             if (IsConductivityLogger)
                 FactoryConductivityCalibration(Tag);
+            if (ModelNumber == WATER_LEVEL_MODEL)
+                FactoryWaterParameters(Tag);
             header.Add(0xFF);
             header.Add(0xFF);
             return header.ToArray();
@@ -461,6 +464,8 @@ namespace LorraVex.Devices.Mock
                 noise = _random.Next(-40, 41);
             if (IsConductivityLogger)
                 return ConductivityLoggerReading(ordinal, noise);
+            if (ModelNumber == WATER_LEVEL_MODEL)
+                return WaterLevelLoggerReading(ordinal, noise);
             if (ordinal == 1)
                 return 2048 + noise;
             if (ModelNumber == PH_MODEL)

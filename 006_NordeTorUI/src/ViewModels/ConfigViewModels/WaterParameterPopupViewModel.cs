@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using LightInject;
+using LorraVex.Devices.Calibration.WaterDepth;
 using LorraVex.Devices.Properties;
 using NordeTor.BL.Messages;
 using NordeTor.BL.Models;
@@ -22,7 +23,8 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
     /// the time it was taken (when a HOBO file is viewed) and the water density with its units.
     /// The logger keeps the level in metres and the density in kg/m³ (a density of 0 is fresh
     /// water adjusted for temperature); a units code of 0 is SI, 1 US. Save writes the values
-    /// to the logger's properties.
+    /// to the logger's properties, and to a logger that is logging at once through its reference
+    /// water level calibration.
     /// </summary>
     public class WaterParameterPopupViewModel : InfoConfigViewCellViewModel
     {
@@ -133,6 +135,10 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
             ConfiguredDevice?.SetProperty("ReferenceWaterLevelTime", new PropertyValue(referenceTimeOffset));
             ConfiguredDevice?.SetProperty("WaterDensity", new PropertyValue(density));
             ConfiguredDevice?.SetProperty("WaterDensityUnits", new PropertyValue(SelectedUnits(WaterDensityUnits)));
+            // A logger that is logging takes the new reference at once (a stopped one with its
+            // next launch).
+            if (!IsHoboFileViewMode && ConfiguredDevice?.IsLogging == true && ConfiguredDevice.IsConnected)
+                await new RefWaterLevelCalibration(ConfiguredDevice, LorraVex.NorsaFen.Current.Logger).Start();
             await base.SaveTapped();
         }
 
