@@ -14,6 +14,13 @@ namespace NordeTor.UI.Popups
             InitializeComponent();
         }
 
+        /// <summary>Each opening starts from an empty field and the logger's current lock state.</summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            (BindingContext as PasswordViewModel)?.OnAppearing();
+        }
+
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();

@@ -127,13 +127,13 @@ namespace NordeTor.UI.Services.NavigationService
 
         private async Task ShowAsync(Page page, DisplayType displayType)
         {
-            page.Behaviors.Add(new PageLifeCycleAwareBehavior());
             if (displayType == DisplayType.Popup)
             {
                 await MainPage.Navigation.PushPopupAsync((PopupPage)page);
             }
             else
             {
+                page.Behaviors.Add(new PageLifeCycleAwareBehavior());
                 await MainPage.Navigation.PushAsync(page);
             }
         }
