@@ -199,10 +199,10 @@ namespace LorraVex.HOBO
         public const uint kTAG_CONFIGURING_WEBSERVICE_URL = 35002;
         public const uint kTAG_CONFIGURATION_ID = 35003;
         public const uint kTAG_WATER_DETECT_BLE_MODE = 35004;
-        public const uint kTAG_PH_CAL_SLOPE = 35005;
-        public const uint kTAG_PH_CAL_OFFSET = 35006;
-        public const uint kTAG_PH_CAL_DATE = 35007;
-        public const uint kTAG_PH_CAL_BUFFERS = 35008;
+        public const uint kTAG_PH_CAL_SLOPE = 35033;
+        public const uint kTAG_PH_CAL_OFFSET = 35034;
+        public const uint kTAG_PH_CAL_DATE = 35035;
+        public const uint kTAG_PH_CAL_BUFFERS = 35036;
         public const uint kTAG_INCLUDE_LOCATION_IN_EVENTS = 35009;
         public const uint kTAG_CLOUD_CONFIG_ID = 35010;
         public const uint kTAG_IS_GATEWAY_LOGGER = 35011;

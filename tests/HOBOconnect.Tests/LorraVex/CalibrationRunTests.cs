@@ -9,7 +9,10 @@ using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Calibration.pH;
 using Conductivity = LorraVex.Devices.Calibration.Conductivity;
+using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Mock;
+using LorraVex.Devices.Properties;
+using LorraVex.HOBO;
 using LorraVex.Platform.BLE;
 using LorraVex.Logs;
 using LorraVex.Platform.Devices;
@@ -54,7 +57,8 @@ namespace HOBOconnect.Tests.LorraVex
 
         /// <summary>
         /// The simulated electrode stands in the buffer each step reads (pH 7, 4, 10), so all three
-        /// read stable and the logger answers the calibration written to it.
+        /// read stable; the logger answers the calibration written to it, and its read-out file
+        /// carries it after a launch.
         /// </summary>
         [Fact]
         public void PHCalibration_ReadsThreeBuffers_AndTheLoggerHoldsThem()
@@ -80,6 +84,14 @@ namespace HOBOconnect.Tests.LorraVex
                 var held = device.ExecuteCommand(new CommandGETPHCAL(logger)).Result.ResponseData;
                 Assert.InRange(UtilityMethods.ConvertBytesToUInt16(held, 2) / 10000.0, 0.97, 1.03);
                 Assert.Equal(new[] { 7f, 4f, 10f }, new[] { 0, 1, 2 }.Select(i => MathF.Round(UtilityMethods.ConvertToFloat(held, 10 + 12 * i + 8))));
+
+                // A launch writes it into the header, so the read-out file carries it.
+                Assert.Equal(ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY, device.ConfigureDevice().Result.ConfigureState);
+                Thread.Sleep(1200);
+                Assert.True(device.OffloadDeviceMemory(CancellationToken.None).Result);
+                var file = new HOBOBufferParser().Parse(device.DeviceMemory.GetHeaderAndDeviceData()).Result;
+                dynamic kept = ((List<DynamicProperty>)file.Device.GetProperty("PHCalibrations").GetPropertyValue().Value)[0];
+                Assert.InRange((double)kept.slope, 0.97, 1.03);
             }
             finally
             {
