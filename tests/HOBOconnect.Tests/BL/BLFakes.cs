@@ -7,7 +7,11 @@ using System.Threading.Tasks;
 using LightInject;
 using LorraVex;
 using LorraVex.Bulk;
+using LorraVex.Advertisements;
 using LorraVex.Cloud;
+using LorraVex.Devices;
+using LorraVex.Devices.Mock;
+using LorraVex.Platform.Devices;
 using HOBOconnect.Tests.LorraVex;
 using NordeTor.BL.Interfaces;
 using NordeTor.BL.Models;
@@ -46,6 +50,22 @@ namespace HOBOconnect.Tests.BL
                 }
             }
             Uploads.Reset();
+        }
+
+        /// <summary>
+        /// The loggers advertise as a scanner hears them, again and again (one advertisement can go
+        /// stale before the dispatcher's next tick), until the SDK lists each; their devices.
+        /// </summary>
+        public static async Task<List<Device>> Advertise(params MockNativeBleDevice[] mocks)
+        {
+            var dispatcher = NorsaFen.Current.GetInstance<AdvertisementDispatcher>();
+            await Until(() =>
+            {
+                foreach (var mock in mocks)
+                    dispatcher.RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60).Wait();
+                return mocks.All(m => NorsaFen.Current.DeviceManager.FindBySerialNumber(m.SerialNumber.ToString()) != null);
+            });
+            return mocks.Select(m => (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber(m.SerialNumber.ToString())).ToList();
         }
 
         public static async Task Until(Func<bool> condition, int timeoutMs = 20000)

@@ -45,7 +45,10 @@ namespace HOBOconnect.Tests.Droid
             // The app's main page, over which the progress dialog opens.
             var navigation = container.GetInstance<INavigationService>();
             if (navigation.GetMainPage() == null)
-                Application.Current.MainPage = navigation.InitializeNavigation(new[] { new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) } }).GetMainPage();
+                navigation.InitializeNavigation(new[] { new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) } });
+            // The settings open their pages there, from its root, whatever earlier tests left.
+            Application.Current.MainPage = navigation.GetMainPage();
+            Application.Current.MainPage.Navigation.PopToRootAsync().Wait();
             return (container, platform);
         }
 

@@ -166,9 +166,7 @@ namespace HOBOconnect.Tests.UI
             var deviceService = container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mock = new MockNativeBleDevice(20123483, 0x2406, 0x00, 80);
-            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-            await BL.Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123483") != null);
-            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123483");
+            var device = (await BL.Sdk.Advertise(mock)).Single();
             await device.Connect("", CancellationToken.None);
             await BL.Sdk.Until(() => deviceService.ConnectedDevice == device);
 

@@ -176,9 +176,7 @@ namespace HOBOconnect.Tests.LorraVex
             foreach (var serial in new[] { 20123503, 20123504 })
             {
                 var mock = new MockNativeBleDevice(serial, 0x2301, 0x00, 80);
-                await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-                HOBOconnect.Tests.UI.UISession.WaitFor(() => NorsaFen.Current.DeviceManager.FindBySerialNumber(serial.ToString()) != null);
-                var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber(serial.ToString());
+                var device = (await HOBOconnect.Tests.BL.Sdk.Advertise(mock)).Single();
                 await device.Connect("", CancellationToken.None);
                 await device.ConfigureDevice();
                 await device.Disconnect();

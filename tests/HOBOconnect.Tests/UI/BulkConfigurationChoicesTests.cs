@@ -50,10 +50,7 @@ namespace HOBOconnect.Tests.UI
             var deviceService = container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mocks = new[] { 20123581, 20123582, 20123583 }.Select(serial => new MockNativeBleDevice(serial, 0x2301, 0x00, 80)).ToList();
-            foreach (var mock in mocks)
-                await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-            await Sdk.Until(() => mocks.All(m => NorsaFen.Current.DeviceManager.FindBySerialNumber(m.SerialNumber.ToString()) != null));
-            var loggers = mocks.Select(m => (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber(m.SerialNumber.ToString())).ToList();
+            var loggers = await Sdk.Advertise(mocks.ToArray());
             var outside = loggers[2];
             await outside.Connect("", CancellationToken.None);
             await Sdk.Until(() => deviceService.ConnectedDevice == outside);

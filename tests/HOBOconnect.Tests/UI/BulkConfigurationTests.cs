@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using HOBOconnect.Tests.BL;
@@ -38,9 +39,7 @@ namespace HOBOconnect.Tests.UI
             container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mock = new MockNativeBleDevice(20123480, 0x2301, 0x00, 80);
-            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-            await Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123480") != null);
-            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123480");
+            var device = (await Sdk.Advertise(mock)).Single();
             await device.Connect("", CancellationToken.None);
             device.SetProperty("Description", new PropertyValue(TAG_TYPEID.TYPEIDString, "North tank"));
 

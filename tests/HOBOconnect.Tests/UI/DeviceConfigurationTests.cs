@@ -44,9 +44,7 @@ namespace HOBOconnect.Tests.UI
             var deviceService = container.GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mock = new MockNativeBleDevice(20123490, 0x2201, 0x00, 80);
-            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-            await Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123490") != null);
-            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123490");
+            var device = (await Sdk.Advertise(mock)).Single();
             await device.Connect("", CancellationToken.None);
             await Sdk.Until(() => deviceService.ConnectedDevice == device);
             // A logger named before.

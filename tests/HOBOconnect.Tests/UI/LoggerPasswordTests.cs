@@ -57,16 +57,16 @@ namespace HOBOconnect.Tests.UI
             Application.Current.MainPage = mainPage;
             ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
             var devices = container.GetInstance<DevicesViewModel>();
-            devices.SearchTextChanged("20123480");
+            devices.SearchTextChanged("20123515");
 
             // The logger was given a password (PASSKEY in set mode) before it is found.
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            var mock = new MockNativeBleDevice(20123480, 0x2301, 0x00, 80);
+            var mock = new MockNativeBleDevice(20123515, 0x2301, 0x00, 80);
             mock.ExecuteCommand(null, new CommandPASSKEY(logger, Encoding.UTF8.GetBytes("right12"), false), CancellationToken.None).Wait();
             var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
             GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123480"));
-            var tile = devices.FilteredDevices.First(d => d.SerialNumber == "20123480");
+            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123515"));
+            var tile = devices.FilteredDevices.First(d => d.SerialNumber == "20123515");
 
             tile.ItemTappedCommand.Execute(null);
             UISession.WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<DevicePasswordPopup>().Any());
@@ -85,7 +85,7 @@ namespace HOBOconnect.Tests.UI
 
             UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
             Assert.True(device.IsConnected);
-            Assert.Equal("right12", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123480"]);
+            Assert.Equal("right12", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123515"]);
             container.GetInstance<DeviceDetailsViewModel>().CloseConnection().Wait();
             devices.SearchTextChanged(string.Empty);
         }

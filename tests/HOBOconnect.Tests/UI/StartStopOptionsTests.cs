@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using HOBOconnect.Tests.BL;
@@ -39,9 +40,7 @@ namespace HOBOconnect.Tests.UI
             UISession.Start().GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage> { new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) } });
             SensorDefProperties.Instance.PopulateSensorDictionary();
             var mock = new MockNativeBleDevice(20123496, 0x2201, 0x00, 80);
-            await NorsaFen.Current.GetInstance<AdvertisementDispatcher>().RegisterNewAdvertisement(mock, mock.DeviceAddress, string.Empty, mock.AdvertisementData, DeviceConnectionType.BLE, -60);
-            await Sdk.Until(() => NorsaFen.Current.DeviceManager.FindBySerialNumber("20123496") != null);
-            var device = (Device)NorsaFen.Current.DeviceManager.FindBySerialNumber("20123496");
+            var device = (await Sdk.Advertise(mock)).Single();
             await device.Connect("", CancellationToken.None);
             await Sdk.Until(() => deviceService.ConnectedDevice == device);
             var stopAt = DateTime.Today.AddDays(2).AddHours(9);
