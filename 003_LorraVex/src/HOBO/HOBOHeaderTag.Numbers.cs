@@ -6,7 +6,9 @@ namespace LorraVex.HOBO
         // written in reduced byte format: these two-byte numbers start 0x88. The END tag is
         // written 0xFF 0xFF and known as 0xFFFF once read (IsKnownTag). The numbers that the code
         // writes as literals (water level, density, alarm limits, conductivity calibration,
-        // series name, the stop options) are used as they stand; the others follow in order.
+        // series name, the stop options, audible and visual alarm, logging mode, statistics,
+        // Bluetooth modes, custom scaling and remote sensor tags) are used as they stand; the
+        // others follow in order.
         public const uint kTAG_USB_VID = 34817;
         public const uint kTAG_USB_PID = 34818;
         public const uint kTAG_USB_VERSION = 34819;
@@ -95,17 +97,17 @@ namespace LorraVex.HOBO
         public const uint kTAG_RELAY_ON_LOW_BATT = 34903;
         public const uint kTAG_DISPLAY_METRIC = 34904;
         public const uint kTAG_EEPROM_SERIAL_STRING = 34905;
-        public const uint kTAG_SAMPLE_INTERVAL = 34906;
+        public const uint kTAG_SAMPLE_INTERVAL = 34913;
         public const uint kTAG_TRIGGER_THRESHOLD = 34907;
         public const uint kTAG_WRAP = 34915;
         public const uint kTAG_DA_DATA = 34909;
         public const uint kTAG_DA_ID = 34910;
         public const uint kTAG_DA_RAW_SERIES = 34911;
         public const uint kTAG_DA_SERIAL = 34912;
-        public const uint kTAG_DA_SUB_SERIAL = 34913;
+        public const uint kTAG_DA_SUB_SERIAL = 34906;
         public const uint kTAG_DA_VERSION = 34914;
         public const uint kTAG_DA_SERIES_NAME = 34922;
-        public const uint kTAG_DA_PARAMS = 34908;
+        public const uint kTAG_DA_PARAMS = 34923;
         public const uint kTAG_DA_SERIES_NOTES = 34916;
         public const uint kTAG_WATER_DENSITY = 34925;
         public const uint kTAG_WATER_TEMP = 34917;
@@ -113,7 +115,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_FILTER_DATA = 34919;
         public const uint kTAG_FILTER_RAW_SERIES = 34920;
         public const uint kTAG_FILTER_SERIAL = 34921;
-        public const uint kTAG_FILTER_SUB_SERIAL = 34923;
+        public const uint kTAG_FILTER_SUB_SERIAL = 34908;
         public const uint kTAG_FILTER_SOURCE = 34924;
         public const uint kTAG_FILTER_PROPERTY = 34926;
         public const uint kTAG_FILTER_SERIES_NAME = 34927;
@@ -139,7 +141,7 @@ namespace LorraVex.HOBO
         public const uint kTAG_CHANNEL_RUNTIME_UNITS = 34947;
         public const uint kTAG_CHANNEL_UNITS_DESCRIPTION = 34948;
         public const uint kTAG_CHANNEL_DEVICE_TYPE = 34949;
-        public const uint kTAG_CHANNEL_SCALING_SELECTOR = 34950;
+        public const uint kTAG_CHANNEL_SCALING_SELECTOR = 34972;
         public const uint kTAG_LOCKOUT_TIME = 34951;
         public const uint kTAG_LOCKOUT_MAP = 34952;
         public const uint kTAG_MAX_PULSE_FREQUENCY = 34953;
@@ -158,11 +160,11 @@ namespace LorraVex.HOBO
         public const uint kTAG_CALIBRATION_VALUE_1 = 34966;
         public const uint kTAG_CALIBRATION_VALUE_2 = 34967;
         public const uint kTAG_CALIBRATION_VALUE_3 = 34968;
-        public const uint kTAG_MIN_MAX_AVG_STDDEV = 34969;
+        public const uint kTAG_MIN_MAX_AVG_STDDEV = 34992;
         public const uint kTAG_BTN_RESTART = 34993;
         public const uint kTAG_ALARM_HYSTERESIS_MODE = 34971;
-        public const uint kTAG_MAINTAIN_ALARM_MODE = 34972;
-        public const uint kTAG_ALARM_BURST_MODE = 34973;
+        public const uint kTAG_MAINTAIN_ALARM_MODE = 34995;
+        public const uint kTAG_ALARM_BURST_MODE = 34996;
         public const uint kTAG_CHANNEL_NAME = 34974;
         public const uint kTAG_GROUP_NAME = 34975;
         public const uint kTAG_START_TYPE = 34999;
@@ -170,12 +172,12 @@ namespace LorraVex.HOBO
         public const uint kTAG_LOGGER_LOCATION_LAT = 34976;
         public const uint kTAG_LOGGER_LOCATION_LONG = 34977;
         public const uint kTAG_ADVERTISEMENT_INTERVAL = 34978;
-        public const uint kTAG_LOG_STATS_ONLY = 34979;
+        public const uint kTAG_LOG_STATS_ONLY = 35004;
         public const uint kTAG_INTERFACE_FW_VERSION = 34980;
         public const uint kTAG_CHANNEL_STATISTICS = 34981;
         public const uint kTAG_CHANNEL_CAL_MULTIPLIER = 34982;
         public const uint kTAG_CHANNEL_CAL_OFFSET = 34983;
-        public const uint kTAG_ALARM_CHIRP_PROPERTIES = 34984;
+        public const uint kTAG_ALARM_CHIRP_PROPERTIES = 35009;
         public const uint kTAG_USE_CO2_AUTO_CAL = 34985;
         public const uint kTAG_USE_CO2_ALT_COMPENSATION = 34986;
         public const uint kTAG_ALTITUDE_VALUE = 34987;
@@ -183,27 +185,27 @@ namespace LorraVex.HOBO
         public const uint kTAG_USE_CO2_MANUAL_CAL = 34989;
         public const uint kTAG_REF_WATER_LEVEL = 35015;
         public const uint kTAG_REF_WATER_LEVEL_TIME = 35016;
-        public const uint kTAG_REM_SENSOR_SN = 34990;
-        public const uint kTAG_REM_SENSOR_FW_VERSION = 34991;
+        public const uint kTAG_REM_SENSOR_SN = 35017;
+        public const uint kTAG_REM_SENSOR_FW_VERSION = 35018;
         public const uint kTAG_REF_WATER_LEVEL_UNITS = 35019;
         public const uint kTAG_WATER_DENSITY_UNITS = 35020;
         public const uint kTAG_CALC_WATER_LEVEL = 35021;
-        public const uint kTAG_REM_SENSOR_PID = 34992;
-        public const uint kTAG_REM_SENSOR_CALIB_DATE = 34970;
+        public const uint kTAG_REM_SENSOR_PID = 35022;
+        public const uint kTAG_REM_SENSOR_CALIB_DATE = 35023;
         public const uint kTAG_ALARM_HYSTERESIS_LOW = 34994;
-        public const uint kTAG_ALARM_HYSTERESIS_HIGH = 34995;
-        public const uint kTAG_USER_ID = 34996;
+        public const uint kTAG_ALARM_HYSTERESIS_HIGH = 34950;
+        public const uint kTAG_USER_ID = 34973;
         public const uint kTAG_ACCOUNT_ID = 34997;
         public const uint kTAG_FILTER_START_DAY = 34998;
-        public const uint kTAG_POWERSAVE_BLE_MODE = 35001;
+        public const uint kTAG_POWERSAVE_BLE_MODE = 35029;
         public const uint kTAG_CONFIGURING_WEBSERVICE_URL = 35002;
         public const uint kTAG_CONFIGURATION_ID = 35003;
-        public const uint kTAG_WATER_DETECT_BLE_MODE = 35004;
+        public const uint kTAG_WATER_DETECT_BLE_MODE = 35032;
         public const uint kTAG_PH_CAL_SLOPE = 35033;
         public const uint kTAG_PH_CAL_OFFSET = 35034;
         public const uint kTAG_PH_CAL_DATE = 35035;
         public const uint kTAG_PH_CAL_BUFFERS = 35036;
-        public const uint kTAG_INCLUDE_LOCATION_IN_EVENTS = 35009;
+        public const uint kTAG_INCLUDE_LOCATION_IN_EVENTS = 34984;
         public const uint kTAG_CLOUD_CONFIG_ID = 35010;
         public const uint kTAG_IS_GATEWAY_LOGGER = 35011;
         public const uint kTAG_CONDUCTIVITY_CALIBRATION = 35040;
