@@ -44,32 +44,13 @@ namespace HOBOconnect.Tests.UI
         public void ConnectedPHLogger_CalibrateOpensThePHCalibration_WhichWritesOffsetAndSlopeToTheLogger()
         {
             var container = UISession.Start();
-            SensorDefProperties.Instance.PopulateSensorDictionary();
-            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             var navigation = container.GetInstance<INavigationService>();
-            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
             navigation.ConfigureMapping(typeof(PHCalibrationPopupViewModel), typeof(PHCalibrationPopup));
             container.Register<PHCalibrationPopupViewModel>();
-            var mainPage = (NavigationPage)navigation.InitializeNavigation(new List<INavigationPage>
-            {
-                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
-            }).GetMainPage();
-            Application.Current.MainPage = mainPage;
-            ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
-            var devices = container.GetInstance<DevicesViewModel>();
-            devices.SearchTextChanged("20123471");
-
             var mock = new MockNativeBleDevice(20123471, 0x2500, 0x00, 80);
+            var (mainPage, devices, device) = UISession.FindOnDevicesTab(mock);
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
-            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123471"));
-            devices.FilteredDevices.First(d => d.SerialNumber == "20123471").ItemTappedCommand.Execute(null);
-            UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
-            var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
+            var page = UISession.OpenDetails(mainPage, devices, device);
             var details = (DeviceDetailsViewModel)page.BindingContext;
 
             PHCalibrationDataMessage last = null;

@@ -48,45 +48,22 @@ namespace HOBOconnect.Tests.UI
         {
             Sdk.Reset();
             var container = UISession.Start();
-            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
-            SensorDefProperties.Instance.PopulateSensorDictionary();
             if (!container.CanGetInstance(typeof(IFileService), string.Empty))
                 container.RegisterInstance<IFileService>(new TempFileService());
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             if (!container.CanGetInstance(typeof(ILocationService), string.Empty))
                 container.Register<ILocationService>(factory => null);
             var files = container.GetInstance<IFileService>();
             var navigation = container.GetInstance<INavigationService>();
-            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
             navigation.ConfigureMapping("StartLoggingPopup", typeof(StartLoggingPopup));
             navigation.ConfigureMapping("TimeZonePopup", typeof(TimeZonePopup));
             navigation.ConfigureMapping(typeof(StopLoggerCmdViewModel), typeof(StopLoggerCmdPopup));
             container.Register<StopLoggerCmdViewModel>(new PerContainerLifetime());
             navigation.ConfigureMapping(typeof(PasswordViewModel), typeof(PasswordPopup));
             container.Register<PasswordViewModel>(new PerContainerLifetime());
-            var sections = new List<INavigationPage>
-            {
-                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
-            };
-            var mainPage = (NavigationPage)navigation.InitializeNavigation(sections).GetMainPage();
-            Application.Current.MainPage = mainPage;
-            var devicesPage = ((TabbedPage)mainPage.RootPage).Children.Single();
-            var devices = container.GetInstance<DevicesViewModel>();
-            devicesPage.SendAppearing();
-            devices.SearchTextChanged("20123470");
-
             var mock = new MockNativeBleDevice(20123470, 0x2301, 0x00, 80);
-            var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
-            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123470"));
+            var (mainPage, devices, device) = UISession.FindOnDevicesTab(mock);
 
-            devices.FilteredDevices.First(d => d.SerialNumber == "20123470").ItemTappedCommand.Execute(null);
-
-            UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
-            var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
+            var page = UISession.OpenDetails(mainPage, devices, device);
             var details = Assert.IsType<DeviceDetailsViewModel>(page.BindingContext);
             try
             {

@@ -41,30 +41,11 @@ namespace HOBOconnect.Tests.UI
         public async Task NetworkSetInAGatewaysDetails_IsReadByTheNextConnection()
         {
             var container = UISession.Start();
-            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
             container.Register<NetworkSettingsPopupViewModel>(new PerContainerLifetime());
-            var navigation = container.GetInstance<INavigationService>();
-            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
-            var mainPage = (NavigationPage)navigation.InitializeNavigation(new List<INavigationPage>
-            {
-                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
-            }).GetMainPage();
-            Application.Current.MainPage = mainPage;
-            ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
-            var devices = container.GetInstance<DevicesViewModel>();
-            devices.SearchTextChanged("20123495");
-
             var mock = new MockNativeBleDevice(20123495, 0x5001, 0x00, 80);
+            var (mainPage, devices, device) = UISession.FindOnDevicesTab(mock);
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
-            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123495"));
-            devices.FilteredDevices.First(d => d.SerialNumber == "20123495").ItemTappedCommand.Execute(null);
-            UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
-            var page = mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
+            var page = UISession.OpenDetails(mainPage, devices, device);
             var details = (DeviceDetailsViewModel)page.BindingContext;
             try
             {

@@ -41,31 +41,11 @@ namespace HOBOconnect.Tests.UI
         [Fact]
         public void LockedLogger_AsksForItsPassword_RefusesAWrongOne_AndOpensWithTheRightOne()
         {
-            var container = UISession.Start();
-            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
-            SensorDefProperties.Instance.PopulateSensorDictionary();
-            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
-                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
-            var navigation = container.GetInstance<INavigationService>();
-            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
-            var sections = new List<INavigationPage>
-            {
-                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
-            };
-            var mainPage = (NavigationPage)navigation.InitializeNavigation(sections).GetMainPage();
-            Application.Current.MainPage = mainPage;
-            ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
-            var devices = container.GetInstance<DevicesViewModel>();
-            devices.SearchTextChanged("20123515");
-
             // The logger was given a password (PASSKEY in set mode) before it is found.
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
             var mock = new MockNativeBleDevice(20123515, 0x2301, 0x00, 80);
             mock.ExecuteCommand(null, new CommandPASSKEY(logger, Encoding.UTF8.GetBytes("right12"), false), CancellationToken.None).Wait();
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
-            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
-            UISession.WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == "20123515"));
+            var (mainPage, devices, device) = UISession.FindOnDevicesTab(mock);
             var tile = devices.FilteredDevices.First(d => d.SerialNumber == "20123515");
 
             tile.ItemTappedCommand.Execute(null);
@@ -86,7 +66,7 @@ namespace HOBOconnect.Tests.UI
             UISession.WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
             Assert.True(device.IsConnected);
             Assert.Equal("right12", NordeTor.UI.Utilities.Preferences.LoggerPassword["20123515"]);
-            container.GetInstance<DeviceDetailsViewModel>().CloseConnection().Wait();
+            UISession.Start().GetInstance<DeviceDetailsViewModel>().CloseConnection().Wait();
             devices.SearchTextChanged(string.Empty);
         }
     }

@@ -1,18 +1,32 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using HOBOconnect.Tests.LorraVex;
 using LightInject;
 using LorraVex;
 using LorraVex.Advertisements;
 using LorraVex.Cloud.Services;
+using LorraVex.Devices;
 using LorraVex.Devices.Manager;
+using LorraVex.Devices.Mock;
+using LorraVex.Logs;
+using LorraVex.Platform.BLE;
+using LorraVex.Platform.Devices;
+using LorraVex.Sensors;
+using LorraVex.Utilities;
+using NordeTor.BL.Helpers;
 using NordeTor.BL.Interfaces;
+using NordeTor.BL.Messages;
 using NordeTor.UI.Interfaces;
 using NordeTor.UI.Pages;
 using NordeTor.UI.Services.NavigationService;
 using NordeTor.UI.Services.PermissionService;
 using NordeTor.UI.Utilities;
 using NordeTor.UI.ViewModels;
+using NordeTor.UI.ViewModels.DeviceDetails;
 using NordeTor.UI.ViewModels.Devices;
+using Xamarin.Forms;
+using Device = LorraVex.Devices.Device;
 
 namespace HOBOconnect.Tests.UI
 {
@@ -101,6 +115,44 @@ namespace HOBOconnect.Tests.UI
         private class HostKeyboardService : IKeyboardService
         {
             public void HideKeyboard() { }
+        }
+
+        /// <summary>
+        /// The devices tab as the app shows it (its page appearing, so it takes connections), with
+        /// the details page mapped and its search on the simulated logger, which the scanner has
+        /// just found: the app's main page, the tab's view model and the logger.
+        /// </summary>
+        public static (NavigationPage mainPage, DevicesViewModel devices, Device device) FindOnDevicesTab(MockNativeBleDevice mock)
+        {
+            var container = Start();
+            NorsaFen.RegisterService(typeof(ITimeZoneService), typeof(TimeZoneService));
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new MemoryStorage());
+            var navigation = container.GetInstance<INavigationService>();
+            navigation.ConfigureMapping(typeof(DeviceDetailsViewModel), typeof(DeviceDetailsPage));
+            var mainPage = (NavigationPage)navigation.InitializeNavigation(new List<INavigationPage>
+            {
+                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
+                new NavigationTabPage { Title = "Devices", Page = typeof(DevicesPage), ViewModel = typeof(DevicesViewModel) },
+            }).GetMainPage();
+            Application.Current.MainPage = mainPage;
+            ((TabbedPage)mainPage.RootPage).Children.Single().SendAppearing();
+            var devices = container.GetInstance<DevicesViewModel>();
+            var serial = mock.SerialNumber.ToString();
+            devices.SearchTextChanged(serial);
+            var device = new Device(LorraVexSession.Start().GetInstance<ILogger>(), new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            GalraLio.AppMessenger.Publish(new DeviceDataChangeMessage { DiscoveredDevices = new List<IDevice> { device } });
+            WaitFor(() => devices.FilteredDevices.Any(d => d.SerialNumber == serial));
+            return (mainPage, devices, device);
+        }
+
+        /// <summary>A tap on the listed logger: the details page that it opens.</summary>
+        public static DeviceDetailsPage OpenDetails(NavigationPage mainPage, DevicesViewModel devices, Device device)
+        {
+            devices.FilteredDevices.First(d => d.SerialNumber == device.SerialNumber).ItemTappedCommand.Execute(null);
+            WaitFor(() => mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Any());
+            return mainPage.Navigation.NavigationStack.OfType<DeviceDetailsPage>().Last();
         }
 
         /// <summary>Waits for what the app does on its own threads, then checks it.</summary>
