@@ -122,6 +122,23 @@ namespace HOBOconnect.Tests.LorraVex
                 Assert.Contains("MX2301", text);
                 Assert.Contains(temperature.Average(p => p.value).ToString("##.00"), text);
                 Assert.Contains(temperature[0].value.ToString("0.00"), text);
+                Assert.All(document.GetPages(), p => Assert.All(p.GetWords(), w => Assert.InRange(w.BoundingBox.Right, 0, p.Width)));
+
+                // The words right of a label on its row, or on the row below it.
+                List<UglyToad.PdfPig.Content.Word> Row(List<UglyToad.PdfPig.Content.Word> words, string label, int below = 0)
+                {
+                    var start = words.First(w => w.Text == label).BoundingBox;
+                    return words.Where(w => Math.Abs(w.BoundingBox.Bottom - start.Bottom + below * PDFTable.CellHeight) < 1 && w.BoundingBox.Left > start.Left).OrderBy(w => w.BoundingBox.Left).ToList();
+                }
+                var channels = file.ChannelDataList.Where(c => c.GetSensorType() != SENSOR_TYPEID.TYPE_Event).ToList();
+                var summary = document.GetPage(1).GetWords().ToList();
+                Assert.Equal(channels.Select(c => c.GetData().Count.ToString()), Row(summary, "Count").Select(w => w.Text));
+                Assert.Equal(channels.Select(c => c.GetData().Max(p => p.value).ToString("##.00")), Row(summary, "Max").Select(w => w.Text));
+                // The data table's first row: each channel's reading right of the Date/Time, left of the Events column.
+                var data = document.GetPages().Select(p => p.GetWords().ToList()).First(w => w.Any(x => x.Text == "#"));
+                var readings = Row(data, "#", 1).TakeLast(2).ToList();
+                Assert.Equal(channels.Select(c => DeviceSensors.FormatReading(c.GetData()[0].value, c.GetSiPrecisionStringFormat())), readings.Select(w => w.Text));
+                Assert.True(readings[1].BoundingBox.Right < Row(data, "#").Last(w => w.Text == "Event").BoundingBox.Left);
             }
         }
 
@@ -143,7 +160,7 @@ namespace HOBOconnect.Tests.LorraVex
                 var created = (ShipmentInfoModel)(await shipments.CreateShipment(organization, new ShipmentInfoModel
                 {
                     ShipmentNumber = "1701",
-                    ShipmentStatus = ShipmentStatus.Planned,
+                    ShipmentStatus = ShipmentStatus.Configured,
                     Origin = new ShipmentLocation { Location = "Boston", Area = "Dock 1" },
                     Destination = new ShipmentLocation { Location = "Denver", Area = "Cold room" },
                     CloudLoggerConfigs = new List<CloudLoggerConfig> { new CloudLoggerConfig { SerialNumber = 20123502, Label = "Pallet 1", ProductCode = LoggerType.CX502, Status = DeviceConfigurationStatus.Planned } }
@@ -155,7 +172,7 @@ namespace HOBOconnect.Tests.LorraVex
                 var byConfig = (ShipmentInfoModel)(await shipments.GetShipmentDetailsFromConfigId(organization, created.CloudLoggerConfigs[0].Id)).ResponseObject;
                 var bySerial = (ShipmentInfoModel)(await shipments.GetShipmentDetailsFromSerialNumber(organization, "20123502")).ResponseObject;
                 Assert.All(new[] { byNumber, byConfig, bySerial }, s => Assert.Equal(created.Id, s.Id));
-                Assert.Equal(ShipmentStatus.Planned, bySerial.ShipmentStatus);
+                Assert.All(new[] { byNumber, byConfig, bySerial }, s => Assert.Equal(ShipmentStatus.Configured, s.ShipmentStatus));
                 Assert.Equal("Pallet 1", bySerial.CloudLoggerConfigs.Single().Label);
                 Assert.Equal(created.Origin.Id, byNumber.Origin.Id);
             }
@@ -213,7 +230,8 @@ namespace HOBOconnect.Tests.LorraVex
             RegisterAccountServices();
             NorsaFen.Current.CloudManager.HOBOlink.ChangeEnvironment(CloudEnvironment.Custom, url);
             var steps = new List<FIRMWARE_UPDATE_STATUS>();
-            Action<FirmwareUpdateStatusMessage> handler = m => { lock (steps) steps.Add(m.FirmwareUpdateStatus); };
+            var percentages = new List<float>();
+            Action<FirmwareUpdateStatusMessage> handler = m => { lock (steps) { steps.Add(m.FirmwareUpdateStatus); percentages.Add(m.Percentage); } };
             session.Subscribe(handler);
             var device = Connected(new MockNativeBleDevice(20123500, 0x2201, 0x00, 80));
             try
@@ -227,6 +245,8 @@ namespace HOBOconnect.Tests.LorraVex
 
                 Assert.Contains(FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_IN_PROGRESS, steps);
                 Assert.Equal(FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_COMPLETED, steps.Last());
+                Assert.All(percentages, p => Assert.InRange(p, 0, 100));
+                Assert.Equal(100, percentages.Last());
                 Assert.True(device.IsConnected);
                 Assert.Equal(528, device.PICFirmwareVersion);
             }

@@ -156,7 +156,7 @@ namespace LorraVex.Cloud.InTemp
 
                 var url = $"{InTempConstants.SHP_SERVER_PATH}{"ws/shipments/organization/"}{organizationId}{"/shipment/"}{shipmentNumber}";
 
-                var response = await _webService.ReceiveAsync<ShipmentInfoModel>(url, RequestMethod.GET, "application/json", null, headerInfo);
+                var response = await _webService.ReceiveAsync<ShipmentInfoModel>(url, RequestMethod.GET, "application/json", null, headerInfo, ShipmentInfoModelSerializeConverter.Settings);
 
                 if (response.Status == HttpStatusCode.OK)
                 {
@@ -205,7 +205,7 @@ namespace LorraVex.Cloud.InTemp
 
                 var url = $"{InTempConstants.SHP_SERVER_PATH}{"ws/shipments/organization/"}{organizationId}{"/config/"}{configId}";
 
-                var response = await _webService.ReceiveAsync<ShipmentInfoModel>(url, RequestMethod.GET, "application/json", null, headerInfo);
+                var response = await _webService.ReceiveAsync<ShipmentInfoModel>(url, RequestMethod.GET, "application/json", null, headerInfo, ShipmentInfoModelSerializeConverter.Settings);
 
                 if (response.Status == HttpStatusCode.OK)
                 {

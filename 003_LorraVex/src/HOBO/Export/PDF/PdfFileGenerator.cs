@@ -669,18 +669,19 @@ namespace LorraVex.HOBO.Export.PDF
                 var allDataPoints = allChannelsData.Where(x => !Double.IsNaN(x.value));
 
                 pdfTable.AddCell(rowStart + 1, columnStart, new PDFTableCell(GetChannelLongName(sensorChannel,us_units), bold: true));
+                pdfTable.AddCell(rowStart + 2, columnStart, new PDFTableCell(allDataPoints.Count().ToString(), alignment: PDFCellAlignment.RIGHT));
                 // Format "##.00" drops a leading zero, so 0.5 prints as ".50" and 12.345 prints as
                 // "12.35".
-                pdfTable.AddCell(rowStart + 2, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Average(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
+                pdfTable.AddCell(rowStart + 3, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Average(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
 
                 // Standard deviation needs at least two readings.
-                pdfTable.AddCell(rowStart + 3, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 1) ? UtilityMethods.CalculateStandardDeviation(allDataPoints.Select(c => c.value).ToList()).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
-                pdfTable.AddCell(rowStart + 4, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Min(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
-                pdfTable.AddCell(rowStart + 5, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Max(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
+                pdfTable.AddCell(rowStart + 4, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 1) ? UtilityMethods.CalculateStandardDeviation(allDataPoints.Select(c => c.value).ToList()).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
+                pdfTable.AddCell(rowStart + 5, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Min(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
+                pdfTable.AddCell(rowStart + 6, columnStart, new PDFTableCell((allDataPoints != null) && (allDataPoints.Count() > 0) ? allDataPoints.Max(c => c.value).ToString("##.00") : defaultValue, alignment: PDFCellAlignment.RIGHT));
                 // Mean kinetic temperature is computed only for temperature channels. Other
                 // channels leave this cell empty.
                 if (sensorChannel.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature)
-                    pdfTable.AddCell(rowStart + 6, columnStart, new PDFTableCell((allDataPoints.Count() <= 0 ? null : GetMeanKineticTemprature(allDataPoints))?.ToString("##.00") ?? defaultValue, alignment: PDFCellAlignment.RIGHT));
+                    pdfTable.AddCell(rowStart + 7, columnStart, new PDFTableCell((allDataPoints.Count() <= 0 ? null : GetMeanKineticTemprature(allDataPoints))?.ToString("##.00") ?? defaultValue, alignment: PDFCellAlignment.RIGHT));
             }
 
             return pdfTable;
@@ -1250,6 +1251,7 @@ namespace LorraVex.HOBO.Export.PDF
             var secondColumn = allDates.Select(date => new PDFTableCell(String.Format("{0}", date.ToString(_dateTimeFormat)) ?? "", alignment: PDFCellAlignment.RIGHT)).ToList();
             dataTable.AddColumnCells(column2, secondColumn, yIndex);
 
+            column1 = column2;
             for (int i = 0; i < sensorChannels.Count(); i++)
             {
                 column1++;

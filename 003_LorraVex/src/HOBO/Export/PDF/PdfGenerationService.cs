@@ -42,14 +42,18 @@ namespace LorraVex.HOBO.Export.PDF
                 AddPage();
         }
 
+        /// <summary>
+        /// (height, width) of the template's first page, or of an A4 page: the report reads the
+        /// width from Item2.
+        /// </summary>
         public Tuple<double, double> GetTemplatePageDimensions(byte[] template)
         {
             if (template == null)
-                return Tuple.Create(A4Width, A4Height);
+                return Tuple.Create(A4Height, A4Width);
             using (var stream = new MemoryStream(template))
             {
                 var page = PdfReader.Open(stream, PdfDocumentOpenMode.Import).Pages[0];
-                return Tuple.Create(page.Width.Point, page.Height.Point);
+                return Tuple.Create(page.Height.Point, page.Width.Point);
             }
         }
 
