@@ -435,7 +435,7 @@ namespace CloudServer
                 }
             });
 
-            // Firmware: files at firmware/<logger model>/<type>/<version>.bin; the highest version is the latest.
+            // Firmware: files at firmware/<firmware family>/<type>/<version>.bin (the family the firmware manager asks for, e.g. MX2300 for an MX2301); the highest version is the latest.
             Func<string, string, (ushort, string)> latest = (model, type) =>
             {
                 var folder = Path.Combine(store.FirmwareFolder, Path.GetFileName(model ?? ""), Path.GetFileName(type ?? ""));
