@@ -6,12 +6,13 @@ namespace LorraVex.Devices.Properties
 {
     /// <summary>
     /// A property value with named fields set at run time (a logging interval, a calibration and
-    /// its buffers); used through <c>dynamic</c>. Reading a field never set gives null.
+    /// its buffers); used through <c>dynamic</c>. Field names are matched whatever their case
+    /// (Interval and interval are one field); reading a field never set gives null.
     /// </summary>
     [Serializable]
     public class DynamicProperty : DynamicObject
     {
-        private readonly Dictionary<string, object> _members = new Dictionary<string, object>();
+        private readonly Dictionary<string, object> _members = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
         public override bool TryGetMember(GetMemberBinder binder, out object result)
         {
