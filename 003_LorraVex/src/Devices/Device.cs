@@ -481,11 +481,14 @@ namespace LorraVex.Devices
         }
 
         /// <summary>
-        /// Authenticates, then sets the logger's passkey; an empty one removes it.
+        /// Authenticates, then sets the logger's passkey; an empty one removes it. Once done, its
+        /// advertisement shows it locked or unlocked without waiting for the next one.
         /// </summary>
         public bool SetPasskey(string passkey)
         {
             var result = new AuthenticateDeviceOperation(_logger).AuthenticateLogger(this, passkey ?? string.Empty, CancellationToken.None, false).Result;
+            if (result == LOGGER_AUTHENTICATION_STATUS.AUTHENTICATED)
+                NativeDevice?.Advertisement?.SetPasswordLocked(!string.IsNullOrEmpty(passkey));
             return result == LOGGER_AUTHENTICATION_STATUS.AUTHENTICATED;
         }
 
