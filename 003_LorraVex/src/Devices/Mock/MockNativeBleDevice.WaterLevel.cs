@@ -25,7 +25,8 @@ namespace LorraVex.Devices.Mock
         }
 
         /// <summary>
-        /// Water parameters as the logger leaves the factory: a reference level of 0 m taken at
+        /// Water parameters as the logger (and an MX802, which the app starts as a water level
+        /// logger) leaves the factory: a reference level of 0 m taken at
         /// the first reading, fresh water (density 0: adjusted for temperature), SI units.
         /// </summary>
         private static void FactoryWaterParameters(Action<uint, byte[]> tag)

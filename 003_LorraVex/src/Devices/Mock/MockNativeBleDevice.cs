@@ -138,7 +138,7 @@ namespace LorraVex.Devices.Mock
             Tag(HOBOHeaderTag.kTAG_START_OF_DATA, new byte[] { 0, 0, HEADER_SIZE >> 8, HEADER_SIZE & 0xFF });
             if (IsConductivityLogger)
                 FactoryConductivityCalibration(Tag);
-            if (ModelNumber == WATER_LEVEL_MODEL)
+            if (ModelNumber == WATER_LEVEL_MODEL || ModelNumber == CTD_MODEL)
                 FactoryWaterParameters(Tag);
             header.Add(0xFF);
             header.Add(0xFF);
