@@ -132,10 +132,11 @@ namespace LorraVex.HOBO
                     else
                     {
                         // Falls back to the channel property when no name is set; the reading type
-                        // is also appended again after ": " below when present.
+                        // is also appended again after ": " below when present; without one the
+                        // units follow the name after a single space.
                         var channelDescriptor = (string.IsNullOrEmpty(cd.GetChannelName()) ? cd.GetChannelProperty() : cd.GetChannelName()) + " ";
                         var readingType = cd.GetReadingType() + " ";
-                        var columnHeader = channelDescriptor + readingType;
+                        var columnHeader = string.IsNullOrEmpty(cd.GetReadingType()) ? channelDescriptor.TrimEnd() : channelDescriptor + readingType;
                         formatter.SetTextCell(columnHeader);
 
                         if ((cd.GetReadingType() != null) && (cd.GetReadingType().Length > 0))

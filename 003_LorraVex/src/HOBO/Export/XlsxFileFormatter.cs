@@ -932,10 +932,11 @@ namespace LorraVex.HOBO.Export
         private string GetChannelName(ChannelData channel, bool _usUnits)
         {
             // Falls back to the channel property when the channel has no name, then appends the
-            // reading type and the unit for the chosen system in parentheses.
+            // reading type and the unit for the chosen system in parentheses (one space after a
+            // name without a reading type).
             var name = (String.IsNullOrEmpty(channel.GetChannelName()) ? channel.GetChannelProperty() : channel.GetChannelName()) + " ";
             var type = channel.GetReadingType() + " ";
-            var output = name + type;
+            var output = String.IsNullOrEmpty(channel.GetReadingType()) ? name.TrimEnd() : name + type;
             if (channel.GetReadingType() != null && channel.GetReadingType().Length > 0)
             {
                 output += ": " + channel.GetReadingType();
