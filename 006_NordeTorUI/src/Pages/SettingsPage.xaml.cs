@@ -32,5 +32,15 @@ namespace NordeTor.UI.Pages
             if (BindingContext is SettingsViewModel viewModel && e.Value != viewModel.EnableLogging)
                 await viewModel.ChangeEnableLogging(e.Value, enabled => { }, disabled => { });
         }
+
+        /// <summary>
+        /// The share diagnostics switch is answered the same way: turning it off asks first, and No
+        /// sets it back on.
+        /// </summary>
+        private void ShareDiagnosticsToggled(object sender, ToggledEventArgs e)
+        {
+            if (BindingContext is SettingsViewModel viewModel && e.Value != viewModel.ShareDiagnosticsWithTelnotro)
+                viewModel.ChangeShareDiagnosticsWithTelnotro(e.Value, disabled => { });
+        }
     }
 }
