@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -17,6 +18,7 @@ using LorraVex.Sensors;
 using NordeTor.BL.Interfaces;
 using NordeTor.UI.Enums;
 using NordeTor.UI.Services.NavigationService;
+using NordeTor.UI.Services.ReadoutUploadFileService;
 using NordeTor.UI.Resources;
 using NordeTor.UI.Utilities;
 using NordeTor.UI.ViewModels.ConfigViewModels;
@@ -302,7 +304,17 @@ namespace NordeTor.UI.ViewModels
                 var file = fileService.CreateFile(device.DeviceMemory.GetHeaderAndDeviceData(), fileName, fileService.DetfaultLocation);
                 LastReadoutFile = file?.FilePath ?? fileName;
                 if (Preferences.UploadData)
+                {
                     Bootstrapper.Container.GetInstance<IUploadReadoutQueueService>().AddReadoutToQueue(fileName, readoutStart, Preferences.Username, Preferences.Password);
+                    // The settings' upload queue lists the queued copy until it is sent.
+                    var queued = new QueuedUploadReadoutFile { FilePath = Path.Combine(fileService.DetfaultLocation, NordeTor.BL.Helpers.Constants.ReadoutUploadQueueFolderName, fileName) };
+                    var queue = Bootstrapper.Container.GetInstance<UploadReadoutService>().ReadoutUploadFileService.QueuedFiles;
+                    Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
+                    {
+                        if (File.Exists(queued.FilePath) && !queue.Any(q => q.FilePath == queued.FilePath))
+                            queue.Add(queued);
+                    });
+                }
                 await DialogService.ShowToast(string.Format(ResourceLoader.GetResource("MessageReadoutSaved"), fileName), ToastType.Success);
                 return true;
             }
