@@ -68,10 +68,30 @@ namespace LorraVex.Devices.Mock
         };
 
         /// <summary>
-        /// Bits of an event code after the event flag; code 15 ends the logged data.
+        /// Bits of an event code after the event flag; code 15 ends the logged data, code 14 is
+        /// an extended event: its sub-code, then its temporal offset and its data value, each a
+        /// nibble count and that many nibbles (8 here).
         /// </summary>
         private const int EVENT_CODE_BITS = 4;
         private const uint EVENT_END_OF_FILE = 15;
+        private const uint EVENT_EXTENDED = 14;
+        private const int EXTENDED_EVENT_BITS = EVENT_CODE_BITS + 8 + 2 * (4 + 32);
+
+        /// <summary>
+        /// Extended events the logger writes: its start (temporal offset: seconds from the
+        /// configuration time to the first record of the log or block; data: seconds from the
+        /// start to that record), and in a wrapping log's block header its block count, its
+        /// interval and the header's end.
+        /// </summary>
+        private const uint SUB_EVENT_START = 0x01, SUB_EVENT_INTERVAL = 0x10, SUB_EVENT_BLOCK_COUNT = 0x11, SUB_EVENT_BLOCK_HEADER_END = 0x13;
+
+        /// <summary>
+        /// A logger set to wrap keeps its log in 4096-byte blocks after the first (the header's),
+        /// each starting with its block header; when all are full the oldest is erased for the
+        /// next.
+        /// </summary>
+        private const int BLOCK_SIZE = 4096;
+        private const int BLOCKS = MEMORY_SIZE / BLOCK_SIZE - 1;
 
         private readonly byte[] _memory;
         private readonly uint _key;
@@ -80,6 +100,13 @@ namespace LorraVex.Devices.Mock
         private int _intervalSeconds = 60;
         private int _delaySeconds;
         private int _dataEnd = HEADER_SIZE;
+
+        /// <summary>
+        /// Whether the header last written whole sets the log to wrap, and how many records of
+        /// the log are written.
+        /// </summary>
+        private bool _wraps;
+        private int _logged;
 
         /// <summary>
         /// The pH calibration as SETPHCAL wrote it (slope, offset and date), then the three
@@ -357,7 +384,15 @@ namespace LorraVex.Devices.Mock
                         int length = Math.Max(0, Math.Min(bytes.Length - 7, _memory.Length - address));
                         Array.Copy(bytes, 7, _memory, address, length);
                         if (address == 0 && _memory[1] == (byte)'O')
-                            _startType = (Definitions.StartOptions)(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", HOBOHeaderTag.GetHeaderTagList(_memory.Take(HEADER_SIZE).ToArray()))?.GetBytesAsUnsignedInt8() ?? 0);
+                        {
+                            var tags = HOBOHeaderTag.GetHeaderTagList(_memory.Take(HEADER_SIZE).ToArray());
+                            _startType = (Definitions.StartOptions)(HOBOHeaderTag.FindTagInList("TAG_START_TYPE", tags)?.GetBytesAsUnsignedInt8() ?? 0);
+                            bool wraps = HOBOHeaderTag.FindTagInList("TAG_WRAP", tags)?.GetBytesAsBoolean() ?? false;
+                            // The log takes the form the new header sets from its first record.
+                            if (wraps != _wraps)
+                                EraseLog();
+                            _wraps = wraps;
+                        }
                         return Echo(bytes, 0);
                     }
 
@@ -373,6 +408,7 @@ namespace LorraVex.Devices.Mock
                     _delaySeconds = Math.Max(0, UtilityMethods.ExtractInteger(bytes, 8, 3));
                     _launchedAt = DateTime.UtcNow;
                     _stoppedAt = null;
+                    EraseLog();
                     StatusBits = 0x12;
                     return Echo(bytes, 0);
 
@@ -437,13 +473,16 @@ namespace LorraVex.Devices.Mock
         /// <summary>
         /// While a pH calibration runs (from CONTROLPHCAL start to its stop or cancel), the
         /// electrode stands in the buffer that the calibration's current step reads, as a user
-        /// moves the probe to the bottle the step asks for: pH 7, then 4, then 10.
+        /// moves the probe to the bottle the step asks for: pH 7, then 4, then 10; when it ends,
+        /// the probe is back in the pH 7 solution.
         /// </summary>
         private void FollowPHCalibration(bool running)
         {
             Messenger.Current.Unsubscribe<Calibration.pH.PHCalibrationDataMessage>(StandInBuffer);
             if (running)
                 Messenger.Current.Subscribe<Calibration.pH.PHCalibrationDataMessage>(StandInBuffer);
+            else
+                SolutionPH = 7.0;
         }
 
         private void StandInBuffer(Calibration.pH.PHCalibrationDataMessage message)
@@ -474,9 +513,11 @@ namespace LorraVex.Devices.Mock
         }
 
         /// <summary>
-        /// Writes the records logged since launch into the data region: one sample a channel
-        /// per interval, packed most significant bit first, then the end-of-file event (the
-        /// first channel's width of set bits and event code 15) and one byte more.
+        /// Writes the records logged since the last call, each channel's reading at that moment
+        /// packed most significant bit first, then the end-of-file event (the first channel's
+        /// width of set bits, the event flag, and event code 15). The log opens with the start
+        /// event; a wrapping log opens each block with its block header instead, and one that
+        /// does not wrap stops when its memory is full.
         /// </summary>
         private void LogSamples()
         {
@@ -485,30 +526,75 @@ namespace LorraVex.Devices.Mock
 
             double elapsed = AwaitsButton ? -1 : ((_stoppedAt ?? DateTime.UtcNow) - _launchedAt.Value).TotalSeconds - _delaySeconds;
             int recordBits = bits.Sum();
-            int endBits = bits[0] + EVENT_CODE_BITS;
+            int flagBits = bits[0];
+            int headerBits = (_wraps ? 4 : 1) * (flagBits + EXTENDED_EVENT_BITS);
+            // Room is kept for the end-of-file event and the byte the reader reads past it.
+            int perBlock = ((_wraps ? BLOCK_SIZE : MEMORY_SIZE - HEADER_SIZE) * 8 - headerBits - flagBits - EVENT_CODE_BITS - 8) / recordBits;
             int count = elapsed < 0 ? 0 : (int)(elapsed / _intervalSeconds) + 1;
-            count = Math.Min(count, ((MEMORY_SIZE - HEADER_SIZE) * 8 - endBits) / recordBits);
+            if (!_wraps)
+                count = Math.Min(count, perBlock);
 
-            int bit = HEADER_SIZE * 8;
-            for (int record = 0; record < count; record++)
+            int BlockStart(int block) => _wraps ? BLOCK_SIZE * (1 + block % BLOCKS) * 8 : HEADER_SIZE * 8;
+            int RecordBit(int record) => BlockStart(record / perBlock) + headerBits + record % perBlock * recordBits;
+
+            for (int record = _logged; record < count || record == 0; record++)
+            {
+                if (record % perBlock == 0)
+                    StartBlock(record / perBlock, perBlock, flagBits, BlockStart(record / perBlock));
+                if (record == count)
+                    break;
+                int bit = RecordBit(record);
                 for (int channel = 0; channel < bits.Length; channel++)
-                    bit = PutBits(bits[channel] == 32 ? (uint)RawReading(channel + 1) : Sample(channel, record), bits[channel], bit);
-            bit = PutBits(uint.MaxValue >> (32 - bits[0]), bits[0], bit);
-            bit = PutBits(EVENT_END_OF_FILE, EVENT_CODE_BITS, bit);
-            // The data ends a byte after the event: the reader reads one byte past the bits it
-            // takes.
-            _dataEnd = (bit + 7) / 8 + 1;
+                    bit = PutBits((uint)RawReading(channel + 1), bits[channel], bit);
+            }
+            _logged = Math.Max(_logged, count);
+
+            int end = count == 0 ? BlockStart(0) + headerBits : RecordBit(count - 1) + recordBits;
+            end = PutBits(uint.MaxValue >> (32 - flagBits), flagBits, end);
+            end = PutBits(EVENT_END_OF_FILE, EVENT_CODE_BITS, end);
+            // The data ends a byte after the event (the reader reads one byte past the bits it
+            // takes); a wrapping log's at the end of its last block in use.
+            _dataEnd = _wraps ? BLOCK_SIZE * (2 + Math.Min(Math.Max(count - 1, 0) / perBlock, BLOCKS - 1)) : (end + 7) / 8 + 1;
         }
 
         /// <summary>
-        /// A slowly changing raw reading: about 25 °C on a thermistor channel, mid-scale on the
-        /// others.
+        /// Starts the log, or block number `block` of a wrapping log (its space erased first):
+        /// the start event, then for a wrapping log the block count, the interval and the end of
+        /// the block header.
         /// </summary>
-        private static uint Sample(int channel, int record)
+        private void StartBlock(int block, int perBlock, int flagBits, int bit)
         {
-            return channel == 0
-                ? (uint)(2048 + 60 * Math.Sin(record / 10.0))
-                : (uint)(8192 + 400 * Math.Sin(record / 7.0));
+            if (_wraps)
+                for (int i = bit / 8; i < bit / 8 + BLOCK_SIZE; i++)
+                    _memory[i] = 0xFF;
+            uint sinceStart = (uint)(block * perBlock * _intervalSeconds);
+            bit = PutExtendedEvent(SUB_EVENT_START, (uint)_delaySeconds + sinceStart, sinceStart, flagBits, bit);
+            if (!_wraps)
+                return;
+            bit = PutExtendedEvent(SUB_EVENT_BLOCK_COUNT, 0, (uint)block + 1, flagBits, bit);
+            bit = PutExtendedEvent(SUB_EVENT_INTERVAL, 0, (uint)_intervalSeconds, flagBits, bit);
+            PutExtendedEvent(SUB_EVENT_BLOCK_HEADER_END, 0, 0, flagBits, bit);
+        }
+
+        private int PutExtendedEvent(uint subCode, uint offset, uint data, int flagBits, int bit)
+        {
+            bit = PutBits(uint.MaxValue >> (32 - flagBits), flagBits, bit);
+            bit = PutBits(EVENT_EXTENDED, EVENT_CODE_BITS, bit);
+            bit = PutBits(subCode, 8, bit);
+            bit = PutBits(8, 4, bit);
+            bit = PutBits(offset, 32, bit);
+            bit = PutBits(8, 4, bit);
+            return PutBits(data, 32, bit);
+        }
+
+        /// <summary>
+        /// A new log starts on erased memory.
+        /// </summary>
+        private void EraseLog()
+        {
+            for (int i = HEADER_SIZE; i < MEMORY_SIZE; i++)
+                _memory[i] = 0xFF;
+            _logged = 0;
         }
 
         private int PutBits(uint value, int count, int bit)
