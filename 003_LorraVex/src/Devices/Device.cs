@@ -477,7 +477,8 @@ namespace LorraVex.Devices
             if (!IsConnected || stream == null)
                 return new CommandResponse(0) { CommandStatus = STATUS_CODES.DEVICE_LOST_LINK };
 
-            return (CommandResponse)await stream.ExecuteCommand(this, command, token);
+            // The SDK's operations wait on commands (.Result), also on the app's main thread: the answer must not need that thread.
+            return (CommandResponse)await stream.ExecuteCommand(this, command, token).ConfigureAwait(false);
         }
 
         /// <summary>

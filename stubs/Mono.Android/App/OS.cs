@@ -29,12 +29,16 @@ namespace Android.OS {
 		/// <summary>The looper of the calling thread, or null if it has none.</summary>
 		public static Looper MyLooper () => current;
 
-		/// <summary>Makes the calling thread the main thread.</summary>
+		/// <summary>
+		/// Makes the calling thread the main thread. As on a phone, its synchronization context posts the
+		/// continuations of awaits started on it back to this Looper.
+		/// </summary>
 		public static void PrepareMainLooper ()
 		{
 			main.Thread = System.Threading.Thread.CurrentThread;
 			main.quitting = false;
 			current = main;
+			SynchronizationContext.SetSynchronizationContext (new LooperSynchronizationContext (main));
 		}
 
 		/// <summary>Runs the calling thread's queue until Quit is called.</summary>
@@ -104,6 +108,17 @@ namespace Android.OS {
 			lock (gate)
 				queue.RemoveAll (m => token == null || ReferenceEquals (m.token, token));
 		}
+	}
+
+	/// <summary>The main thread's synchronization context: work posted to it runs on the Looper's thread.</summary>
+	sealed class LooperSynchronizationContext : SynchronizationContext {
+		readonly Looper looper;
+
+		public LooperSynchronizationContext (Looper looper) { this.looper = looper; }
+
+		public override SynchronizationContext CreateCopy () => this;
+
+		public override void Post (SendOrPostCallback d, object state) => looper.Enqueue (() => d (state), 0, this);
 	}
 
 	/// <summary>Posts work to a Looper's queue.</summary>
