@@ -135,7 +135,12 @@ namespace AndroidHost
             // A page whose elements changed while it stays (a list that fills, a text that changed in more than its
             // numbers: live readings alone do not count) is printed again at most every two seconds.
             if (!always && !_touched && header == _shownHeader && (Words(_items).SequenceEqual(Words(_shownItems)) || DateTime.UtcNow - _shownAt < TimeSpan.FromSeconds(2)))
+            {
+                // The same lines may stand for new elements (a list filled again with like rows): a touch reaches the ones shown now.
+                if (Words(_items).SequenceEqual(Words(_shownItems)))
+                    _shownItems = _items;
                 return;
+            }
             _touched = false;
             _shownAt = DateTime.UtcNow;
             _shownHeader = header;
