@@ -49,7 +49,7 @@ namespace HOBOconnect.Tests.LorraVex
     [Collection("SDK jobs")]
     public class SdkJobsTests
     {
-        private static Device Connected(MockNativeBleDevice mock)
+        internal static Device Connected(MockNativeBleDevice mock)
         {
             var logger = LorraVexSession.Start().GetInstance<ILogger>();
             SensorDefProperties.Instance.PopulateSensorDictionary();

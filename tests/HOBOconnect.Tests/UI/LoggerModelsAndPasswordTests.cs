@@ -5,16 +5,12 @@ using System.Threading.Tasks;
 using HOBOconnect.Tests.LorraVex;
 using LightInject;
 using LorraVex;
-using LorraVex.Advertisements;
 using LorraVex.Devices;
 using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Mock;
 using LorraVex.Devices.Properties;
 using LorraVex.HOBO;
 using LorraVex.HOBO.Export;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
 using NordeTor.UI.ViewModels;
 using Xunit;
@@ -25,15 +21,6 @@ namespace HOBOconnect.Tests.UI
     [Collection("NorsaFen")]
     public class LoggerModelsAndPasswordTests
     {
-        private static Device Connected(MockNativeBleDevice mock)
-        {
-            var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            SensorDefProperties.Instance.PopulateSensorDictionary();
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
-            Assert.Same(device, device.Connect("", CancellationToken.None).Result);
-            return device;
-        }
-
         /// <summary>
         /// A water level logger's read-out gives the export's Device Configuration sheet its
         /// logging interval (the header's interval is kept as a list of intervals for it).
@@ -41,7 +28,7 @@ namespace HOBOconnect.Tests.UI
         [Fact]
         public void WaterLevelReadout_ExportsItsLoggingInterval()
         {
-            var device = Connected(new MockNativeBleDevice(20122501, 0x2406, 0x00, 80));
+            var device = SdkJobsTests.Connected(new MockNativeBleDevice(20122501, 0x2406, 0x00, 80));
             try
             {
                 Assert.Equal(ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY, device.ConfigureDevice().Result.ConfigureState);
@@ -64,7 +51,7 @@ namespace HOBOconnect.Tests.UI
         [Fact]
         public void ConductivityLogger_Starts()
         {
-            var device = Connected(new MockNativeBleDevice(20122507, 0x2800, 0x00, 80));
+            var device = SdkJobsTests.Connected(new MockNativeBleDevice(20122507, 0x2800, 0x00, 80));
             try
             {
                 Assert.Equal(ConfigurationProgressStatus.CONFIGURE_STATUS.LOGGER_READY, device.ConfigureDevice().Result.ConfigureState);
