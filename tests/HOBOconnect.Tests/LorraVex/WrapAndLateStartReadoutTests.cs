@@ -1,16 +1,12 @@
 using System;
 using System.Linq;
 using System.Threading;
-using LorraVex.Advertisements;
 using LorraVex.Common;
 using LorraVex.Devices;
 using LorraVex.Devices.Configuration;
 using LorraVex.Devices.Mock;
 using LorraVex.Devices.Properties;
 using LorraVex.HOBO;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices;
 using LorraVex.Sensors;
 using Xunit;
 
@@ -26,15 +22,11 @@ namespace HOBOconnect.Tests.LorraVex
         [Fact]
         public void WrappingLogger_StartedOnADate_ReadsOutFromItsStartTime()
         {
-            var logger = LorraVexSession.Start().GetInstance<ILogger>();
-            SensorDefProperties.Instance.PopulateSensorDictionary();
-            var mock = new MockNativeBleDevice(20122301, 0x2301, 0x00, 80);
-            var device = new Device(logger, new NativeDevice(mock, new Advertisement(mock.AdvertisementData, -60), DeviceConnectionType.BLE, mock.DeviceAddress));
+            var device = SdkJobsTests.Connected(new MockNativeBleDevice(20122301, 0x2301, 0x00, 80));
             var startAt = DateTime.Now.AddSeconds(6);
             startAt = startAt.AddTicks(-(startAt.Ticks % TimeSpan.TicksPerSecond));
             try
             {
-                Assert.Same(device, device.Connect("", CancellationToken.None).Result);
                 device.SetProperty("LoggingInterval", new PropertyValue(TAG_TYPEID.TYPEIDInt32, 1));
                 device.SetProperty("StopType.MemoryOption", new PropertyValue((byte)1));
                 device.SetProperty("StartType", new PropertyValue((byte)Definitions.StartOptions.OnDate));
