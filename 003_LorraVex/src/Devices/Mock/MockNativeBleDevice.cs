@@ -493,8 +493,9 @@ namespace LorraVex.Devices.Mock
 
         /// <summary>
         /// The raw reading of a channel: mid-scale for a 12-bit thermistor (about 25 °C) on the
-        /// first, the electrode's millivolts on a pH logger's second, mid-scale for 14 bits on
-        /// the others.
+        /// first, the electrode's millivolts on a pH logger's second, about 82 lux on an MX2202's
+        /// light channel (exponent 2, mantissa 2048: the noise stays within one exponent), mid-scale
+        /// for 14 bits on the others.
         /// </summary>
         private int RawReading(int ordinal)
         {
@@ -509,6 +510,8 @@ namespace LorraVex.Devices.Mock
                 return 2048 + noise;
             if (ModelNumber == PH_MODEL)
                 return new MVSensor3F().ReverseXferFunction((7.0 - SolutionPH) * LoggerUtilities.NernstSlopePerKelvin * (25.0 + LoggerUtilities.KelvinOffset)) + noise / 8;
+            if (ModelNumber == 0x2202)
+                return 0x2800 + noise;
             return 8192 + noise;
         }
 
