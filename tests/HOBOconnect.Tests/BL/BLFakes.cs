@@ -87,10 +87,14 @@ namespace HOBOconnect.Tests.BL
         public readonly List<(string FileName, byte[] Data, string Username, string Password)> Uploaded = new List<(string, byte[], string, string)>();
         public TaskCompletionSource<bool> Gate;
         public int NetworkErrors;
+        /// <summary>Refuses a read-out sent with no account, as the cloud does.</summary>
+        public bool RefuseWithoutAccount;
 
         public async Task<CloudResult> UploadHOBOData(string fileName, byte[] readOutData, string username, string password, CancellationToken cancellationToken, List<EventInfo> eventInfoList = null, List<TripInfo> tripInfoList = null)
         {
             if (Gate != null) await Gate.Task;
+            if (RefuseWithoutAccount && string.IsNullOrEmpty(username))
+                return new CloudResult(CloudConnectionStatus.Unauthorized, CloudType.InTemp);
             if (NetworkErrors > 0)
             {
                 NetworkErrors--;
@@ -105,6 +109,7 @@ namespace HOBOconnect.Tests.BL
             lock (Uploaded) Uploaded.Clear();
             Gate = null;
             NetworkErrors = 0;
+            RefuseWithoutAccount = false;
         }
     }
 

@@ -59,7 +59,7 @@ namespace HOBOconnect.Tests.LorraVex
         }
 
         /// <summary>The cloud stand-in on a free port of this machine, its data in a folder of its own.</summary>
-        private static (Microsoft.AspNetCore.Builder.WebApplication app, string folder, string url) Cloud()
+        internal static (Microsoft.AspNetCore.Builder.WebApplication app, string folder, string url) Cloud()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

@@ -62,6 +62,46 @@ namespace HOBOconnect.Tests.UI
             Assert.Single(Sdk.Uploads.Uploaded, u => u.FileName == "once.hobo");
         }
 
+        /// <summary>Uploads already on: signing in sends the read-out queued with no account, with the account.</summary>
+        [Fact]
+        public async Task A_readout_made_before_signing_in_is_sent_with_the_account_signed_in_on_the_settings_tab()
+        {
+            var (container, platform) = ShareLogsTests.StartSettings();
+            if (!container.CanGetInstance(typeof(ISecureStorage), string.Empty))
+                container.RegisterInstance<ISecureStorage>(new UISession.MemoryStorage());
+            var (app, _, url) = SdkJobsTests.Cloud();
+            var files = container.GetInstance<IFileService>();
+            var queue = container.GetInstance<IUploadReadoutQueueService>();
+            var list = container.GetInstance<UploadReadoutService>().ReadoutUploadFileService;
+            try
+            {
+                Preferences.Username = Preferences.Password = "";
+                Sdk.Uploads.RefuseWithoutAccount = true;
+                Preferences.UploadData = true;
+                var settings = new SettingsViewModel(container.GetInstance<IPermissionService>(), container.GetInstance<IPlatformService>(),
+                    platform.GetInstance<IShareFileService>(), files);
+                settings.UpdateValues();
+                NorsaFen.Current.CloudManager.HOBOlink.ChangeEnvironment(CloudEnvironment.Custom, url);
+                files.CreateFile(new byte[] { 1, 5 }, "before.hobo", "");
+                queue.AddReadoutToQueue("before.hobo", 1, Preferences.Username, Preferences.Password);
+                await list.OnStoragePermissionGranted();
+                await Sdk.Until(() => !queue._bulkUploadService.GetAllWorkItems().Any());
+                Assert.Contains(list.QueuedFiles, q => q.FileName == "before.hobo");
+
+                settings.Username = "ann";
+                settings.Password = "secret";
+                settings.TryLogin(null);
+
+                await Sdk.Until(() => !list.QueuedFiles.Any(q => q.FileName == "before.hobo"));
+                Assert.Single(Sdk.Uploads.Uploaded, u => u.FileName == "before.hobo" && u.Username == "ann");
+            }
+            finally
+            {
+                container.GetInstance<HobolinkLoginService>().Logout();
+                await app.StopAsync();
+            }
+        }
+
         [Fact]
         public async Task Readouts_queued_one_after_another_run_in_one_execution_each_sent_once()
         {

@@ -52,7 +52,7 @@ namespace NordeTor.UI.Services.ReadoutUploadFileService
         public bool IsUploadInProgress { get => _isUploadInProgress; set => SetProperty(ref _isUploadInProgress, value); }
         public bool IsTimerRunning { get => _isTimerRunning; set => SetProperty(ref _isTimerRunning, value); }
 
-        /// <summary>Queues every read-out file in storage that is not queued yet, for the signed-in account, and lists them.</summary>
+        /// <summary>Queues every read-out file in storage that is not queued yet, for the signed-in account, and lists those not sent yet.</summary>
         public Task OnStoragePermissionGranted()
         {
             return Task.Run(() =>
@@ -60,7 +60,8 @@ namespace NordeTor.UI.Services.ReadoutUploadFileService
                 var files = _queueService.PopulateReadoutFilesQueue(Preferences.Username, Preferences.Password).ToList();
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    foreach (var file in files.Where(f => !QueuedFiles.Any(q => q.FilePath == f)))
+                    // A file sent before this runs has left the folder, and is not listed.
+                    foreach (var file in files.Where(f => File.Exists(f) && !QueuedFiles.Any(q => q.FilePath == f)))
                         QueuedFiles.Add(new QueuedUploadReadoutFile { FilePath = file });
                 });
             });

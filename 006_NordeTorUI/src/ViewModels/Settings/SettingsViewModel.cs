@@ -147,9 +147,12 @@ namespace NordeTor.UI.ViewModels.Settings
                     Preferences.Username = Username;
                     CloudConnectionStatus authResult = await LoginService.TryLoginToHobolinkAsync(username, password);
                     // On success uploads are switched on. That write is dropped if UpdateValues
-                    // has not run yet.
+                    // has not run yet. With uploads already on the switch does not change, so the
+                    // stored read-outs are queued again here, for the account now signed in.
                     if (authResult == CloudConnectionStatus.Ok)
                     {
+                        if (uploadData)
+                            _uploadReadoutService?.ReadoutUploadFileService?.OnUploadDataChanged(true);
                         UploadData = true;
                         SetHoboLinkAccountStatusAndLogoutVisibility();
                     }
