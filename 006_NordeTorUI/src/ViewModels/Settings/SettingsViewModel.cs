@@ -147,8 +147,9 @@ namespace NordeTor.UI.ViewModels.Settings
                     Preferences.Username = Username;
                     CloudConnectionStatus authResult = await LoginService.TryLoginToHobolinkAsync(username, password);
                     // On success uploads are switched on. That write is dropped if UpdateValues
-                    // has not run yet. With uploads already on the switch does not change, so the
-                    // stored read-outs are queued again here, for the account now signed in.
+                    // has not run yet.
+                    // With uploads already on the switch does not change, so the stored read-outs
+                    // are queued again here, for the account now signed in.
                     if (authResult == CloudConnectionStatus.Ok)
                     {
                         if (uploadData)
