@@ -45,6 +45,8 @@ namespace HOBOconnect.Droid
 
     public class MainActivity : FormsAppCompatActivity
     {
+        private static bool _isBootstrapperInitialized;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // This must run before the theme is chosen below. On first launch it seeds
@@ -78,12 +80,13 @@ namespace HOBOconnect.Droid
             base.OnCreate(savedInstanceState);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
 
-            // A non-null bundle means the activity is being restored, for example after a theme
-            // change calls Recreate. Skipping the bootstrapper then avoids building the container
-            // twice.
-            if (savedInstanceState == null)
+            // The static flag survives Recreate within the same process, for example after a theme
+            // change. Skipping the bootstrapper then avoids building the container twice, while a
+            // new process still builds it.
+            if (!_isBootstrapperInitialized)
             {
                 AndroidBootstrapper.Init();
+                _isBootstrapperInitialized = true;
             }
 
             CachedImageRenderer.Init(true);
