@@ -993,7 +993,7 @@ namespace LorraVex.Advertisements
                         // The scan response bytes are appended after the advertisement, so offsets
                         // counted from the end, such as the battery and checksum, fall inside the
                         // scan response.
-                        if (n.scanData != null)
+                        if (n.scanData != null && n.advData != null)
                         {
                             _advData = n.advData.Concat(n.scanData).ToArray();
                         } else {
