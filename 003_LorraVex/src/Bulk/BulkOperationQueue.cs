@@ -65,6 +65,7 @@ namespace LorraVex.Bulk
                 // snapshot and the queue in step.
                 foreach (var itemToProcess in _workItemQueue.ToList())
                 {
+                    cancellationToken.ThrowIfCancellationRequested();
                     try
                     {
                         //proess the workitem
