@@ -111,7 +111,7 @@ namespace LorraVex.Cloud.HOBOlink
             var result = await _webService.Receive<HOBOLinkAuthTokenResult>(url, RequestMethod.POST, httpContent);
             if (result == null || result.Status != HttpStatusCode.OK)
             {
-                // A failed token request gives an empty token; login still succeeds with it.
+                // A failed token request gives an empty token.
                 return string.Empty;
             }
             var authTokenResult = result.ParsedObject;
@@ -142,9 +142,16 @@ namespace LorraVex.Cloud.HOBOlink
 
                     // Only reached when the passkey step returned Ok.
                     var authToken = await GenrateAuthToken(userName, password);
-                    Account = new HOBOlinkAccount(userId, userName, passKey, password, authToken, CloudType.HOBOlink, CloudConnectionStatus.Ok);
+                    if (string.IsNullOrEmpty(authToken))
+                    {
+                        status = CloudConnectionStatus.Error;
+                    }
+                    else
+                    {
+                        Account = new HOBOlinkAccount(userId, userName, passKey, password, authToken, CloudType.HOBOlink, CloudConnectionStatus.Ok);
+                    }
                 }
-                // The status reflects only the passkey step, not the token request.
+                // The status reflects both the passkey step and the token request.
                 var cloudAuthenticationResult = new CloudResult(status, CloudType.HOBOlink, string.Empty);
                 Messenger.Current.Publish(new CloudConnectionStatusChangeMessage(cloudAuthenticationResult));
                 return cloudAuthenticationResult;
@@ -207,9 +214,9 @@ namespace LorraVex.Cloud.HOBOlink
                     break;
                 case CloudEnvironment.Custom:
                     HOBOlinkConstants.SERVER_PATH = string.IsNullOrWhiteSpace(baseUrl) ? "https://webservice-dev.loggercloud.example/" : baseUrl;
-                    // A non-empty custom baseUrl also becomes the API token, not just the server
-                    // path.
-                    HOBOlinkConstants.API_TOKEN = string.IsNullOrWhiteSpace(baseUrl) ? HOBOlinkConstants.API_TOKEN_DEV : baseUrl;
+                    // A non-empty custom baseUrl sets only the server path; the dev API token is
+                    // used.
+                    HOBOlinkConstants.API_TOKEN = HOBOlinkConstants.API_TOKEN_DEV;
                     break;
             }
             // URLs must be rebuilt before firmware information is fetched, which may read them.
