@@ -168,11 +168,14 @@ namespace LorraVex.Commands
                     }
                     else if (CurrentCommand is DeviceCommands.CommandPDFUPROGCOMPLETE)
                     {
-                        // Without a 6 in the first byte the status is left unchanged, so an
-                        // earlier status, success by default, is returned.
+                        // Without a 6 in the first byte the command is marked failed.
                         if (byData[0] == 6)
                         {
                             CommandStatus = STATUS_CODES.CommandSuccessful;
+                        }
+                        else
+                        {
+                            CommandStatus = STATUS_CODES.CommandFailed;
                         }
                     }
                     else if (CurrentCommand is DeviceCommands.CommandPDFUVERIFYPROGRAM)
@@ -181,10 +184,14 @@ namespace LorraVex.Commands
                         {
                             CommandStatus = STATUS_CODES.CommandSuccessful;
                         }
+                        else
+                        {
+                            CommandStatus = STATUS_CODES.CommandFailed;
+                        }
                     }
                     else if (CurrentCommand is DeviceCommands.CommandPDFUQUERYDEVICE)
                     {
-                        // Only this query sets an explicit failure when the first byte does not
+                        // This query sets an explicit failure when the first byte does not
                         // match.
                         if (byData[0] == 2)
                         {

@@ -89,6 +89,18 @@ namespace HOBOconnect.Tests.LorraVex
         }
 
         [Fact]
+        public void FirmwareProgramAndVerifyReplies_WithoutTheirEcho_MarkTheCommandFailed()
+        {
+            var logger = Logger();
+
+            // The logger echoes 6 or 7 when programming completed or the image checked out.
+            CommandResponse.CurrentCommand = new DeviceCommands.CommandPDFUPROGCOMPLETE(logger);
+            Assert.Equal(STATUS_CODES.CommandFailed, new CommandResponse(20).ProcessPacket(new byte[] { 0x15 }, logger).Item2);
+            CommandResponse.CurrentCommand = new DeviceCommands.CommandPDFUVERIFYPROGRAM(logger, 0x1234);
+            Assert.Equal(STATUS_CODES.CommandFailed, new CommandResponse(20).ProcessPacket(new byte[] { 0x15 }, logger).Item2);
+        }
+
+        [Fact]
         public void DeviceWithoutALink_AnswersLostLinkWithoutSending()
         {
             var device = new Device(Logger(), true);
