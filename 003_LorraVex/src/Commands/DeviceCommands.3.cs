@@ -235,14 +235,14 @@ namespace LorraVex.Commands
                 {
                     _logger.Verbose("CommandGETSENSHW.ProcessCommandResults: Data " + UtilityMethods.ByteArrayToHexString((commandResponse as CommandResponse).ResponseData));
 
-                    // One SID is taken from each of the first four reply bytes, starting at offset
-                    // 0 with no header skipped, unlike the other replies, which start at offset 2.
+                    // One SID is taken from each of four reply bytes, starting at offset 2 after
+                    // the header, like the other replies.
                     ConnectedSIDs = new int[4];
 
-                    ConnectedSIDs[0] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 0);
-                    ConnectedSIDs[1] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 1);
-                    ConnectedSIDs[2] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 2);
-                    ConnectedSIDs[3] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 3);
+                    ConnectedSIDs[0] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 2);
+                    ConnectedSIDs[1] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 3);
+                    ConnectedSIDs[2] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 4);
+                    ConnectedSIDs[3] = UtilityMethods.ConvertBytesToUInt8((commandResponse as CommandResponse).ResponseData, 5);
 
                     return true;
                 }
