@@ -46,9 +46,9 @@ namespace LorraVex.Commands
                 // With no command bytes, the payload is sent entirely as argument bytes.
                 _commandBytes = null;
                 _argumentBytes = data;
-                // At construction, a reply is expected only when the chunk is neither binary-file
-                // data nor the last write.
-                if (!(isBinFile) && !(isLastWrite))
+                // At construction, a reply is expected only for a binary-file chunk that is not
+                // the last write.
+                if ((isBinFile) && !(isLastWrite))
                     IsReponseExpected = true;
                 else
                     IsReponseExpected = false;
@@ -68,8 +68,8 @@ namespace LorraVex.Commands
                 IsLastWrite = isLastWrite;
                 _argumentBytes = InitializeCommandBytes(argumentSize, false);
                 Array.Copy(data, _argumentBytes, argumentSize);
-                // In this method the rule differs from the constructor: a reply is expected only
-                // for a binary-file chunk that is not the last write.
+                // As in the constructor, a reply is expected only for a binary-file chunk that is
+                // not the last write.
                 if (((isBinFile) && !(isLastWrite)))
                     IsReponseExpected = true;
                 else
