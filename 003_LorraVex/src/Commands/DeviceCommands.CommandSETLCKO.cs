@@ -23,7 +23,7 @@ namespace LorraVex.Commands
             public IBLECharacteristic BLECharacteristic => LorraVex.Platform.BLE.BLECharacteristic.ONSET_LOGGER_CHARACTERISTICS_UUID;
 
             /// <summary>
-            /// The parameters are logged, but bytes 5..8 are written from local zeros.
+            /// The parameters are logged and written to bytes 5..8.
             /// </summary>
             public CommandSETLCKO(ILogger logger, ushort channelMask, ushort lockoutTime) : base(logger, 0x05, 0x0B)
             {
@@ -34,10 +34,10 @@ namespace LorraVex.Commands
                 _commandBytes = InitializeCommandBytes(0x08, true);
                 _commandBytes[3] = CommandByte; //CommandByte field
                 _commandBytes[4] = SubCommandByte;
-                ushort mask = 0;
+                ushort mask = channelMask;
                 _commandBytes[5] = (byte) ((mask & 0xFF00) >> 8);
                 _commandBytes[6] = (byte) (mask & 0xFF);
-                ushort lockoutTimeT = 0;
+                ushort lockoutTimeT = lockoutTime;
                 _commandBytes[7] = (byte) ((lockoutTimeT & 0xFF00) >> 8);
                 _commandBytes[8] = (byte) (lockoutTimeT & 0xFF);
             }
