@@ -22,10 +22,9 @@ namespace LorraVex.Commands
                 {
                     try
                     {
-                        // Skips the six header bytes and decodes the rest as UTF-8 JSON; unlike
-                        // the Wi-Fi read, no length trim is applied, so trailing buffer bytes
-                        // become part of the string.
-                        var responseString = UtilityMethods.ConvertBytesToString(commandResponse.ResponseData.Skip(6).ToArray(), System.Text.Encoding.UTF8);
+                        // Skips the six header bytes and decodes up to the reported length as
+                        // UTF-8 JSON; as in the Wi-Fi read, trailing buffer bytes are dropped.
+                        var responseString = UtilityMethods.ConvertBytesToString(commandResponse.ResponseData.Skip(6).Take(commandResponse.ResponseLength-6).ToArray(), System.Text.Encoding.UTF8);
                         _logger.Debug("CommandGETETHERNETCONFIG.ProcessCommandResults: Received ethernet config : " + responseString);
                         // Parsed as dynamic, so a missing JSON field assigns null rather than
                         // throwing, while a field of the wrong type throws at run time and is
