@@ -85,14 +85,14 @@ namespace LorraVex.Common
             List<double[]> PercentagesForRanges = new List<double[]>();
             lock (Ranges)
             {
-                // With no counts the total is 0, so 0/0 gives NaN and casting NaN to int does not
-                // give a meaningful percentage.
+                // With no counts the total is 0, so each percentage is reported as 0 rather than
+                // dividing 0 by 0.
                 double total = Total();
                 foreach (var r in Ranges)
                 {
                     // Percentages are truncated toward zero: 1 of 3 gives 33, so the column can
                     // sum below 100.
-                    double[] percentageDouble = new double[3] { r?.Item1?.Low ?? 0, r?.Item1?.High ?? 0, (int)((r?.Item2 ?? 0) / total * 100) };
+                    double[] percentageDouble = new double[3] { r?.Item1?.Low ?? 0, r?.Item1?.High ?? 0, total == 0 ? 0 : (int)((r?.Item2 ?? 0) / total * 100) };
                     PercentagesForRanges.Add(percentageDouble);
                 }
             }
@@ -112,7 +112,7 @@ namespace LorraVex.Common
                     double count = r?.Item2 ?? 0;
                     // A High of Double.MaxValue prints as ">" to mark an open-ended top range,
                     // e.g. "50->%".
-                    string[] percentageString = new string[2] { rangeFrom + "-"+(rangeTo==Double.MaxValue ? ">": rangeTo+"") + "%", ((int)(count / total * 100)) + "" };
+                    string[] percentageString = new string[2] { rangeFrom + "-"+(rangeTo==Double.MaxValue ? ">": rangeTo+"") + "%", (total == 0 ? 0 : (int)(count / total * 100)) + "" };
                     PercentagesForRanges.Add(percentageString);
                 }
             }
