@@ -125,6 +125,12 @@ namespace LorraVex.Devices.Calibration.Conductivity
                 {
                     CalibrationStarted = true;
                     bool result = await ConductivityCalOperation.StartCalibration();
+                    if (!result)
+                    {
+                        CalibrationStarted = false;
+                        PublishMessage();
+                        return;
+                    }
                 }
 
                 CurrentRunState = RunState.Started;
@@ -413,8 +419,9 @@ namespace LorraVex.Devices.Calibration.Conductivity
         {
             Calibration.RemoveCalibrationPoint(calibrationPointType);
             // After removal the state moves to the last remaining point; with no points left
-            // LastOrDefault returns null and reading Type throws.
-            CurrentCalibrationState =(CalibrationState)Calibration.CalPoints.LastOrDefault().Type;
+            // the state returns to Empty.
+            var lastPoint = Calibration.CalPoints.LastOrDefault();
+            CurrentCalibrationState = lastPoint != null ? (CalibrationState)lastPoint.Type : CalibrationState.Empty;
             PublishMessage();
         }
 

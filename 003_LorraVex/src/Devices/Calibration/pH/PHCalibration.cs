@@ -88,6 +88,12 @@ namespace LorraVex.Devices.Calibration.pH
                 {
                     CalibrationStarted = true;
                     bool result = await pHCalOperation.StartCalibration();
+                    if (!result)
+                    {
+                        CalibrationStarted = false;
+                        PublishMessage();
+                        return;
+                    }
                 }
 
                 CurrentRunState = RunState.Started;
