@@ -120,7 +120,7 @@ namespace LorraVex.Devices.Calibration.WaterDepth
 
                         // Integer division drops any trailing bytes: for a 100-byte header, (100 -
                         // 4) / 12 = 8 segments cover bytes 4-99, while a 101-byte header leaves
-                        // byte 100 unwritten.
+                        // byte 100 to the write that follows the loop.
                         for (int i = 0; i < seg_count; i++)
                         {
                             Array.ConstrainedCopy(loggerData, seg_addr, segment, 0, 12);
@@ -139,6 +139,22 @@ namespace LorraVex.Devices.Calibration.WaterDepth
                             // seg_addr is a short, so headers longer than about 32 KB would
                             // overflow it.
                             seg_addr += 12;
+                        }
+
+                        var remaining = (loggerData.Length - 4) % 12;
+                        if (remaining > 0)
+                        {
+                            byte[] tail = new byte[remaining];
+                            Array.ConstrainedCopy(loggerData, seg_addr, tail, 0, remaining);
+                            cmdWrite = new CommandWRITE(_logger, seg_addr, tail);
+
+                            response = _telnotroDevice.ExecuteCommand(cmdWrite, CancellationToken.None).Result;
+
+                            if (response.CommandStatus != Common.STATUS_CODES.STATUS_OK) //Problems executing the command
+                            {
+                                retVal = NotifyConfigurationStatus(cmdWrite.CommandName, WaterLevelCalibrationStatus.TerminatedWithError, Common.STATUS_CODES.STATUS_ERROR, response.CommandStatus, "");
+                                return retVal;
+                            }
                         }
 
                         // Writing the marker last means the header only reads as complete once
