@@ -619,12 +619,10 @@ namespace LorraVex.Devices.Configuration.Gateway
 
                     NotifyConfigurationStatus(string.Empty, ConfigurationProgressStatus.PROGRESS_STATE.NONE, ConfigurationProgressStatus.CONFIGURE_STATUS.NETWORK, ConfigurationProgressStatus.PROGRESS_ERROR.NONE);
 
-                    // With DHCP on, only SETDHCP is sent. With DHCP off, no SETDHCP command is
-                    // sent and only the static values go out, as IP, subnet mask, router, then
-                    // DNS.
+                    // SETDHCP is always sent with the current flag. With DHCP off, the static
+                    // values follow, as IP, subnet mask, router, then DNS.
                     var isDHCPEnabled = gateway.GetProperty("DHCPEnabled").GetPropertyValue().AsBoolean;
 
-                    if (isDHCPEnabled)
                     {
                         var setDhcpCommand = new CommandSETDHCPCOMMAND(_logger, isDHCPEnabled);
                         NotifyConfigurationStatus(setDhcpCommand.CommandName, ConfigurationProgressStatus.PROGRESS_STATE.IN_PROGRESS, ConfigurationProgressStatus.CONFIGURE_STATUS.COMMANDSETDHCPCOMMAND, ConfigurationProgressStatus.PROGRESS_ERROR.NONE);
@@ -639,7 +637,8 @@ namespace LorraVex.Devices.Configuration.Gateway
 
                         _logger.Debug($"ApplyEthernetConfig: Is DHCP Enabled : {isDHCPEnabled}");
                     }
-                    else
+
+                    if (!isDHCPEnabled)
                     {
                         token.ThrowIfCancellationRequested();
 
@@ -1525,7 +1524,7 @@ namespace LorraVex.Devices.Configuration.Gateway
         ConfigurationProgressStatus NotifyConfigurationStatus(string commandName, ConfigurationProgressStatus.PROGRESS_STATE progressState, ConfigurationProgressStatus.CONFIGURE_STATUS returnedStatus, ConfigurationProgressStatus.PROGRESS_ERROR progressError, string exceptionMessage = "", ConfigurationProgressStatus.GATEWAY_NETWORK_CONFIGURATION_STATUS networkStatus = ConfigurationProgressStatus.GATEWAY_NETWORK_CONFIGURATION_STATUS.NONE, float progressPercentage = 0)
         {
             _logger.Debug($"ConfigureGateway: Command {commandName}");
-            _configurationProgressStatus.CommandName = string.Empty;
+            _configurationProgressStatus.CommandName = commandName;
             _configurationProgressStatus.ProgressState = progressState;
             _configurationProgressStatus.ProgressError = progressError;
             _configurationProgressStatus.ConfigureState = returnedStatus;
