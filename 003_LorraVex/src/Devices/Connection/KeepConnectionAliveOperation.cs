@@ -84,7 +84,7 @@ namespace LorraVex.Devices.Connection
                 keepaliveStoppedEvent.Set();
             }
             else
-                StartTask();
+                RunKeepAlive();
         }
 
         public async Task StopTask()
@@ -411,50 +411,51 @@ namespace LorraVex.Devices.Connection
                         {
                             _logger?.Debug("RunKeepAlive: Command " + commandEventStatus.CommandName + " failed");
                         }
+                        else
+                        {
+                            // The event fields are used only when EVENTST succeeded.
+                            loggerStatus?.SetEventValues(
+                                (ushort)commandEventStatus.FireBits,
+                                (ushort)commandEventStatus.FireBitsSubCodes,
+                                (ushort)commandEventStatus.StatBits,
+                                (ushort)commandEventStatus.StatBitsSubCodes);
 
-                        // The event fields are used even if EVENTST failed, so stale or default
-                        // bits can feed the flags set below.
-                        loggerStatus?.SetEventValues(
-                            (ushort)commandEventStatus.FireBits,
-                            (ushort)commandEventStatus.FireBitsSubCodes,
-                            (ushort)commandEventStatus.StatBits,
-                            (ushort)commandEventStatus.StatBitsSubCodes);
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "USBControlled",
+                                new LorraVex.Devices.Properties.PropertyValue(false));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "USBPowered",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsUsbPowered()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "Logging",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsLogging()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "JustPowered",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsJustPowered()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "AwaitingPushButtonStart",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAwaitingPushButtonStart()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "AwaitingButtonRestart",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAwaitingButtonRestart()));
 
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "USBControlled",
-                            new LorraVex.Devices.Properties.PropertyValue(false));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "USBPowered",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsUsbPowered()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "Logging",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsLogging()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "JustPowered",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsJustPowered()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "AwaitingPushButtonStart",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAwaitingPushButtonStart()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "AwaitingButtonRestart",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAwaitingButtonRestart()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "Alarmed",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAlarmed()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "Configured",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.isConfigured()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "StoppedWithNoRestart",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsStoppedWithNoRestart()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "NotReadOut",
+                                new LorraVex.Devices.Properties.PropertyValue(loggerStatus.NotReadout()));
 
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "Alarmed",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsAlarmed()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "Configured",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.isConfigured()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "StoppedWithNoRestart",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.IsStoppedWithNoRestart()));
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "NotReadOut",
-                            new LorraVex.Devices.Properties.PropertyValue(loggerStatus.NotReadout()));
-
-                        TelnotroDevice.DeviceProperties.SetProperty(
-                            "AwaitingDelayedStart",
-                            new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDBoolean, loggerStatus.IsDelaying()));
+                            TelnotroDevice.DeviceProperties.SetProperty(
+                                "AwaitingDelayedStart",
+                                new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDBoolean, loggerStatus.IsDelaying()));
+                        }
 
                         var getAlarmStatus = new CommandGETALARMSTATE(_logger);
                         getPhResponse = TelnotroDevice.ExecuteCommand(getAlarmStatus, System.Threading.CancellationToken.None).Result;
