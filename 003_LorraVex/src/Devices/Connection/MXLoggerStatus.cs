@@ -202,7 +202,7 @@ namespace LorraVex.Devices.Connection
 
       if (alarmBitMask != 0)
       {
-        if ((eventSTAT_SBCDbits & alarmBitMask) == 1)
+        if ((eventSTAT_SBCDbits & alarmBitMask) != 0)
           return true;
         else
           return false;
