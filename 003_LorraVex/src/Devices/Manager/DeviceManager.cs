@@ -314,7 +314,10 @@ namespace LorraVex.Devices.Manager
         /// </summary>
         public List<IDevice> RetrieveDeviceReps()
         {
-            return this.discoveredDevices.Values.ToList();
+            lock (thisLock)
+            {
+                return this.discoveredDevices.Values.ToList();
+            }
         }
 
         /// <summary>
@@ -345,7 +348,10 @@ namespace LorraVex.Devices.Manager
         /// </summary>
         public IDevice FindBySerialNumber(string serialNumber)
         {
-            return discoveredDevices.Values.FirstOrDefault(c => c.SerialNumber.Equals(serialNumber));
+            lock (thisLock)
+            {
+                return discoveredDevices.Values.FirstOrDefault(c => c.SerialNumber.Equals(serialNumber));
+            }
         }
     }
 }
