@@ -1011,7 +1011,7 @@ namespace LorraVex.Devices.Properties
                         // The stop-after time is the smaller of LoggingInterval × MaxRecords and
                         // MaxLoggingTime. For example, 60 s × 1000 records = 60000 s, which is
                         // used when MaxLoggingTime is 86400.
-                        if ((LoggingInterval * MaxRecords) > MaxLoggingTime)
+                        if (MaxLoggingTime != -1 && (LoggingInterval * MaxRecords) > MaxLoggingTime)
                         {
                             TelnotroDevice.SetProperty("StopType.TimeOption.After", new PropertyValue(MaxLoggingTime));
                         }
