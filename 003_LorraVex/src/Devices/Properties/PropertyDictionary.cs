@@ -338,7 +338,7 @@ namespace LorraVex.Devices.Properties
                 PropertyEntry userEntry = new PropertyEntry(propertyName, PROPERTY_CATEGORY.CONFIGURABLE, propertyValue, null);
                 // A new entry is stored under the full propertyName. For a dotted channel path
                 // whose channel is missing, the key is the whole dotted name, not the channel key.
-                Add(userEntry.PropertyName, userEntry);
+                this[userEntry.PropertyName] = userEntry;
             }
             else
             {
