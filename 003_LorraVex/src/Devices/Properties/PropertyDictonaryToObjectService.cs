@@ -24,8 +24,8 @@ namespace LorraVex.Devices.Properties
         public PropertyDictonaryToObjectService(ILogger logger)
         {
             _logger = logger;
-            // One model instance is created per service. Every Convert call fills and returns that
-            // same object.
+            // One model instance is created per service. Every Convert call fills and returns a
+            // new object.
             model = new T();
         }
 
@@ -40,7 +40,7 @@ namespace LorraVex.Devices.Properties
         public T Convert(Device device)
         {
             // Nested objects are created first so the assignment pass has instances to fill.
-            object result = InitializeObjectRecursive(model);
+            object result = InitializeObjectRecursive(new T());
             AssignPropertyValuesToModel(device, ref result);
             return (T)result;
         }
@@ -159,6 +159,10 @@ namespace LorraVex.Devices.Properties
                         if (complexObject != null)
                         {
                             AssignPropertyValuesToModel(device, ref complexObject);
+                            if (complexObject != null)
+                            {
+                                allPropertiesInitialized = true;
+                            }
                         }
                     }
                 }
