@@ -69,5 +69,38 @@ namespace HOBOconnect.Tests.UI
                 await reread.Disconnect();
             }
         }
+
+        /// <summary>
+        /// What a connected logger read and accepted is no change of its own: the settings changed
+        /// on it go to the other logger of its model in the group, the ones it read do not.
+        /// </summary>
+        [Fact]
+        public async Task ApplyToSameModel_CopiesTheSettingsChangedOnTheLogger_NotThoseItRead()
+        {
+            Sdk.Reset();
+            UISession.StartWithHostServices().GetInstance<NordeTor.BL.Interfaces.IDeviceService>();
+            SensorDefProperties.Instance.PopulateSensorDictionary();
+            var loggers = await Sdk.Advertise(new MockNativeBleDevice(20123478, 0x2301, 0x00, 80), new MockNativeBleDevice(20123479, 0x2301, 0x00, 80));
+            await loggers[0].Connect("", CancellationToken.None);
+            try
+            {
+                loggers[0].SetProperty("Description", new PropertyValue(TAG_TYPEID.TYPEIDString, "North tank"));
+                var source = new Configuration { ConfigurationName = loggers[0].DeviceName, Device = loggers[0] };
+                var other = new Configuration { ConfigurationName = loggers[1].DeviceName, Device = loggers[1] };
+                var group = new ConfigurationGroup("Tanks");
+                group.Configurations.Add(source);
+                group.Configurations.Add(other);
+                group.ApplyToSameModel(source);
+
+                var copied = ConfigurationGroup.GetChangedProperties(other);
+                Assert.Equal("North tank", copied["Description"].AsString);
+                Assert.DoesNotContain("StartTime", copied.Keys);
+                Assert.DoesNotContain("StopType.MemoryOption", copied.Keys);
+            }
+            finally
+            {
+                await loggers[0].Disconnect();
+            }
+        }
     }
 }

@@ -16,8 +16,8 @@ namespace LorraVex.Devices.Properties
             Category = category;
             Value = value;
 
-            // The committed and pending option lists start as the same list object, so
-            // SetPropertyOption adds to both until the first Commit or Rollback separates them.
+            // The pending option list starts as a clone of the committed one, so
+            // SetPropertyOption adds only to the pending list until Commit.
             SetInitialPropertyOptions(options);
         }
 
@@ -118,9 +118,8 @@ namespace LorraVex.Devices.Properties
         public void SetInitialRealTimeProperties(RealtimeProperties rtProperties)
         {
             RealTimeProps = rtProperties;
-            // Both fields start as the same object, so until the first Commit or Rollback an edit
-            // made through either reference shows up in both.
-            ChangedRealTimeProps = rtProperties;
+            // The pending copy is a clone, so edits to it leave the committed settings untouched.
+            ChangedRealTimeProps = rtProperties != null ? rtProperties.Clone() : null;
         }
 
         public void SetRealTimeProperties(RealtimeProperties rtProperties)
@@ -169,7 +168,7 @@ namespace LorraVex.Devices.Properties
         public void SetInitialPropertyOptions(List<PropertyOption> options)
         {
             Options = options;
-            ChangedOptions = options;
+            ChangedOptions = options != null ? CloneOptions(options) : null;
         }
 
         public void SetPropertyOption(PropertyOption propertyOption)
@@ -206,9 +205,8 @@ namespace LorraVex.Devices.Properties
             if (ChangedValue != null)
             {
                 Value = ChangedValue;
-                // After the commit the pending value is a clone of the committed one, so
-                // IsPropertyValueChanged reports true from then on.
-                ChangedValue = Value.Clone();
+                // After the commit no value is pending, so IsPropertyValueChanged reports false.
+                ChangedValue = null;
             }
 
             if (ChangedRealTimeProps != null)
