@@ -103,21 +103,21 @@ namespace LorraVex.Devices.Properties
                     else if (Value.GetType().Equals(typeof(Int16)))
                     {
                         Int16 value = (Int16)Value;
-                        if (value > SByte.MaxValue && value < SByte.MinValue)
+                        if (value > SByte.MaxValue || value < SByte.MinValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int32 value out of range for data type Integer8");
                         else return (SByte)value;
                     }
                     else if (Value.GetType().Equals(typeof(UInt16)))
                     {
                         UInt16 value = (UInt16)Value;
-                        if (value > short.MaxValue)
+                        if (value > SByte.MaxValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "UInt16 value out of range for data type Integer8");
                         else return (SByte)value;
                     }
                     else if (Value.GetType().Equals(typeof(Int32)))
                     {
                         Int32 value = (Int32)Value;
-                        if (value > SByte.MaxValue && value < SByte.MinValue)
+                        if (value > SByte.MaxValue || value < SByte.MinValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int32 value out of range for data type Integer8");
                         else return (SByte)value;
                     }
@@ -171,12 +171,12 @@ namespace LorraVex.Devices.Properties
                         // TryParse leaves value at 0 on failure, so an unparsable or empty string
                         // yields 0 rather than an error.
                         Int64.TryParse((string)Value, out value);
-                        if (value > SByte.MaxValue)
+                        if (value > SByte.MaxValue || value < SByte.MinValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "String value out of range for data type Integer8");
                         else
                         {
-                            // Masking with 127 keeps the low seven bits; "100" gives 100.
-                            SByte ret = (SByte)(value & SByte.MaxValue);
+                            // The value is within the SByte range here; "100" gives 100.
+                            SByte ret = (SByte)value;
                             return ret;
                         }
                     }
@@ -229,14 +229,14 @@ namespace LorraVex.Devices.Properties
                     else if (Value.GetType().Equals(typeof(UInt16)))
                     {
                         UInt16 value = (UInt16)Value;
-                        if (value > short.MaxValue)
+                        if (value > Byte.MaxValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "UInt16 value out of range for data type Integer8");
                         else return (Byte)value;
                     }
                     else if (Value.GetType().Equals(typeof(Int32)))
                     {
                         Int32 value = (Int32)Value;
-                        if (value > Byte.MaxValue && value < byte.MinValue)
+                        if (value > Byte.MaxValue || value < byte.MinValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int32 value out of range for data type Integer8");
                         else return (Byte)value;
                     }
@@ -288,13 +288,12 @@ namespace LorraVex.Devices.Properties
                         Int64 value = 0;
                         // An unparsable string leaves value at 0.
                         Int64.TryParse((string)Value, out value);
-                        if (value > SByte.MaxValue)
+                        if (value > Byte.MaxValue || value < Byte.MinValue)
                             throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "String value out of range for data type Integer8");
                         else
                         {
-                            // The mask keeps the low seven bits, so the result stays within 0 to
-                            // 127; "100" gives 100.
-                            Byte ret = (Byte)(value & SByte.MaxValue);
+                            // The value is within the Byte range here; "100" gives 100.
+                            Byte ret = (Byte)value;
                             return ret;
                         }
                     }
@@ -351,7 +350,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(Int32)))
                 {
                     Int32 value = (Int32)Value;
-                    if (value > short.MaxValue && value < short.MinValue)
+                    if (value > short.MaxValue || value < short.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int32 value out of range for data type Integer16");
                     else return (Int16)value;
                 }
@@ -372,7 +371,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt64)))
                 {
                     UInt64 value = (UInt64)Value;
-                    if (value > 65534)
+                    if (value > (UInt64)short.MaxValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "UInt64 value out of range for data type Integer16");
                     else return (Int16)value;
                 }
@@ -402,12 +401,12 @@ namespace LorraVex.Devices.Properties
                     Int64 value = 0;
                     // An unparsable string gives 0.
                     Int64.TryParse((string)Value, out value);
-                    if (value > short.MaxValue && value < short.MinValue)
+                    if (value > short.MaxValue || value < short.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "String value out of range for data type Integer16");
                     else
                     {
-                        // Masking with short.MaxValue keeps the low 15 bits; "1000" gives 1000.
-                        Int16 ret = (Int16)(value & short.MaxValue);
+                        // The value is within the Int16 range here; "1000" gives 1000.
+                        Int16 ret = (Int16)value;
                         return ret;
                     }
                 }
@@ -452,7 +451,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(Int32)))
                 {
                     Int32 value = (Int32)Value;
-                    if (value > ushort.MaxValue && value < ushort.MinValue)
+                    if (value > ushort.MaxValue || value < ushort.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int32 value out of range for data type UnsignedInteger16");
                     else return (UInt16)value;
                 }
@@ -565,7 +564,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(Int64)))
                 {
                     Int64 value = (Int64)Value;
-                    if (value > Int32.MaxValue && value < Int32.MinValue)
+                    if (value > Int32.MaxValue || value < Int32.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "Int64 value out of range for data type Integer32");
                     else return (Int32)value;
                 }
@@ -601,12 +600,12 @@ namespace LorraVex.Devices.Properties
                 {
                     Int64 value = 0;
                     Int64.TryParse((string)Value, out value);
-                    if (value > Int32.MaxValue && value < Int32.MinValue)
+                    if (value > Int32.MaxValue || value < Int32.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "String value out of range for data type Integer32");
                     else
                     {
-                        // Masking with Int32.MaxValue keeps the low 31 bits; "123" gives 123.
-                        Int32 ret = (Int32)(value & Int32.MaxValue);
+                        // The value is within the Int32 range here; "123" gives 123.
+                        Int32 ret = (Int32)value;
                         return ret;
                     }
                 }
