@@ -121,14 +121,14 @@ namespace LorraVex.Firmware.Operations
                     string jsonString = "{\"UserCal\":";
                     // The date uses the 24-hour clock and zero-padded month and day, for example
                     // "03/07/2024 14:05:09".
-                    String dateTime = calibration.Date.ToString("MM/dd/yyyy HH:mm:ss");
+                    String dateTime = calibration.Date.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                     jsonString += "{\"time\":\"" + dateTime + "\",";
                     jsonString += "\"Points\": [";
                     foreach (CalibrationPoint point in calibration.CalPoints)
                     {
-                        String temperature = String.Format("{0:00.0}", point.Reading.TempC);
-                        String conductivityFactoryCal = String.Format("{0:00.0}", point.Reading.ConductivityFactoryCal);
-                        String conductivitySolution = String.Format("{0:00.0}", point.Reading.ConductivitySolution);
+                        String temperature = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:00.0}", point.Reading.TempC);
+                        String conductivityFactoryCal = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:00.0}", point.Reading.ConductivityFactoryCal);
+                        String conductivitySolution = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:00.0}", point.Reading.ConductivitySolution);
                         jsonString += "{\"expected\":" + conductivitySolution + ",";
                         jsonString += "\"measured\":" + conductivityFactoryCal + ",";
                         jsonString += "\"temp\":" + temperature + "},";
