@@ -339,14 +339,20 @@ namespace LorraVex.Firmware.Operations
         /// </summary>
         public async Task StartListener()
         {
+            IsKilled = false;
             if (IsKeepAliveRunning)
             {
                 await StopKeepAlive();
                 IsKeepAliveRunning = false;
+                if (IsKilled)
+                {
+                    await StartKeepAlive();
+                    IsKeepAliveRunning = true;
+                    return;
+                }
             }
 
             _logger?.Debug("ConductivityCalibrationOperation: StartListener started");
-            IsKilled = false;
             // RunReadings runs synchronously on the caller's thread. Later passes are driven by
             // the one-shot timer it schedules.
             RunReadings();

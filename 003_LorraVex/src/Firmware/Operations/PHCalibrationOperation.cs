@@ -230,16 +230,23 @@ namespace LorraVex.Firmware.Operations
         public async void StartListener()
         {
             // The flag keeps repeated timer-driven calls from stopping keep-alive again on every
-            // one-second pass; it is only set back by StopListener.
+            // one-second pass; it is set back by StopListener, or here when a stop arrives
+            // while keep-alive is being paused.
+            IsKilled = false;
             if (IsKeepAliveRunning)
             {
                 await StopKeepAlive();
                 IsKeepAliveRunning = false;
+                if (IsKilled)
+                {
+                    await StartKeepAlive();
+                    IsKeepAliveRunning = true;
+                    return;
+                }
             }
 
             _logger?.Debug("PHCalibrationOperation: StartListener started");
 
-            IsKilled = false;
             RunReadings();
         }
 
