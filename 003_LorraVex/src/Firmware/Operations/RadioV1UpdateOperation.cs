@@ -304,7 +304,7 @@ namespace LorraVex.Firmware.Operations
                 //We should disconnect from device after sending this command
                 CommandDFUACTIVATE commandDFUACTIVATE = new CommandDFUACTIVATE(_logger);
                 commandResponse = await ((Device)device).ExecuteCommand(commandDFUACTIVATE, CancellationToken.None);
-                if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
+                if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS && ((Device)device).IsConnected && !_deviceDisconnection.Task.IsCompleted)
                 {
                     publishStatus?.Invoke(device, commandResponse.CommandStatus, "DFU activate failed", FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_FAILED, 0);
                     return FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_FAILED;

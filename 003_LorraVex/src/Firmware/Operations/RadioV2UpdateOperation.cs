@@ -264,7 +264,7 @@ namespace LorraVex.Firmware.Operations
                 // this command. The disconnect handler and a fresh completion source must exist
                 // before then, or the reset's disconnect event is missed.
                 commandResponse = await (device as Device).ExecuteCommand(commandDFUACTIVATE);
-                if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)
+                if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS && (device as Device).IsConnected && !_deviceDisconnection.Task.IsCompleted)
                 {
                     publishStatus?.Invoke(device, commandResponse.CommandStatus, "DFU activate failed",
                                           FIRMWARE_UPDATE_STATUS.FIRMWARE_UPDATE_FAILED, 0);
