@@ -92,10 +92,12 @@ namespace LorraVex.Firmware.Operations
     {
 
             //Wait for device to shut down first
-            await _deviceDisconnection.Task;
+            var disconnection = _deviceDisconnection;
+            using (token.Register(() => disconnection.TrySetCanceled()))
+                await disconnection.Task;
 
             //Wait for some time before trying for reconnection because device will continue to be in Secured Radio DFU mode for some time
-            await Task.Delay(TimeSpan.FromSeconds(3));
+            await Task.Delay(TimeSpan.FromSeconds(3), token);
 
             // This is created after the delay and before scanning, so a DFU-mode device reported
             // during the scan completes the wait below.
@@ -103,8 +105,16 @@ namespace LorraVex.Firmware.Operations
             _deviceManager.StartScanning(new string[] { device.DeviceAddress });
 
             //Wait for device to be available
-            device = await _scanForDevice.Task;
-            _deviceManager.StopScanning();
+            var scan = _scanForDevice;
+            try
+            {
+                using (token.Register(() => scan.TrySetCanceled()))
+                    device = await scan.Task;
+            }
+            finally
+            {
+                _deviceManager.StopScanning();
+            }
 
             // A null scan result returns null without attempting a connection.
             if (device != null)
