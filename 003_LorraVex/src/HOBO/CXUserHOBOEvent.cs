@@ -43,9 +43,9 @@ namespace LorraVex.HOBO
             // email and the reads below run past the end.
             EmailAddress = UtilityMethods.ConvertBytesToString(userData.TakeWhile(byteData => byteData != 0).ToArray(), Encoding.UTF8);
 
-            // Offset uses the string length, which equals the byte count only for single-byte
-            // UTF-8 characters; multi-byte emails shift every later field.
-            var index = EmailAddress.Length + 1;
+            // Offset uses the byte count of the email, so multi-byte UTF-8 characters are
+            // measured correctly.
+            var index = userData.TakeWhile(byteData => byteData != 0).Count() + 1;
             EventType = (CXUserEventType)userData[index];
             index++;
 
