@@ -328,12 +328,14 @@ namespace LorraVex.HOBO
                 List<string> formats = new List<string>();
                 List<string> units = new List<string>();
 
+                formatter.SetTextCell("#");
+                formatter.ColumnRight();
                 formatter.SetTextCell(_resourceService.GetResourceString(OnsetResources.FILE_DATE.ToString(), null));
                 formatter.ColumnRight();
                 formatter.SetTextCell(_resourceService.GetResourceString(OnsetResources.FILE_TIME.ToString(), null));
                 formatter.ColumnRight();
-                // A time zone header is written but no zone value is written in the rows, so the
-                // data columns sit one column left of their headers.
+                // A time zone header is written but no zone value is written in the rows, so that
+                // cell is left empty in each row.
                 formatter.SetTextCell(_resourceService.GetResourceString(OnsetResources.FILE_TIME_ZONE.ToString(), null));
 
                 // Send Exporting Header Progress Message
@@ -379,6 +381,7 @@ namespace LorraVex.HOBO
                     formatter.SetTextCell(earliestTime.ToString("dd-MMM-yyyy"));
                     formatter.ColumnRight();
                     formatter.SetTextCell(earliestTime.ToString("HH:mm:ss"));
+                    formatter.ColumnRight();
 
                     for (int i2 = 0; i2 < AllChannels.Count; i2++)
                     {
