@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -91,6 +92,25 @@ namespace HOBOconnect.Tests.LorraVex
             Assert.Contains("(°C)", rows[0]);
             Assert.Equal($"1,2024-05-01 08:00,{channels[0].GetData()[0].value:#0.00}", rows[1]);
             Assert.StartsWith("2,2024-05-01 08:01,", rows[2]);
+        }
+
+        [Fact]
+        public async Task File_ExportsToCsv_WithDecimalPointsUnderACommaCulture()
+        {
+            var file = await Read();
+            var channels = file.ChannelDataList.Where(c => c.GetSensorType() != SENSOR_TYPEID.TYPE_Event).ToList();
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var rows = (List<string>)new ChannelParser(channels, false, "yyyy-MM-dd HH:mm").FormatData(new CsvFileFormatter(), Metadata, CancellationToken.None);
+
+                Assert.Equal(rows[0].Split(',').Length, rows[1].Split(',').Length);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

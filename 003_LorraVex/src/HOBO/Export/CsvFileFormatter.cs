@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -62,8 +63,9 @@ namespace LorraVex.HOBO.Export
         /// </returns>
         public IFileFormatter SetTextCell(string str)
         {
-            // Text is appended as it is, with no quoting or escaping, so commas or line breaks in
-            // the text change the column layout.
+            // Text containing commas, quotes or line breaks is quoted so the column layout is kept.
+            if (str != null && str.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                str = "\"" + str.Replace("\"", "\"\"") + "\"";
             OneRowData.Append(str);
             return this;
         }
@@ -78,8 +80,8 @@ namespace LorraVex.HOBO.Export
         /// </returns>
         public IFileFormatter SetNumberCell(double dbl, string format)
         {
-            // The number is formatted with the current culture.
-            var str = dbl.ToString(format);
+            // The number is formatted with the invariant culture.
+            var str = dbl.ToString(format, CultureInfo.InvariantCulture);
             OneRowData.Append(str);
             return this;
         }
@@ -107,7 +109,7 @@ namespace LorraVex.HOBO.Export
         /// </returns>
         public IFileFormatter AppendTextCell(string str)
         {
-            // This behaves exactly like SetTextCell and appends to the current row.
+            // This appends the text as it is to the current row.
             OneRowData.Append(str);
             return this;
         }
