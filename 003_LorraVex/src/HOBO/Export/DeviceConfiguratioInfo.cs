@@ -502,7 +502,7 @@ namespace LorraVex.HOBO.Export
                     {
                         list.Add((calibrationInfo, string.Format("{0}#{1}", _resourceService.GetResourceString(OnsetResources.calibration_date.ToString()), (i + 1)),
                             _resourceService.GetResourceString(OnsetResources.point_ph.ToString()),
-                            string.Format("{0} {1} pH @{2}", buffer.mv,buffer.temp, buffer.pH),
+                            string.Format("{0} {1} pH @{2}", buffer.mv,buffer.pH, buffer.temp),
                             CellStyle.Default, Alignment.Left));
                     }
                   
@@ -832,7 +832,7 @@ namespace LorraVex.HOBO.Export
             double value = (units) ? WaterDepth.ToUS(waterLevel) : waterLevel;
             double delta = LoggerUtilities.WaterLevelAlarmDeltaValue(waterLevel, refWaterLevel);
             double pressure = LoggerUtilities.PressureAlarmValue(delta, waterDensity, refAtmPress);
-            pressure = (units) ? pressure : Pressure.ToUS(pressure);
+            pressure = (units) ? Pressure.ToUS(pressure) : pressure;
             return DeviceSensors.FormatReading(value, WaterDepth.DisplayPattern) + depthUnit
                 + " (" + DeviceSensors.FormatReading(pressure, Pressure.DisplayPattern) + pressureUnit + ")";
         }
