@@ -792,7 +792,7 @@ namespace LorraVex.HOBO.Export
                 WriteText(allEvents.Select(d => d.Item2).ToList(), availablePercentage, startRow, currentColumNum, _resourceService.GetResourceString(Common.OnsetResources.General_EventSheetSheetName.ToString()), cancellationToken, dataStartRow);
                 // Finds the row holding the longest event text and autofits on that cell only, so
                 // the column is sized to fit that text. First() throws if there are no rows, which
-                // the surrounding catch absorbs.
+                // the surrounding catch logs and passes on.
                 string longestString = allEvents.OrderByDescending(x => x.Item2?.Length ?? 0).First().Item2;
                 var evetStartRow = allEvents.FindIndex(e => e.Item2 == longestString);
                 Worksheet.Range[string.Format("{0}{1}", CurrentColumn, evetStartRow + dataStartRow)].AutofitColumns();
@@ -802,8 +802,10 @@ namespace LorraVex.HOBO.Export
                 Worksheet.Range["A1:" + CurrentColumn + "1"].Merge();
 
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                _logger.Error("XlsxFileFormatter.WriteDataForCX: Error writing data sheet  " + exp.ToString());
+                throw;
             }
         }
 
