@@ -1439,9 +1439,9 @@ namespace LorraVex.HOBO
 
                 for (int i = 0; i < sourceBrRelSensor.Count; i++)
                 {
-                    // Only the first interpolated point is checked for NaN. When it is NaN, every
-                    // depth point is NaN.
-                    if (double.IsNaN(interpolatedSensor[0].value)) // assume whole series of data points is NaN, otherwise no water depth is calculated
+                    // Each interpolated point is checked for NaN. When it is NaN, that depth
+                    // point is NaN.
+                    if (double.IsNaN(interpolatedSensor[i].value)) // no water depth is calculated for a point without external data
                         waterDepth.Add(new HOBOChartDataPoint(sourceBrRelSensor[i].time, double.NaN, false));
                     else
                     {
