@@ -317,6 +317,8 @@ namespace LorraVex.HOBO
 				{
 					SetEventName(GetEventNameFromList(eventCode));
 					uint temporalFlag = GetXBits(EventTemporalLength, data, currentBitIndex);
+					currentBitIndex += EventTemporalLength;
+					eventBitLength += EventTemporalLength;
 					if (temporalFlag == 0)
 					{
 						//no time offset bits seen
@@ -324,8 +326,6 @@ namespace LorraVex.HOBO
 					}
 					else
 					{
-						currentBitIndex += EventTemporalLength;
-						eventBitLength += EventTemporalLength;
 						uint eventTemporalValue = GetXBits((int)temporalFlag * EventTemporalLength, data, currentBitIndex);
 						currentBitIndex += (int)temporalFlag * EventTemporalLength;
 						eventBitLength += (int)temporalFlag * EventTemporalLength;
@@ -626,7 +626,7 @@ namespace LorraVex.HOBO
 		{
 			ulong bitmask = (1UL << bitCount) - 1;
 
-			int bytesToGet = ((bitIndex % 8 + bitCount) / 8) + 1;
+			int bytesToGet = (bitIndex % 8 + bitCount + 7) / 8;
 			int byteIndex = bitIndex / 8;
 			int rightShift = (bytesToGet * 8) - (bitIndex % 8 + bitCount);
 

@@ -34,9 +34,10 @@ namespace HOBOconnect.Tests.LorraVex
 
         /// <summary>
         /// Header tags, then from StartOfData the logged stream: two 12-bit temperature samples
-        /// (raw 0x800 and 0x801) and the end-of-file event (a 12-bit event flag and code 15).
+        /// (raw 0x800 and 0x801) and the end-of-file event (a 12-bit event flag and code 15), or
+        /// the logged stream given.
         /// </summary>
-        public static byte[] Mx2201File()
+        public static byte[] Mx2201File(params byte[] stream)
         {
             var file = new byte[] { 0x48, 0xFF, 0x42, 0xFF }
                 .Concat(Tag(HOBOHeaderTag.kTAG_USB_PRODUCT, Encoding.UTF8.GetBytes("MX2201")))
@@ -52,7 +53,7 @@ namespace HOBOconnect.Tests.LorraVex
                 .Concat(new byte[] { 0xFF, 0xFF })
                 .ToList();
             while (file.Count < StartOfData) file.Add(0);
-            file.AddRange(new byte[] { 0x80, 0x08, 0x01, 0xFF, 0xFF, 0x00, 0x00 });
+            file.AddRange(stream.Length > 0 ? stream : new byte[] { 0x80, 0x08, 0x01, 0xFF, 0xFF, 0x00, 0x00 });
             return file.ToArray();
         }
 
@@ -92,6 +93,27 @@ namespace HOBOconnect.Tests.LorraVex
             Assert.Contains("(°C)", rows[0]);
             Assert.Equal($"1,2024-05-01 08:00,{channels[0].GetData()[0].value:#0.00}", rows[1]);
             Assert.StartsWith("2,2024-05-01 08:01,", rows[2]);
+        }
+
+        [Fact]
+        public async Task File_EndingRightAfterItsEndOfFileEvent_IsRead()
+        {
+            LorraVexSession.Start();
+            var file = await new HOBOBufferParser().Parse(Mx2201File(0x80, 0x08, 0x01, 0xFF, 0xFF));
+
+            Assert.Equal(2, file.ChannelDataList.Single(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData().Count);
+        }
+
+        [Fact]
+        public async Task File_WithAnEventBetweenItsSamples_KeepsTheSampleAfterIt()
+        {
+            LorraVexSession.Start();
+            // Sample 0x800, event code 3 with no time offset (a zero nibble count), sample 0x801, end of file.
+            var file = await new HOBOBufferParser().Parse(Mx2201File(0x80, 0x0F, 0xFF, 0x30, 0x80, 0x1F, 0xFF, 0xF0));
+
+            var expected = (await Read()).ChannelDataList.Single(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData();
+            var points = file.ChannelDataList.Single(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData();
+            Assert.Equal(expected.Select(p => p.value), points.Select(p => p.value));
         }
 
         [Fact]
