@@ -286,11 +286,13 @@ namespace LorraVex.HOBO
             m_uiTagNumber = ByteToUInt(bytes, offset, tagLen);
             offset += tagLen;
             UInt32 numBytesDataLength = GetReducedByteFormatLength(bytes[offset]);
+            byte firstLengthByte = bytes[offset];
             if (numBytesDataLength > 1)
             {
                 CorrectReducedByteFormatLength(bytes, offset, numBytesDataLength);
             }
             m_uiTagDataLength = ByteToUInt(bytes, offset, numBytesDataLength);
+            bytes[offset] = firstLengthByte;
 
             if (m_uiTagNumber == 0xff && m_uiTagDataLength == 0xff) // this is the tag "END"
             {
@@ -344,7 +346,7 @@ namespace LorraVex.HOBO
                 Array.Copy(data, 0, m_byaTagDataBytes, 0, (Int32)m_uiTagDataLength);
             }
             else
-                m_byaTagDataBytes = null;
+                m_byaTagDataBytes = new byte[0];
         }
 
         public bool IsKnownHeaderTag() => m_boolIsKnownHeaderTag;
@@ -528,6 +530,7 @@ namespace LorraVex.HOBO
             offset += 2;
             // get actual data length
             UInt32 numDataLen = GetReducedByteFormatLength(filedata[offset]);
+            byte firstLengthByte = filedata[offset];
 
             if (numDataLen > 1)
             {
@@ -535,6 +538,7 @@ namespace LorraVex.HOBO
             }
 
             m_uiTagDataLength = ByteToUInt(filedata, (UInt32)offset, numDataLen);
+            filedata[offset] = firstLengthByte;
             offset += (Int32)numDataLen;
             if (offset > filedata.Length || m_uiTagDataLength > filedata.Length - offset)
                 throw new ArgumentException("Tag data length exceeds the available header bytes.");
@@ -1534,6 +1538,7 @@ namespace LorraVex.HOBO
                                         var loggingIntervals = new List<Devices.Properties.DynamicProperty>();
                                         loggingIntervals.Add(dyn);
                                         intervalsEntry = new Devices.Properties.PropertyEntry("LoggingIntervals", Devices.Properties.PROPERTY_CATEGORY.CONFIGURABLE, new Devices.Properties.PropertyValue(Devices.Properties.TAG_TYPEID.TYPEIDDynamic_Intervals, loggingIntervals));
+                                        telnotroDevice.StoreProperty(intervalsEntry);
                                     }
                                     _logger.Debug($"{nameof(HOBOHeaderTag)}.{nameof(GetHeaderPropertyList)}: Found new Logging Interval : {dyn.Interval}-seconds|{dyn.Points}-points");
                                 }
@@ -1891,6 +1896,7 @@ namespace LorraVex.HOBO
             int nLen = tagData.Length;
             m_uiTagDataLength = (uint)(m_strDataAsString.Replace(" ", String.Empty).Length / 2);
             byte[] newData = HexadecimalStringToByteArray(m_strDataAsString);
+            m_byaTagDataBytes = newData;
 
             // regenerate formatted data string based on new input
             SetTagDataString();
