@@ -69,7 +69,7 @@ namespace LorraVex.Sensors
         }
 
         /// <summary>
-        /// The only constructor that stores units and raw range as PropertyValues, which Clone
+        /// Stores units and raw range as PropertyValues, which Clone
         /// copies.
         /// </summary>
         public SensorProperties(byte bitSize, byte statsBitSize, byte advertBitSize, byte selected, SENSOR_TYPEID typeID, bool usesInverted, bool alarmsUseReal, string unitsNameUS, string unitsNameSI, int sensorRangeLowRaw, int sensorRangeHighRaw)
@@ -100,8 +100,8 @@ namespace LorraVex.Sensors
         }
 
         /// <summary>
-        /// Units and range go only into private fields here, not into the UnitsNameUS, UnitsNameSI
-        /// and range properties, so Clone does not carry them.
+        /// Units and range go into private fields and into the UnitsNameUS, UnitsNameSI
+        /// and range properties, so Clone carries them.
         /// </summary>
         public SensorProperties(byte bitSize, byte selected, SENSOR_TYPEID typeID, bool usesInverted, bool alarmsUseReal, string unitsNameUS, string unitsNameSI, int v1, int v2) : this(bitSize, selected, typeID, usesInverted, alarmsUseReal)
         {
@@ -109,6 +109,10 @@ namespace LorraVex.Sensors
             this.unitsNameSI = unitsNameSI;
             this.v1 = v1;
             this.v2 = v2;
+            this.UnitsNameUS = new PropertyValue(unitsNameUS);
+            this.UnitsNameSI = new PropertyValue(unitsNameSI);
+            this.SensorRangeLowRaw = new PropertyValue(v1);
+            this.SensorRangeHighRaw = new PropertyValue(v2);
         }
 
         /// <summary>
@@ -130,8 +134,7 @@ namespace LorraVex.Sensors
         /// <returns>Cloned SensorProperties</returns>
         public SensorProperties Clone()
         {
-            // PropertyValue members are cloned one by one and a null stays null. LoggingMode and
-            // the StatisticsMode values are not listed, so a clone leaves them null.
+            // PropertyValue members are cloned one by one and a null stays null.
             return new SensorProperties
             {
                 PropConnected = this.PropConnected == null ? null : this.PropConnected.Clone(),
@@ -187,7 +190,13 @@ namespace LorraVex.Sensors
                 ChannelName = this.ChannelName,
                 DefaultVisible = this.DefaultVisible,
                 ChannelEnabled = this.ChannelEnabled,
-				IsAudibleAlarmEnabled = this.IsAudibleAlarmEnabled,
+                LoggingMode = this.LoggingMode == null ? null : this.LoggingMode.Clone(),
+                StatisticsModeMaximum = this.StatisticsModeMaximum == null ? null : this.StatisticsModeMaximum.Clone(),
+                StatisticsModeMinimum = this.StatisticsModeMinimum == null ? null : this.StatisticsModeMinimum.Clone(),
+                StatisticsModeAverage = this.StatisticsModeAverage == null ? null : this.StatisticsModeAverage.Clone(),
+                StatisticsModeStdDev = this.StatisticsModeStdDev == null ? null : this.StatisticsModeStdDev.Clone(),
+                StatisticsModeSampleInterval = this.StatisticsModeSampleInterval == null ? null : this.StatisticsModeSampleInterval.Clone(),
+				IsAudibleAlarmEnabled = this.IsAudibleAlarmEnabled == null ? null : this.IsAudibleAlarmEnabled.Clone(),
             };
         }
 
