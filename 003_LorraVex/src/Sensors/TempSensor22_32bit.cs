@@ -45,8 +45,8 @@ namespace LorraVex.Sensors
             // 25.0. The byte order follows the platform endianness of BitConverter.
             float fraw = BitConverter.ToSingle(bytes, 0);
 
-            // convertUnits is not applied here, and no rounding to DecimalPlaces is done.
-            return fraw;
+            // No rounding to DecimalPlaces is done.
+            return convertUnits ? ConvertToUSUnits(fraw) : fraw;
         }
         
         public override double ConvertToUSUnits(double inputValue)
