@@ -471,8 +471,9 @@ namespace LorraVex.Utilities
                     sensorChannelProperties.ChannelEnabled = ((enabledValue == null)) ? true : Boolean.Parse(enabledValue.ToString());
                     bool testDefaultVisible = true;
                     // TryParse sets the output to false on failure, so a missing or unreadable
-                    // defaultVisible ends up false despite the true it starts with.
-                    Boolean.TryParse((defaultVisibleValue != null ? defaultVisibleValue.ToString() : null), out testDefaultVisible);
+                    // defaultVisible is set back to true afterwards.
+                    if (!Boolean.TryParse((defaultVisibleValue != null ? defaultVisibleValue.ToString() : null), out testDefaultVisible))
+                        testDefaultVisible = true;
                     sensorChannelProperties.DefaultVisible = testDefaultVisible;
 
                     // Now go back and load the rest of the properties from other sources...
