@@ -407,14 +407,14 @@ namespace LorraVex.Utilities
             if (startingOffset > source.Length - 1 || startingOffset + 8 > source.Length)
                 return result;
 
-            result = (((source[i++] & 0xff) << 24) |
-                ((source[i++] & 0xff) << 16) |
-                ((source[i++] & 0xff) << 8) |
-                ((source[i++] & 0xff) << 0) |
-                ((source[i++] & 0xff) << 24) |
-                ((source[i++] & 0xff) << 16) |
-                ((source[i++] & 0xff) << 8) |
-                ((source[i] & 0xff) << 0));
+            result = (((long)(source[i++] & 0xff) << 56) |
+                ((long)(source[i++] & 0xff) << 48) |
+                ((long)(source[i++] & 0xff) << 40) |
+                ((long)(source[i++] & 0xff) << 32) |
+                ((long)(source[i++] & 0xff) << 24) |
+                ((long)(source[i++] & 0xff) << 16) |
+                ((long)(source[i++] & 0xff) << 8) |
+                ((long)(source[i] & 0xff) << 0));
 
             return result;
         }
@@ -824,7 +824,7 @@ namespace LorraVex.Utilities
                 if (offsetHrs < 0)
                     offsetHrs = offsetHrs + 1;
                 else
-                    offsetHrs = offsetHrs - 1;
+                    offsetHrs = offsetHrs + 1;
             }
            
             DateTimeOffset dateTimeOffsetValue = new DateTimeOffset(dateAndTime,
@@ -1158,7 +1158,7 @@ namespace LorraVex.Utilities
                 return false;
             var dataBytes = data.Take(offset).ToArray();
             var crc = Crc32Algorithm.Compute(dataBytes);
-            return crc == crc32;
+            return crc == unchecked((uint)crc32);
         }
 
         /// <summary>
@@ -1355,14 +1355,14 @@ namespace LorraVex.Utilities
             secondsLatitude = Math.Abs(secondsLatitude % 3600);
             int minutesLatitude = secondsLatitude / 60;
             secondsLatitude %= 60;
-            string northSouth = degreesLatitude >= 0 ? "N" : "S";
+            string northSouth = Math.Round(latitude * 3600) >= 0 ? "N" : "S";
 
             int secondsLongitude = (int)Math.Round(longitude * 3600);
             int degreesLongitude = secondsLongitude / 3600;
             secondsLongitude = Math.Abs(secondsLongitude % 3600);
             int minutesLongitude = secondsLongitude / 60;
             secondsLongitude %= 60;
-            string eastWest = degreesLongitude >= 0 ? "E" : "W";
+            string eastWest = Math.Round(longitude * 3600) >= 0 ? "E" : "W";
 
             return string.Format("{0}° {1}' {2}\" {3}, {4}° {5}' {6}\" {7}",
                                     Math.Abs(degreesLatitude), minutesLatitude, secondsLatitude, northSouth, Math.Abs(degreesLongitude), minutesLongitude, secondsLongitude, eastWest);
@@ -1540,7 +1540,7 @@ namespace LorraVex.Utilities
                     if (sensorInfo.SID == (byte)0xFF) return ReadingValueType.Error;
                     if (sensorInfo.SID == (byte)0xFE) return ReadingValueType.Open;
                     if (double.IsNaN(reading)) return ReadingValueType.NaN;
-					if (sensorInfo.AllowsCustomScaling || sensorInfo.SensorRanges.Count() > 1)
+					if (sensorInfo.AllowsCustomScaling || sensorInfo.SensorRanges?.Count() > 1)
 						return ReadingValueType.Valid;
 					if (sensorInfo.SensorRanges != null && sensorInfo.SensorRanges.Length > 0 && reading <= sensorInfo.SensorRanges[0].RealHigh && reading >= sensorInfo.SensorRanges[0].RealLow) return ReadingValueType.Valid;
 					if (sensorInfo.SensorRanges != null && sensorInfo.SensorRanges.Length == 0) return ReadingValueType.Valid;
