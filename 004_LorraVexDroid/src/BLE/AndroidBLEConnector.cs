@@ -195,9 +195,8 @@ namespace LorraVex.Droid.BLE
 		{
 			if(status != GattStatus.Success)
 			{
-				// Int32.Parse works on an enum's ToString only when the value has no named member,
-				// because the name is printed otherwise; a named status would make this throw.
-				int intstatus = Int32.Parse(status.ToString());
+				// The numeric status value is used, whether or not the value has a named member.
+				int intstatus = (int)status;
 				_logger.Debug($@"Device Disconnected with {intstatus} is Bootloading on {NorsaFen.Current.IsRebooting}");
 				switch(intstatus)
 				{
@@ -513,9 +512,12 @@ namespace LorraVex.Droid.BLE
 								{
 									_logger.Debug($@"{nameof(GetServices)}:  Characteristic = {characteristicUUIDString} is the Ventaro Command Characteristic");
 									bleMediator.AddCharacteristic(characteristicUUIDString.ToUpper(), gattCharacteristic);
-									// The configure result is not checked, so a failed
-									// notification setup still counts as success.
+									// A failed notification setup fails the whole service setup.
 									bool bConfigResult = await ConfigureOnsetCommandCharacteristicAsync(gattCharacteristic);
+									if (bConfigResult == false)
+									{
+										return false;
+									}
 								}
 								else if (bleMediator.IsKnownProperty(characteristicUUIDString))
 								{
