@@ -99,6 +99,10 @@ namespace LorraVex.Droid.BLE
                         taskCommandResult = this.SendCommand(outboundCommand, responseExpected.ShouldWaitForBleResponse, (int)myCommand.CommandTimeOut, token);
                         (bool, byte[]) commandResult = await taskCommandResult;
                         bSentCommand = true;
+                        if (!commandResult.Item1)
+                        {
+                            CommandResponse.CommandStatus = STATUS_CODES.INCOMPLETE;
+                        }
                     }
                             
                     token.ThrowIfCancellationRequested();
@@ -111,6 +115,10 @@ namespace LorraVex.Droid.BLE
                         
                         taskCommandResult = SendArguments(device, outboundCommand, responseExpected.isArgumentResultExpected, responseExpected.isArguementPacketResponseExpected, (int)myCommand.CommandTimeOut, token);
                         (bool, byte[]) argumentsResult = await taskCommandResult;
+                        if (!argumentsResult.Item1)
+                        {
+                            CommandResponse.CommandStatus = STATUS_CODES.INCOMPLETE;
+                        }
                     }
 
                         // Only allow the command to process results if it is not pending
@@ -237,6 +245,10 @@ namespace LorraVex.Droid.BLE
 						break;
 					}
 					returnResult = WriteCharacteristics(myCommand.CommandName, outCharacteristic, argsChunk, blePacketResponseExpected, timeout);
+					if (!returnResult.write)
+					{
+						break;
+					}
 
 					if (myCommand.ArgumentsNeedsDelay == true)
 					{
