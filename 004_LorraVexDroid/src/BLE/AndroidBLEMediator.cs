@@ -278,18 +278,21 @@ public class AndroidBLEMediator : BluetoothGattCallback
 
         // When a reply is expected, the method waits for the notification, not for the write
         // acknowledgement.
+        bool replyReceived = true;
         if (isResponseExpected)
         {
 
             // timeout is in seconds: 5 gives a 5000 ms wait.
-            updateCharactersticEvent.WaitOne(timeout * 1000);
+            replyReceived = updateCharactersticEvent.WaitOne(timeout * 1000);
         }
         else
         {
             writeCharactersticEvent.WaitOne(timeout * 1000);
         }
 
-        // The result is true even when the wait timed out, and data may be a stale or null buffer.
+        if (!replyReceived) return (false, null);
+
+        // Without an expected reply, the result is true even when the wait timed out, and data may be a stale or null buffer.
         return (true, data);
     }
 
