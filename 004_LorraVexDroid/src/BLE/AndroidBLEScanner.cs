@@ -106,14 +106,14 @@ namespace LorraVex.Droid.BLE
             // This resolves the connector registered under the empty name, not the "BLE" one.
             NativeConnector = NorsaFen.Current.GetInstance<IConnector>("");
 
-            // If Bluetooth is off at construction time, the state handler is never subscribed, so
-            // turning Bluetooth on later does not start scanning.
+            // If Bluetooth is off at construction time, scanning starts once Bluetooth is turned on.
+            _androidBLEMediator.BluetoothStateChanged += OnBluetoothStateChanged;
             if (!_androidBLEMediator.BLEAdapter.IsEnabled)
             {
                 _logger.Error("AndroidNativeBLEImplementation: Bluetooth is not enabled.");
+                _isStartScanningRequested = true;
                 return;
             }
-            _androidBLEMediator.BluetoothStateChanged += OnBluetoothStateChanged;
             BluetoothInitialized = true;
             StartScanning(filter: null);
         }
