@@ -36,11 +36,19 @@ namespace LorraVex.Droid.Network
         }
 
         /// <summary>
-        /// Fires for each lost network, even if another network stays active.
+        /// Fires for each lost network; the loss is reported only when no other network stays
+        /// connected.
         /// </summary>
         public override void OnLost(Network network)
         {
             base.OnLost(network);
+            Context context = Application.Context;
+            ConnectivityManager conMan = (ConnectivityManager) context.GetSystemService(Context.ConnectivityService);
+            if (conMan.ActiveNetworkInfo != null && conMan.ActiveNetworkInfo.IsConnected)
+            {
+                return;
+            }
+
             _onNetworkLost();
         }
     }
