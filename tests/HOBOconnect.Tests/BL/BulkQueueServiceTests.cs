@@ -63,6 +63,19 @@ namespace HOBOconnect.Tests.BL
         }
 
         [Fact]
+        public async Task An_upload_whose_file_cannot_be_read_fails_with_that_reason()
+        {
+            var item = new UploadWorkItem(Path.Combine(_files.RootDirectory, "gone.hobo"), "user", "secret", 1, _files, _settings, null);
+            var queue = new BulkOperationQueue(NorsaFen.Current.GetInstance<ILogger>());
+            queue.Add(item);
+
+            await queue.ExecuteAsync(CancellationToken.None);
+
+            Assert.Equal(WorkItemStatus.FAILED, item.CurrentStatus);
+            Assert.IsType<FileReadFailedException>(item.ExceptionInfo);
+        }
+
+        [Fact]
         public async Task A_saved_upload_queue_is_rebuilt_with_its_failure_policy_and_uploads()
         {
             var path = QueueReadout("logger3.hobo", new byte[] { 4, 5 });

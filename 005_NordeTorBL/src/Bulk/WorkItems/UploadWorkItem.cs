@@ -201,6 +201,10 @@ namespace NordeTor.BL.Bulk.WorkItems
             {
                 throw;
             }
+            catch (FileReadFailedException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 ApplicationLogger._LogError(ex.ToString());
