@@ -150,6 +150,7 @@ namespace NordeTor.BL.Services
             // Starts only when idle and non-empty; a second call while running does nothing.
             if (!_bulkConfigurationQueue.IsExecutionStarted && _bulkConfigurationQueue.Count > 0)
             {
+                _cancellationTokenSource = new CancellationTokenSource();
                 Task.Run(() => { _bulkConfigurationQueue.ExecuteAsync(_cancellationTokenSource.Token); });
                 _logger.Information("Bulk Configurations Execution Started");
             }
