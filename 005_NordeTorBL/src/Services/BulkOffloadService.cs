@@ -141,6 +141,9 @@ namespace NordeTor.BL.Services
 
             if (!_bulkOperationQueue.IsExecutionStarted)
             {
+                // A fresh token source is used so a cancellation from Abort does not stop the new run.
+                if (_cancellationTokenSource.IsCancellationRequested)
+                    _cancellationTokenSource = new CancellationTokenSource();
                 // Started in the background so Add does not block on the offload itself.
                 Task.Run(() => { _bulkOperationQueue.ExecuteAsync(_cancellationTokenSource.Token); });
                 _logger.Information("Bulk Offload Execution Started");

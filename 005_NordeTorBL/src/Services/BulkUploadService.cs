@@ -154,6 +154,8 @@ namespace NordeTor.BL.Services
                 // Execution is started in the background so Add returns without waiting for the
                 // upload to run; Add waits only until the queue has marked its execution started,
                 // so the next Add does not start a second one.
+                if (_cancellationTokenSource.IsCancellationRequested)
+                    _cancellationTokenSource = new CancellationTokenSource();
                 Task.Run(() => { _bulkUploadQueue.ExecuteAsync(_cancellationTokenSource.Token); }).Wait();
                 _logger.Information("Bulk Upload Execution Started");
             }
