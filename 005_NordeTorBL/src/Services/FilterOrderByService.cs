@@ -121,24 +121,24 @@ namespace NordeTor.BL.Services
                 return devices;
             }
             string orderByPropertyName = selectedOrderBy.PropertyName;
-            // Splits at the first dot only, so "A.B.C" becomes "A" and "B.C".
-            var splitedPropertyNames = orderByPropertyName.Split(new char[] { '.' }, 2);
-            
             object dynamicSorter(IDeviceInfo f) => dynamicSortHelper(f, orderByPropertyName);
 
             object dynamicSortHelper(object source, string propertyName)
             {
-                // A dotted name always resolves through splitedPropertyNames, which were built
-                // from the full name, regardless of the propertyName passed in.
+                // Splits at the first dot only, so "A.B.C" resolves "A", then "B.C" on that
+                // result.
                 if (propertyName.Contains("."))
                 {
-                    var intermadiate = dynamicSortHelper(source, splitedPropertyNames[0]);
-                    return dynamicSortHelper(intermadiate, splitedPropertyNames[1]);
+                    var pathParts = propertyName.Split(new char[] { '.' }, 2);
+                    var intermadiate = dynamicSortHelper(source, pathParts[0]);
+                    return dynamicSortHelper(intermadiate, pathParts[1]);
                 }
                 else
                 {
                     // Property lookup is by reflection on the runtime type; a missing property
                     // sorts as null.
+                    if (source == null)
+                        return null;
                     var property = source.GetType().GetProperty(propertyName);
                     return property != null ? property.GetValue(source, null) : null;
                 }
