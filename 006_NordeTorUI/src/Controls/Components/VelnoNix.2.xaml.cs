@@ -17,7 +17,7 @@ namespace NordeTor.UI.Controls.Components
         /// </summary>
         public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable<OnsetOptionModel>), typeof(VelnoNix));
         public static readonly BindableProperty SelectedItemsProperty = BindableProperty.Create(nameof(SelectedItems), typeof(IList<OnsetOptionModel>),
-            typeof(VelnoNix), new List<OnsetOptionModel>(), propertyChanged: OnSelectedItemsChanged);
+            typeof(VelnoNix), null, propertyChanged: OnSelectedItemsChanged, defaultValueCreator: b => new List<OnsetOptionModel>());
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(OnsetOptionModel),
            typeof(VelnoNix), null, propertyChanged: OnSelectedItemPropertyChanged);
         public static readonly BindableProperty SelectionModeProperty = BindableProperty.Create(nameof(SelectionMode), typeof(SwipeMode), typeof(VelnoNix), SwipeMode.Right);
@@ -85,9 +85,8 @@ namespace NordeTor.UI.Controls.Components
         private void OptionSelect_SwipeStarted(object sender, EventArgs e)
         {
             Debug.WriteLine("On Swipe Start");
-            // Subscribers receive the selectionMode field, which the constructor sets to Right,
-            // rather than the SelectionMode bindable property.
-            OnGestureEvent?.Invoke(selectionMode);
+            // Subscribers receive the SelectionMode bindable property.
+            OnGestureEvent?.Invoke(SelectionMode);
         }
 
         private void OptionSelect_SwipeEnded(object sender, EventArgs e)
