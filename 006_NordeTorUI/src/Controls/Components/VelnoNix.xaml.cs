@@ -110,7 +110,7 @@ namespace NordeTor.UI.Controls.Components
             collectionView.SetBinding(VisualElement.IsVisibleProperty, new Binding("UseCollectionView"));
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Options", source: self));
             collectionView.SelectionChanged += CollectionView_SelectionChanged;
-            collectionView.SelectionMode = SelectionMode.None;
+            collectionView.SelectionMode = SelectionMode.Single;
             collectionView.SetValue(VerticalOptionsProperty, LayoutOptions.Fill);
             collectionView.SetBinding(ItemsView.VerticalScrollBarVisibilityProperty, new Binding("VerticalScrollBarVisibility", source: self));
 
