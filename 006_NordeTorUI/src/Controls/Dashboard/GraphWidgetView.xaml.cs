@@ -86,14 +86,16 @@ namespace NordeTor.UI.Controls.Dashboard
 
         /// <summary>
         /// Runs off the UI thread. The view model converts to the current unit preference first,
-        /// then the chart is cleared.
+        /// then the chart is cleared on the UI thread.
         /// </summary>
         private void ChangeUnits()
         {
+            var viewModel = ViewModel;
+            if (viewModel == null) return;
             Task.Run(() =>
             {
-                ViewModel.ChangeUnits(Utilities.Preferences.Units);
-                SensorDataViewer.ClearChart();
+                viewModel.ChangeUnits(Utilities.Preferences.Units);
+                Device.BeginInvokeOnMainThread(() => SensorDataViewer.ClearChart());
             });
         }
 
