@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Threading.Tasks;
 
 using NordeTor.BL.Helpers;
@@ -59,6 +60,8 @@ namespace NordeTor.UI.Controls.Dashboard
                 defaultValue: null,
                 defaultBindingMode: BindingMode.OneWay);
 
+        NotifyCollectionChangedEventHandler chartDataPointsChangedHandler;
+
         public Odometer()
         {
             InitializeComponent();
@@ -79,6 +82,12 @@ namespace NordeTor.UI.Controls.Dashboard
             var control = bindable as Odometer;
             var newChartData = newValue as ChartData;
 
+            if (oldValue is ChartData oldChartData && control.chartDataPointsChangedHandler != null)
+            {
+                oldChartData.ChartDataPoint.CollectionChanged -= control.chartDataPointsChangedHandler;
+                control.chartDataPointsChangedHandler = null;
+            }
+
             if (newChartData == null) return;
 
             control.ChannelName = newChartData.LegendDisplayText;
@@ -87,11 +96,11 @@ namespace NordeTor.UI.Controls.Dashboard
             // without reassigning ChartData.
             control.SetBinding(ChannelUnitProperty, new Binding { Path = "Units", Source = newChartData });
 
-            newChartData.ChartDataPoint.CollectionChanged += (sender, args) =>
+            control.chartDataPointsChangedHandler = (sender, args) =>
             {
                 // Only the last added point is shown. NaN shows "--"; otherwise the value has up
                 // to two decimals, e.g. 3.14159 gives "3.14" and 20 gives "20".
-                Task.Run(() =>
+                Device.BeginInvokeOnMainThread(() =>
                 {
                     // Changes with no added items, such as removals or resets, leave the value
                     // unchanged.
@@ -104,6 +113,7 @@ namespace NordeTor.UI.Controls.Dashboard
                 });
 
             };
+            newChartData.ChartDataPoint.CollectionChanged += control.chartDataPointsChangedHandler;
         }
 
         public string ChannelValue
