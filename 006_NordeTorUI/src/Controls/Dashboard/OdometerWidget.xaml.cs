@@ -56,7 +56,7 @@ namespace NordeTor.UI.Controls.Dashboard
             if (width > 0)
             {
                 var availableWidth = width - (_odometerPadding * 6);
-                int odometersByWidth = (int)(availableWidth / _minimumWidth);
+                int odometersByWidth = Math.Max(1, (int)(availableWidth / _minimumWidth));
 
                 if (availableWidth % _minimumWidth != 0)
                 {
