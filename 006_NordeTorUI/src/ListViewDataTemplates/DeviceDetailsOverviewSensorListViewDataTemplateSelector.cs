@@ -122,9 +122,9 @@ namespace NordeTor.UI.ListViewDataTemplates
 
         /// <summary>
         /// item must be a SensorId, otherwise this throws InvalidCastException. An id missing from
-        /// Templates throws KeyNotFoundException, with no fallback to DEFAULT. A null entry makes
+        /// Templates falls back to the DEFAULT template. A null entry makes
         /// this return null.
         /// </summary>
-        protected override DataTemplate OnSelectTemplate(object item, BindableObject container) => Templates[((SensorId)item).ValueSensorId];
+        protected override DataTemplate OnSelectTemplate(object item, BindableObject container) => Templates.TryGetValue(((SensorId)item).ValueSensorId, out var template) ? template : Templates[SensorId.DEFAULT];
     }
 }
