@@ -102,8 +102,11 @@ namespace NordeTor.UI.Popups
         void bufferScrollView_SizeChanged(object sender, System.EventArgs e)
         {
             // After a resize, jump without animation to the current step so it stays aligned to
-            // the new Width.
-            bufferScrollView.ScrollToAsync(Width * CurrentStep, bufferScrollView.ScrollY, false);
+            // the new size.
+            if (Device.RuntimePlatform == "UWP")
+                bufferScrollView.ScrollToAsync((TileWidth + 20) * CurrentStep, bufferScrollView.ScrollY, false);
+            else
+                bufferScrollView.ScrollToAsync(Width * CurrentStep, bufferScrollView.ScrollY, false);
         }
 
         void bufferScrollView_SizeChanged_1(object sender, System.EventArgs e)
