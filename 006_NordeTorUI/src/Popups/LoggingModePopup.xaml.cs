@@ -155,16 +155,22 @@ namespace NordeTor.UI.Popups
 
         /// <summary>
         /// Runs only as a CollectionChanged handler; e is dereferenced, so it must not be null. On
-        /// a Replace both lists are set and the new view is queued before the old one is removed.
+        /// a Replace or Move both lists are set and the old view is removed before the new one is
+        /// queued. A Reset removes all views and rebuilds them from the collection.
         /// </summary>
         internal void OnSearchListChanged(object sender = null, global::System.Collections.Specialized.NotifyCollectionChangedEventArgs e = null)
         {
-            if (e.NewItems != null)
+            if (e.Action == global::System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
             {
-                foreach (var item in e.NewItems)
+                Device.BeginInvokeOnMainThread(() =>
                 {
-                    AddSensorItem(SensorListView, item as IAlarmConfiguration);
-                }
+                    foreach (var view in _viewMappings.Values)
+                        SensorListView.Children.Remove(view);
+                    _viewMappings.Clear();
+                });
+                foreach (var item in (IEnumerable<IAlarmConfiguration>)sender)
+                    AddSensorItem(SensorListView, item);
+                return;
             }
 
             if (e.OldItems != null)
@@ -172,6 +178,14 @@ namespace NordeTor.UI.Popups
                 foreach (var item in e.OldItems)
                 {
                     RemoveSensorItem(SensorListView, item as IAlarmConfiguration);
+                }
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (var item in e.NewItems)
+                {
+                    AddSensorItem(SensorListView, item as IAlarmConfiguration);
                 }
             }
         }

@@ -116,23 +116,43 @@ namespace NordeTor.UI.Popups.PopupViews
         }
 
         /// <summary>
-        /// Applies incremental changes only. A Reset notification carries neither NewItems nor
-        /// OldItems, so it changes nothing here.
+        /// Applies incremental changes, removing before adding. A Reset notification carries neither
+        /// NewItems nor OldItems, so all views are removed and rebuilt from the collection.
         /// </summary>
         internal void OnSearchListChanged(object sender = null, NotifyCollectionChangedEventArgs e = null)
         {
-            if (e.NewItems != null)
+            if (e.Action == NotifyCollectionChangedAction.Reset)
             {
-                foreach (var search in e.NewItems)
+                var layout = SensorListView;
+                Device.BeginInvokeOnMainThread(() =>
                 {
-                    AddSensorItem(SensorListView, search as IAlarmConfiguration);
+                    foreach (var view in _viewMappings.Values)
+                    {
+                        layout.Children.Remove(view);
+                    }
+                    _viewMappings.Clear();
+                });
+                if (sender is ObservableCollection<IAlarmConfiguration> current)
+                {
+                    foreach (var search in current)
+                    {
+                        AddSensorItem(layout, search);
+                    }
                 }
+                return;
             }
             if (e.OldItems != null)
             {
                 foreach (var search in e.OldItems)
                 {
                     RemoveSensorItem(SensorListView, search as IAlarmConfiguration);
+                }
+            }
+            if (e.NewItems != null)
+            {
+                foreach (var search in e.NewItems)
+                {
+                    AddSensorItem(SensorListView, search as IAlarmConfiguration);
                 }
             }
         }
