@@ -227,8 +227,15 @@ namespace NordeTor.UI.Services.DialogService
                 var completionSource = new TaskCompletionSource<bool>();
                 Device.BeginInvokeOnMainThread(async () =>
                 {
-                    await PopAllPopup();
-                    completionSource.SetResult(true);
+                    try
+                    {
+                        await PopAllPopup();
+                        completionSource.SetResult(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        completionSource.SetException(ex);
+                    }
                 });
 
                 await completionSource.Task;
