@@ -29,7 +29,7 @@ namespace NordeTor.UI.Utilities
             TimeSpan timeSpan = timeZoneInfo.GetUtcOffset(creationTime);
             // Underscores in the format keep colons out of the name; the final Replace only
             // catches a colon coming from the culture's date format.
-            string datetimestamp = new DateTimeOffset(creationTime, timeSpan).ToString(" yyyy-MM-dd HH_mm_ss").Replace(":", "");
+            string datetimestamp = new DateTimeOffset(creationTime.Kind == DateTimeKind.Unspecified ? creationTime : TimeZoneInfo.ConvertTime(creationTime, timeZoneInfo), timeSpan).ToString(" yyyy-MM-dd HH_mm_ss").Replace(":", "");
 
             string timezone = TimeZoneNamesHelper.GetTimezoneStandardName(timeZoneInfo.Id, timeZoneInfo.IsDaylightSavingTime(creationTime));
             // Daylight saving is tested with timeZoneInfo, not dataTimeZone, at the deployment
@@ -54,7 +54,7 @@ namespace NordeTor.UI.Utilities
             // This solves the following use case:  I generate a file during XL-Daylight savings time and it ends up being -6
             // I then change the logger to CDT and members are not matching.
             TimeSpan timeSpan = timeZoneInfo.GetUtcOffset(creationTime);
-            string datetimestamp = new DateTimeOffset(creationTime, timeSpan).ToString(" yyyy-MM-dd HH_mm_ss").Replace(":", "");
+            string datetimestamp = new DateTimeOffset(creationTime.Kind == DateTimeKind.Unspecified ? creationTime : TimeZoneInfo.ConvertTime(creationTime, timeZoneInfo), timeSpan).ToString(" yyyy-MM-dd HH_mm_ss").Replace(":", "");
 
             string timezone = TimeZoneNamesHelper.GetTimezoneStandardName(timeZoneInfo.Id, timeZoneInfo.IsDaylightSavingTime(creationTime));
             string datatimezone = dataTimeZone != null ? TimeZoneNamesHelper.GetTimezoneStandardName(dataTimeZone.Id, timeZoneInfo.IsDaylightSavingTime(deploymentStartTime)) : null;
@@ -71,8 +71,8 @@ namespace NordeTor.UI.Utilities
         }
 
         /// <summary>
-        /// Returns a file name without directory or extension, with "(n)" appended when n existing
-        /// files contain the name, e.g. two matches give "log(2)".
+        /// Returns a file name without directory or extension, with "(n)" appended, one above the
+        /// highest existing version, when the name exists, e.g. "log" and "log(1)" give "log(2)".
         /// </summary>
         public static string GetVersionedFileNameIfExist(string fullPath)
         {
@@ -82,11 +82,12 @@ namespace NordeTor.UI.Utilities
             if (Directory.Exists(requestedFileDirectory))
             {
                 var files = Directory.GetFiles(requestedFileDirectory);
-                // Substring match on full paths, so any file whose path contains the name is
-                // counted.
-                if (files.Any(f => f.Contains(requestedFileName)))
+                // Only file names equal to the name, or to the name followed by "(n)", are counted.
+                Regex versionRx = new Regex("^" + Regex.Escape(requestedFileName) + "(?:\\((\\d{1,9})\\))?$");
+                var versions = files.Select(f => versionRx.Match(Path.GetFileNameWithoutExtension(f))).Where(m => m.Success).ToList();
+                if (versions.Any())
                 {
-                    var count = files.Where(f => f.Contains(requestedFileName)).Count();
+                    var count = versions.Max(m => m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0) + 1;
                     return string.Format("{0}({1})", requestedFileName, count);
 
                 }
