@@ -84,7 +84,7 @@ namespace NordeTor.UI.Utilities
             {
                 try {
                     await itemToProcess();
-                    _workItemQue.Dequeue();
+                    RemoveItemFromQueue(itemToProcess);
                 }
                 catch {
 
