@@ -155,7 +155,7 @@ namespace NordeTor.UI.ViewModels.ConfigViewModels
             {
                 return true;
             }
-            else if ( keyChanged.Equals( "LoggingMode.AlarmMode" ) )
+            else if ( keyChanged.Equals( "LoggingMode" ) || keyChanged.Equals( "LoggingMode.AlarmMode" ) )
             {
                 return true;
             }
