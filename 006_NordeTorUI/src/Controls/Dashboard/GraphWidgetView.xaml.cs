@@ -85,17 +85,17 @@ namespace NordeTor.UI.Controls.Dashboard
         }
 
         /// <summary>
-        /// Runs off the UI thread. The view model converts to the current unit preference first,
-        /// then the chart is cleared on the UI thread.
+        /// Runs on the UI thread, as the view model's data updates do. The view model converts to
+        /// the current unit preference first, then the chart is cleared.
         /// </summary>
         private void ChangeUnits()
         {
             var viewModel = ViewModel;
             if (viewModel == null) return;
-            Task.Run(() =>
+            Device.BeginInvokeOnMainThread(() =>
             {
                 viewModel.ChangeUnits(Utilities.Preferences.Units);
-                Device.BeginInvokeOnMainThread(() => SensorDataViewer.ClearChart());
+                SensorDataViewer.ClearChart();
             });
         }
 

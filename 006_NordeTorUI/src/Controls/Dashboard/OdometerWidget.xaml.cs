@@ -90,8 +90,8 @@ namespace NordeTor.UI.Controls.Dashboard
 
         private void ChangeUnits()
         {
-            // The conversion runs off the UI thread.
-            Task.Run(() =>
+            // The conversion runs on the UI thread, as the view model's data updates do.
+            Device.BeginInvokeOnMainThread(() =>
             {
                 ViewModel?.ChangeUnits(Preferences.Units);
             });

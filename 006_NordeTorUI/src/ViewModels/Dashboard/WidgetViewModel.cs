@@ -104,9 +104,9 @@ namespace NordeTor.UI.ViewModels.Dashboard
         /// </summary>
         public void OnUpdate(IList<IDevice> devices)
         {
-            // Work runs off the caller's thread, so callers return at once; any exception inside
+            // Work is queued to the UI thread, so callers return at once; any exception inside
             // is logged here and never reaches the caller.
-            Task.Run(() =>
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
             {
                 try
                 {
