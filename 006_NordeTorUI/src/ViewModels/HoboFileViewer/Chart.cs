@@ -177,7 +177,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer {
     }
 
     public void AddChannel(int Tag, int groupId, string title, bool isYAxisVisible = false) {
-      if(!ChartDataSource.Any(s => s.GroupId.Equals(Tag))) {
+      if(!ChartDataSource.Any(s => s.Tag == Tag.ToString())) {
         // Y axes alternate sides: the new series goes opposite only when the last visible axis is
         // on the default side. For example A default, B opposite, C default. The first series, or
         // any series after an opposite one, stays on the default side.
@@ -198,7 +198,7 @@ namespace NordeTor.UI.ViewModels.HoboFileViewer {
       } else {
         // For an existing channel only the labels are refreshed, and its visibility is tied to
         // isYAxisVisible.
-        ChartData data = ChartDataSource.FirstOrDefault((s) => s.GroupId.Equals(Tag));
+        ChartData data = ChartDataSource.FirstOrDefault((s) => s.Tag == Tag.ToString());
         data.Title = title;
         data.Units = title;
         data.Visible = isYAxisVisible;
