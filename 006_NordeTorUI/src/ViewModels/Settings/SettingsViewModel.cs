@@ -174,7 +174,8 @@ namespace NordeTor.UI.ViewModels.Settings
                     ILogger _logger = NorsaFen.Current.Logger;
                     _logger.Error("SettingsViewModel.TryLogin: failed to Login  " + e.ToString());
                     await NavigationService.HideDialog();
-                    throw;
+                    await DialogService.ShowMessage(AppResources.TitleHoboAccountVerificationFailed,
+                        AppResources.ErrorWebServicesDown, string.Empty, AppResources.ButtonOK);
                 }
             }
         }
@@ -796,7 +797,7 @@ namespace NordeTor.UI.ViewModels.Settings
 
         public void CompileStats(object obj)
         {
-            // Runs on a thread-pool task. Failures are only logged.
+            // Runs on a thread-pool task. Failures are logged and the progress dialog is hidden.
             Task.Run( async () =>
             {
                 try
@@ -809,15 +810,16 @@ namespace NordeTor.UI.ViewModels.Settings
                 catch (System.Exception e)
                 {
                     _logger.Error("SettingsViewModel.CompileStats: failed to CompileStats  " + e.ToString());
+                    await NavigationService.HideDialog();
                 }
             });
         }
 
         /// <summary>
         /// ShouldEnableShareWithTelnotro doubles as a re-entry guard. It is cleared at the start so
-        /// a second tap returns early, and it is set again after the email is sent and in both
-        /// catch blocks. On iOS it is restored only when the user dismisses the confirmation
-        /// message.
+        /// a second tap returns early, and it is set again after the email is sent, when zipping
+        /// fails and in both catch blocks. On iOS it is restored only when the user dismisses the
+        /// confirmation message.
         /// </summary>
         public async void ShareLogsTapped(object obj)
         {
@@ -891,6 +893,14 @@ namespace NordeTor.UI.ViewModels.Settings
                                 new string[] { "support@vendor.example" });
                             ShouldEnableShareWithTelnotro = true;
                         }
+                    }
+                    else
+                    {
+                        await DialogService.ShowMessage(AppResources.MessageTelnoTroLogs,
+                                                    AppResources.MessageErrorLogs,
+                                                    string.Empty,
+                                                    AppResources.ButtonNameOk);
+                        ShouldEnableShareWithTelnotro = true;
                     }
                 }
                 catch(System.Exception e)
