@@ -95,6 +95,11 @@ namespace NordeTor.UI.ViewModels
                 return true;
             }
 
+            if (keyChanged == configPropertyName)
+            {
+                return true;
+            }
+
             // A change to any other key leaves this cell untouched.
             return false;
         }
