@@ -41,7 +41,7 @@ namespace NordeTor.UI.ViewModels
         public override void UpdateValues(DeviceConfigurationValuesUpdatedMessage message = null)
         {
             // If there is an update and it's not for us, then do nothing.
-            if (message is object && !string.IsNullOrEmpty(message.KeyChanged)) return;
+            if (message is object && !string.IsNullOrEmpty(message.KeyChanged) && !(PropertyEntry?.Any(p => p.PropertyName == message.KeyChanged) ?? false)) return;
 
             if (PropertyEntry == null || PropertyEntry.Count() == 0) return;
 
