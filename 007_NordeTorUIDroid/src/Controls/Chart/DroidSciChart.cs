@@ -53,6 +53,8 @@ namespace NordeTor.UI.Droid.Controls.Chart
 
         ObservableCollection<ChartData> _chartData;
 
+        ObservableCollection<ChartData> _chartDataOrigin;
+
         ObservableCollection<Event> _eventSource;
 
         public float AxisTitleFontSize { get; set; } = 12;
@@ -214,10 +216,13 @@ namespace NordeTor.UI.Droid.Controls.Chart
                 // A null source is ignored and the current chart is kept as it is.
                 if (value == null)
                 { return; }
-                // Initialize inflates the layout again and replaces the surface, axes and series,
-                // so each new source starts from an empty chart.
+                // Initialize clears the surface's axes and series, so each new source starts from
+                // an empty chart.
                 Initialize();
+                if (_chartDataOrigin != null)
+                { _chartDataOrigin.CollectionChanged -= ChartDataCollectionChanged; }
                 value.CollectionChanged += ChartDataCollectionChanged;
+                _chartDataOrigin = value;
                 // The chart works on a copy of the list, while changes are still heard from the
                 // original collection through the handler above.
                 _chartData = new ObservableCollection<ChartData>(value);
@@ -259,6 +264,7 @@ namespace NordeTor.UI.Droid.Controls.Chart
                         {
                             try
                             {
+                                _chartData.Add(newlyAddedItem);
                                 AddYAxisAndSeriesByChartData(newlyAddedItem);
                             }
                             catch (Exception)
@@ -271,8 +277,20 @@ namespace NordeTor.UI.Droid.Controls.Chart
             {
                 foreach (ChartData data in e.OldItems)
                 {
+                   _chartData.Remove(data);
                    RequestRemoveYAxisAndSeriesByChartData(data);
                 }
+            }
+            else if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    if (IsDisposed)
+                    { return; }
+                    _chartData.Clear();
+                    OnChartDataChanging();
+                    ResetSurface();
+                });
             }
         }
 
@@ -426,9 +444,12 @@ namespace NordeTor.UI.Droid.Controls.Chart
 
         private void Initialize()
         {
-            // Inflating adds the layout's views to this control each time it runs, and the surface
-            // is looked up again after that.
-            View.Inflate(Context, Resource.Layout.sci_chart_layout, this);
+            // The layout is inflated into this control only once, and the surface is looked up
+            // again after that.
+            if (_surface == null)
+            {
+                View.Inflate(Context, Resource.Layout.sci_chart_layout, this);
+            }
             _surface = FindViewById<SciChartSurface>(Resource.Id.Chart);
             var chartSurface = ChartSurface;
             SetChartSurfaceStyle(chartSurface);
@@ -571,10 +592,12 @@ namespace NordeTor.UI.Droid.Controls.Chart
             }
             if (IsChartLegendsVisible)
             {
-                // Adding the legend clears every modifier first, so the zoom, pan and rollover
-                // modifiers set up by AllowZoom are dropped once a series is added with legends
-                // on.
-                chartSurface.ChartModifiers.Clear();
+                // A legend added before is removed first, so only one legend is shown; the zoom,
+                // pan and rollover modifiers set up by AllowZoom stay.
+                foreach (var oldLegend in chartSurface.ChartModifiers.OfType<LegendModifier>().ToList())
+                {
+                    chartSurface.ChartModifiers.Remove(oldLegend);
+                }
                 var legendModifier = new LegendModifier(Context) { ReceiveHandledEvents = true };
                 legendModifier.SetShowCheckboxes(false);
                 legendModifier.SetShowSeriesMarkers(true);
@@ -594,16 +617,17 @@ namespace NordeTor.UI.Droid.Controls.Chart
             Xamarin.Forms.Color lowAlaramColor = Xamarin.Forms.Color.FromRgba(0, 0, 1, 0.1);
             Xamarin.Forms.Color highAlarmColor = Xamarin.Forms.Color.FromRgba(1, 0, 0, 0.1);
             GetChartRangeBounds(out var min, out var max, out var offsetValue);
-            // First and Last throw if this channel has no points, even when other channels do; the
+            // When this channel has no points, the times of all channels are used instead; the
             // empty check above covers all channels together.
-            var firstTime = chartData.ChartDataPoint.Select(x => x.time).First();
-            var lastTime = chartData.ChartDataPoint.Select(x => x.time).Last();
+            var bandTimes = chartData.ChartDataPoint.Any() ? chartData.ChartDataPoint.Select(x => x.time) : data.Select(x => x.time);
+            var firstTime = bandTimes.First();
+            var lastTime = bandTimes.Last();
             if (_lowAlarm != null)
             {
                 var bandRenderableSeries = new FastBandRenderableSeries();
                 var bandDataSeries = new XyyDataSeries<DateTime, double>();
                 // The low band fills from the low alarm level down to the padded bottom of the
-                // range, across the first to last time of this channel only.
+                // range, across the time span chosen above.
                 bandDataSeries.Append(firstTime, (double)_lowAlarm, (double)min- offsetValue);
                 bandDataSeries.Append(lastTime, (double)_lowAlarm, (double)min-offsetValue);
                 bandRenderableSeries.YAxisId = GenerateYAxisID(chartData.GroupId.ToString());
@@ -964,9 +988,14 @@ namespace NordeTor.UI.Droid.Controls.Chart
 
         private void RemoveAnnotaionYAxis()
         {
-            // The lookup uses the id without the "yAxis_" prefix, while AddYAxis stores the axis
-            // under the prefixed id.
-            var annotationAxis = ChartSurface.YAxes.GetAxisById(AnnotationsYAxisId);
+            // AddYAxis stores the axis under the prefixed id; the event series drawn on it is
+            // removed together with it.
+            var annotationAxisId = GenerateYAxisID(AnnotationsYAxisId);
+            foreach (var annotationSeries in ChartSurface.RenderableSeries.Where(s => annotationAxisId.Equals(s.YAxisId)).ToList())
+            {
+                ChartSurface.RenderableSeries.Remove(annotationSeries);
+            }
+            var annotationAxis = ChartSurface.YAxes.GetAxisById(annotationAxisId);
             if (annotationAxis == null) { return; }
             ChartSurface.YAxes.Remove(annotationAxis);
         }
