@@ -75,6 +75,7 @@ namespace SciChart.Charting.Model.DataSeries {
 		}
 
 		public void UpdateXAt (int index, TX x) => xValues [index] = x;
+		public void UpdateYAt (int index, TY y) => yValues [index] = y;
 
 		public void RemoveAt (int index)
 		{

@@ -56,11 +56,15 @@ namespace NordeTor.UI.Droid.Controls.Chart
                 SeriesName = legendDisplayText,
                 AcceptsUnsortedData = true,
             };
+            // Times and values are copied as two parallel arrays built from the same sequence,
+            // before the handler is subscribed, so their lengths and order match.
+            var times = points?.Select(p => p.time).ToArray();
+            var values = points?.Select(p => p.value).ToArray();
             // The handler is subscribed on every call, so calling this again adds a duplicate
             // handler. TakeDown removes only one of them.
             ChartData.ChartDataPoint.CollectionChanged += ChartDataPointCollectionChanged;
 
-            if (points?.Count > 0)
+            if (times?.Length > 0)
             {
                 // The bulk append runs on a worker thread, with surface updates suspended so the
                 // chart redraws once rather than once per point.
@@ -68,9 +72,7 @@ namespace NordeTor.UI.Droid.Controls.Chart
                 {
                     using (_chartSurface.SuspendUpdates())
                     {
-                        // Times and values are appended as two parallel arrays built from the same
-                        // sequence, so their lengths and order match.
-                        DataSeries.Append(points.Select(p => p.time).ToArray(), points.Select(p => p.value).ToArray());
+                        DataSeries.Append(times, values);
                     }
                     ZoomExtentsXY();
                 });
@@ -96,7 +98,25 @@ namespace NordeTor.UI.Droid.Controls.Chart
         {
             Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
             {
-                // An empty add or a Replace is handled as a removal. Each old item drops the
+                // A Replace updates the matching points in place.
+                if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace && e.NewItems != null)
+                {
+                    using (_chartSurface.SuspendUpdates())
+                    {
+                        for (int i = 0; i < e.NewItems.Count; i++)
+                        {
+                            var point = (HOBOChartDataPoint)e.NewItems[i];
+                            DataSeries.UpdateXAt(e.NewStartingIndex + i, point.time);
+                            DataSeries.UpdateYAt(e.NewStartingIndex + i, point.value);
+                        }
+
+                        ZoomExtentsXY();
+                    }
+
+                    return;
+                }
+
+                // An empty add is handled as a removal. Each old item drops the
                 // oldest point, which assumes removals happen at the front of the collection.
                 if (e.NewItems == null || e.NewItems.Count == 0 || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace)
                 {
