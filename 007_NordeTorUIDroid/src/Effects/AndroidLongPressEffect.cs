@@ -58,11 +58,13 @@ namespace NordeTor.UI.Droid.Effects
                 {
                     Control.LongClickable = true;
                     Control.LongClick -= Control_LongClick;
+                    Control.Click -= Control_Click;
                 }
                 else
                 {
                     Container.LongClickable = true;
                     Container.LongClick -= Control_LongClick;
+                    Container.Click -= Control_Click;
                 }
                 _attached = false;
             }
