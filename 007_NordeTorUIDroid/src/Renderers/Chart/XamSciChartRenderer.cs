@@ -36,6 +36,9 @@ namespace NordeTor.UI.Droid.Renderers.Chart
                 Control.UseFlippedCoordinatesForYAxis = Element.UseFlippedCoordinatesForYAxis;
                 Control.OnInitalRenderingCompletedCommand = Element.OnInitalRenderingCompletedCommand;
                 Control.AllowZoom = Element.AllowZoom;
+                Control.EventsVisible = Element.EventsVisible;
+                if (Element.IsSuspended)
+                    Control.Suspendupdates();
                 Control.IsPrimaryAxisTitleVisible = Element.IsPrimaryAxisTitleVisible;
                 // The native primary axis title comes from AxisTimeZoneTitle.
                 Control.PrimaryAxisTitle = Element.AxisTimeZoneTitle;
