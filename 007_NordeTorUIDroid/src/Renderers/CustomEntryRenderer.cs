@@ -69,13 +69,13 @@ namespace NordeTor.UI.Droid.Renderers
         {
             var androidGravity = GravityFlags.Start;
 
-            // Vertical Start and End map to Start and End gravity, which are horizontal flags;
-            // only Center yields a vertical flag.
+            // Vertical Start and End map to Top and Bottom gravity;
+            // Center maps to CenterVertical.
             switch (_formsControl.VerticalTextAlignment)
             {
-                case TextAlignment.Start: androidGravity = GravityFlags.Start; break;
+                case TextAlignment.Start: androidGravity = GravityFlags.Top; break;
                 case TextAlignment.Center: androidGravity = GravityFlags.CenterVertical; break;
-                case TextAlignment.End: androidGravity = GravityFlags.End; break;
+                case TextAlignment.End: androidGravity = GravityFlags.Bottom; break;
             }
 
             switch (_formsControl.HorizontalTextAlignment)
