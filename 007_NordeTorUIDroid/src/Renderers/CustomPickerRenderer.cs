@@ -76,9 +76,8 @@ namespace NordeTor.UI.Droid.Renderers
             List<object> items = new List<object>();
             int alertDialogTheme;
 
-            // ItemsSource must be non-null here, or the foreach throws; items bound only through
-            // Items are not shown.
-            foreach (var itemSource in Element.ItemsSource)
+            // Entries come from ItemsSource when it is set, otherwise from Items.
+            foreach (var itemSource in (IEnumerable)Element.ItemsSource ?? Element.Items)
                 items.Add(itemSource);
 
             _listView = new ListView(Context)
