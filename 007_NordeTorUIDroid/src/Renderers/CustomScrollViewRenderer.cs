@@ -12,12 +12,14 @@ namespace NordeTor.UI.Droid.Renderers
         }
 
         /// <summary>
-        /// Assumes Element is a SyroLor; any other element throws when the handler runs.
+        /// Acts only when Element is a SyroLor; any other element is left as it is.
         /// </summary>
         protected override void OnElementChanged(VisualElementChangedEventArgs e)
         {
             base.OnElementChanged(e);
             var scrollview = Element as SyroLor;
+            if (scrollview == null)
+                return;
             Element.PropertyChanged += (sender, args) => { if (args.PropertyName == nameof(SyroLor.EnableScroll))
                     scrollview.IsEnabled = scrollview.EnableScroll; };
             // The initial state is applied here; later changes arrive through the handler above.
