@@ -183,8 +183,10 @@ namespace NordeTor.UI.Droid.Renderers
                 return;
 
 
-            // Only size changes refresh the radii; base handling of other properties is not run.
-            if (e.PropertyName == nameof(HumanComfortDetailsView.Width) || e.PropertyName == nameof(HumanComfortDetailsView.Height))
+            base.OnElementPropertyChanged(sender, e);
+
+            // Size and corner radius changes refresh the radii; base handles the other properties.
+            if (e.PropertyName == nameof(HumanComfortDetailsView.Width) || e.PropertyName == nameof(HumanComfortDetailsView.Height) || e.PropertyName == nameof(Frame.CornerRadius))
             {
                 radii = GetRadii();
             }
