@@ -115,7 +115,7 @@ namespace NordeTor.UI.Droid.Services
 
         public void Show(string title, string message)
         {
-            Intent intent = new Intent(Application.Context, typeof(Activity));
+            Intent intent = Application.Context.PackageManager.GetLaunchIntentForPackage(Application.Context.PackageName);
             intent.PutExtra(TitleKey, title);
             intent.PutExtra(MessageKey, message);
 

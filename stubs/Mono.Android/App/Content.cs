@@ -282,6 +282,14 @@ namespace Android.Content.PM {
 				LongVersionCode = (long) manifest.Attribute (android + "versionCode"),
 			};
 		}
+
+		/// <summary>The intent that starts the activity the manifest marks as the launcher.</summary>
+		public Intent GetLaunchIntentForPackage (string packageName)
+		{
+			var launcher = AppDomain.CurrentDomain.GetAssemblies ().Where (a => a.GetReferencedAssemblies ().Any (n => n.Name == "Mono.Android")).SelectMany (a => a.GetTypes ())
+				.FirstOrDefault (t => t.GetCustomAttributes (typeof (Android.App.ActivityAttribute), false).Cast<Android.App.ActivityAttribute> ().Any (a => a.MainLauncher));
+			return launcher == null ? null : new Intent (Android.App.Application.Context, launcher) { Action = Intent.ActionMain };
+		}
 	}
 
 	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
