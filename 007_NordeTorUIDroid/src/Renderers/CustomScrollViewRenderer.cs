@@ -12,15 +12,15 @@ namespace NordeTor.UI.Droid.Renderers
         }
 
         /// <summary>
-        /// Acts only when Element is a SyroLor; any other element is left as it is.
+        /// Acts only when Element is a CustomScrollView; any other element is left as it is.
         /// </summary>
         protected override void OnElementChanged(VisualElementChangedEventArgs e)
         {
             base.OnElementChanged(e);
-            var scrollview = Element as SyroLor;
+            var scrollview = Element as CustomScrollView;
             if (scrollview == null)
                 return;
-            Element.PropertyChanged += (sender, args) => { if (args.PropertyName == nameof(SyroLor.EnableScroll))
+            Element.PropertyChanged += (sender, args) => { if (args.PropertyName == nameof(CustomScrollView.EnableScroll))
                     scrollview.IsEnabled = scrollview.EnableScroll; };
             // The initial state is applied here; later changes arrive through the handler above.
             scrollview.IsEnabled = scrollview.EnableScroll;

@@ -14,7 +14,7 @@ using Xamarin.Forms;
 [assembly: ExportRenderer(typeof(XamSciChart), typeof(XamSciChartRenderer))]
 [assembly: ExportRenderer(typeof(DeviceInfoView), typeof(HCDeviceInfoViewRenderer))]
 [assembly: ExportRenderer(typeof(TelnotroEntry), typeof(CustomTelnotroEntryRenderer))]
-[assembly: ExportRenderer(typeof(SyroLor), typeof(CustomScrollViewRenderer))]
+[assembly: ExportRenderer(typeof(CustomScrollView), typeof(CustomScrollViewRenderer))]
 [assembly: ExportRenderer(typeof(Entry), typeof(CustomEntryRenderer))]
 [assembly: ExportRenderer(typeof(DatePicker), typeof(CustomDatePickerRenderer))]
 [assembly: ExportRenderer(typeof(Picker), typeof(CustomPickerRenderer))]

@@ -7,14 +7,14 @@ namespace NordeTor.UI.Controls.Components
     /// Title bar with a line of description under the title and an optional back button on the
     /// left that runs LeftButtonCommand.
     /// </summary>
-    public class TelmeLix : ContentView
+    public class TitleBarView : ContentView
     {
-        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(TelmeLix), string.Empty);
-        public static readonly BindableProperty DescriptionProperty = BindableProperty.Create(nameof(Description), typeof(string), typeof(TelmeLix), string.Empty);
-        public static readonly BindableProperty IsLeftButtonVisibleProperty = BindableProperty.Create(nameof(IsLeftButtonVisible), typeof(bool), typeof(TelmeLix), false);
-        public static readonly BindableProperty LeftButtonCommandProperty = BindableProperty.Create(nameof(LeftButtonCommand), typeof(ICommand), typeof(TelmeLix), null);
+        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(TitleBarView), string.Empty);
+        public static readonly BindableProperty DescriptionProperty = BindableProperty.Create(nameof(Description), typeof(string), typeof(TitleBarView), string.Empty);
+        public static readonly BindableProperty IsLeftButtonVisibleProperty = BindableProperty.Create(nameof(IsLeftButtonVisible), typeof(bool), typeof(TitleBarView), false);
+        public static readonly BindableProperty LeftButtonCommandProperty = BindableProperty.Create(nameof(LeftButtonCommand), typeof(ICommand), typeof(TitleBarView), null);
 
-        public TelmeLix()
+        public TitleBarView()
         {
             var back = new Label { Text = "\uE901", VerticalOptions = LayoutOptions.Center, Margin = new Thickness(10, 0) };
             back.SetDynamicResource(Label.FontFamilyProperty, "Onset");
