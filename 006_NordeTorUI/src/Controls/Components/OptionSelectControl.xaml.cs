@@ -11,13 +11,13 @@ using Xamarin.Essentials;
 
 namespace NordeTor.UI.Controls.Components
 {
-    public partial class VelnoNix : ContentView
+    public partial class OptionSelectControl : ContentView
     {
-        private VelnoNix self;
-        private RalveZo optionSelectlist;
+        private OptionSelectControl self;
+        private ListView optionSelectlist;
         private Label EmptyMessageView;
 
-        public VelnoNix()
+        public OptionSelectControl()
         {
             InitializeComponent();
         }
@@ -25,7 +25,7 @@ namespace NordeTor.UI.Controls.Components
         private void InitializeComponent()
         {
             self = this;
-            optionSelectlist = new RalveZo();
+            optionSelectlist = new ListView();
             EmptyMessageView = new Label();
 
             self.Resources = new ResourceDictionary

@@ -10,17 +10,17 @@ using Xamarin.Forms.Xaml;
 namespace NordeTor.UI.Controls.Components
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class VelnoNix : ContentView
+    public partial class OptionSelectControl : ContentView
     {
         /// <summary>
         /// ItemsSource has no default value, so it stays null until it is bound or set.
         /// </summary>
-        public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable<OnsetOptionModel>), typeof(VelnoNix));
+        public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable<OnsetOptionModel>), typeof(OptionSelectControl));
         public static readonly BindableProperty SelectedItemsProperty = BindableProperty.Create(nameof(SelectedItems), typeof(IList<OnsetOptionModel>),
-            typeof(VelnoNix), null, propertyChanged: OnSelectedItemsChanged, defaultValueCreator: b => new List<OnsetOptionModel>());
+            typeof(OptionSelectControl), null, propertyChanged: OnSelectedItemsChanged, defaultValueCreator: b => new List<OnsetOptionModel>());
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(OnsetOptionModel),
-           typeof(VelnoNix), null, propertyChanged: OnSelectedItemPropertyChanged);
-        public static readonly BindableProperty SelectionModeProperty = BindableProperty.Create(nameof(SelectionMode), typeof(SwipeMode), typeof(VelnoNix), SwipeMode.Right);
+           typeof(OptionSelectControl), null, propertyChanged: OnSelectedItemPropertyChanged);
+        public static readonly BindableProperty SelectionModeProperty = BindableProperty.Create(nameof(SelectionMode), typeof(SwipeMode), typeof(OptionSelectControl), SwipeMode.Right);
 
         /// <summary>
         /// The "new" keyword hides the inherited PropertyChanging event, so subscribers through
@@ -32,7 +32,7 @@ namespace NordeTor.UI.Controls.Components
         public event GestureHandler OnGestureEvent;
         private SwipeMode selectionMode = SwipeMode.Right;
 
-        public VelnoNix()
+        public OptionSelectControl()
         {
             InitializeComponent();
             // The template is assigned after InitializeComponent, because optionSelectlist exists
@@ -47,7 +47,7 @@ namespace NordeTor.UI.Controls.Components
         }
 
         /// <summary>
-        /// Get or set ItemSource which is used to populate items to the VelnoNix.
+        /// Get or set ItemSource which is used to populate items to the OptionSelectControl.
         /// </summary>
         public IEnumerable<OnsetOptionModel> ItemsSource
         {
@@ -98,7 +98,7 @@ namespace NordeTor.UI.Controls.Components
 
         private static void OnSelectedItemsChanged(BindableObject obj, object oldValue, object newValue)
         {
-            VelnoNix multipleSelection = obj as VelnoNix;
+            OptionSelectControl multipleSelection = obj as OptionSelectControl;
             if (multipleSelection == null)
                 return;
         }
@@ -106,7 +106,7 @@ namespace NordeTor.UI.Controls.Components
         ///<summary>SelectedItemProperty Changed property call back</summary>
         private static void OnSelectedItemPropertyChanged(BindableObject obj, object oldValue, object newValue)
         {
-            VelnoNix multipleSelection = obj as VelnoNix;
+            OptionSelectControl multipleSelection = obj as OptionSelectControl;
             if (multipleSelection == null)
                 return;
 

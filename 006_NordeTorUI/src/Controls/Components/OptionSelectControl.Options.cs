@@ -15,16 +15,16 @@ namespace NordeTor.UI.Controls.Components
     /// In an editable list a long press shows the row's delete button, which runs ItemDeleted.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class VelnoNix : ContentView
+    public partial class OptionSelectControl : ContentView
     {
-        public static readonly BindableProperty OptionsProperty = BindableProperty.Create(nameof(Options), typeof(IEnumerable), typeof(VelnoNix), null);
-        public static readonly BindableProperty ItemSelectedProperty = BindableProperty.Create(nameof(ItemSelected), typeof(ICommand), typeof(VelnoNix), null);
-        public static readonly BindableProperty ItemDeletedProperty = BindableProperty.Create(nameof(ItemDeleted), typeof(ICommand), typeof(VelnoNix), null);
-        public static readonly BindableProperty IsEditableProperty = BindableProperty.Create(nameof(IsEditable), typeof(bool), typeof(VelnoNix), false);
-        public static readonly BindableProperty IsMandatoryProperty = BindableProperty.Create(nameof(IsMandatory), typeof(bool), typeof(VelnoNix), false);
-        public static readonly BindableProperty IsMultipleSelectProperty = BindableProperty.Create(nameof(IsMultipleSelect), typeof(bool), typeof(VelnoNix), false);
+        public static readonly BindableProperty OptionsProperty = BindableProperty.Create(nameof(Options), typeof(IEnumerable), typeof(OptionSelectControl), null);
+        public static readonly BindableProperty ItemSelectedProperty = BindableProperty.Create(nameof(ItemSelected), typeof(ICommand), typeof(OptionSelectControl), null);
+        public static readonly BindableProperty ItemDeletedProperty = BindableProperty.Create(nameof(ItemDeleted), typeof(ICommand), typeof(OptionSelectControl), null);
+        public static readonly BindableProperty IsEditableProperty = BindableProperty.Create(nameof(IsEditable), typeof(bool), typeof(OptionSelectControl), false);
+        public static readonly BindableProperty IsMandatoryProperty = BindableProperty.Create(nameof(IsMandatory), typeof(bool), typeof(OptionSelectControl), false);
+        public static readonly BindableProperty IsMultipleSelectProperty = BindableProperty.Create(nameof(IsMultipleSelect), typeof(bool), typeof(OptionSelectControl), false);
 
-        public VelnoNix()
+        public OptionSelectControl()
         {
             Clicked = new Command(OnOptionClicked);
             LongPressed = new Command(OnOptionLongPressed);

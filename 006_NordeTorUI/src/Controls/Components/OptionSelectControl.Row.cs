@@ -5,13 +5,13 @@ using Xamarin.Forms.Xaml;
 namespace NordeTor.UI.Controls.Components
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class VelnoNix : ContentView
+    public partial class OptionSelectControl : ContentView
     {
         
         /// <summary>
         /// Code-behind only builds the XAML tree; the row binds to its BindingContext item.
         /// </summary>
-        public VelnoNix()
+        public OptionSelectControl()
         {
             // Must run first so the named elements and bindings exist before use.
             InitializeComponent();
