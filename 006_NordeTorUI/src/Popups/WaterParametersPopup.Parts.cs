@@ -4,7 +4,7 @@ using Xamarin.Forms;
 namespace NordeTor.UI.Popups
 {
     /// <summary>
-    /// The named parts that InitializeComponent (WaterParametersPopup.2) builds, and the row
+    /// The named parts that InitializeComponent (WaterParametersPopup.Layout) builds, and the row
     /// templates of its three option lists; each template builds its rows through the popup.
     /// </summary>
     public partial class WaterParametersPopup
