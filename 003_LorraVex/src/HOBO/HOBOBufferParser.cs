@@ -972,7 +972,7 @@ namespace LorraVex.HOBO
                             //this will identify whether Daylight Savings is applicable at this logging sample - as soon as the date gets past the time
                             // when DST starts, we detect it and arrange to change time accordingly.
 
-                            //Bug 144 in logger-platform is not fixed hence not converting first sample to millisecond in which case for daylight savings time it has
+                            //The logger platform does not convert the first sample to millisecond, in which case for daylight savings time it has
                             //to be converted to millisecond because we get variance of -1. Windows platform seems to work when converted to milliseconds as the precedent daylight
                             //saving time is exactly when the date and time something and iOS platform seems to work when subtracting one millisecond
                             var isAmbibuousTime = (_platformInfo.CurrentPlatform == Platform.Platform.iOS) ?
@@ -2260,7 +2260,7 @@ namespace LorraVex.HOBO
         /// <returns></returns>
         private bool HasDelayAddedForCo2Logger(int startType, bool hasLoggerWrapped)
         {
-            //Bug 144 for simulated data and CO2 #15887 for coming CO2 logger csv readout.
+            //For simulated data and for the CO2 logger's csv readout.
             return (startType == START_TYPE_IMMEDIATE || startType == START_TYPE_ON_INTERVAL) && !hasLoggerWrapped;
         }
 

@@ -269,7 +269,7 @@ namespace LorraVex.Devices.Configuration
                 byte stlthOption = (byte)(TelnotroDevice.GetProperty("StealthMode").GetPropertyValue().AsBoolean ? 1 : 0); //Set the bluetooth option
                 commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandSETSTLH(_logger, stlthOption), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
 
-                commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandSETLCKO(_logger, 0, 0), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED)); //HOBO MX Stage 2 - Set LCKO Command
+                commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandSETLCKO(_logger, 0, 0), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED)); //Set LCKO Command
 
                 /* Set the start now or delayed options */
                 LorraVex.Common.Definitions.StartOptions startType   = (LorraVex.Common.Definitions.StartOptions)TelnotroDevice.GetProperty("StartType").GetPropertyValue().AsInteger32;
@@ -733,7 +733,7 @@ namespace LorraVex.Devices.Configuration
                     LCDSIUnits = sensorProps.DeviceSensor.LCDSIUnits;
                     LCDUSUnits = sensorProps.DeviceSensor.LCDUSUnits;
                     if (sensorProps.DeviceSensor.SID == 143) //Current
-                        LCDSIUnits = LCDUSUnits = "mA"; //Issue #1 stage2 
+                        LCDSIUnits = LCDUSUnits = "mA";
                 }
                 commandList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandSETLCDUNITS(_logger, sensorProps.PropSensorOrdinal.AsInteger32 - 1, LCDSIUnits), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
                 commandList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandSETLCDUNITSUS(_logger, sensorProps.PropSensorOrdinal.AsInteger32 - 1, LCDUSUnits), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
