@@ -14,8 +14,8 @@ namespace LorraVex.Sensors
     {
         private string unitsNameUS;
         private string unitsNameSI;
-        private int v1;
-        private int v2;
+        private int rangeLowRaw;
+        private int rangeHighRaw;
 
         public bool IsDerived { get; internal set; } = false;
         public int Order { get; internal set; } = -1;
@@ -103,16 +103,16 @@ namespace LorraVex.Sensors
         /// Units and range go into private fields and into the UnitsNameUS, UnitsNameSI
         /// and range properties, so Clone carries them.
         /// </summary>
-        public SensorProperties(byte bitSize, byte selected, SENSOR_TYPEID typeID, bool usesInverted, bool alarmsUseReal, string unitsNameUS, string unitsNameSI, int v1, int v2) : this(bitSize, selected, typeID, usesInverted, alarmsUseReal)
+        public SensorProperties(byte bitSize, byte selected, SENSOR_TYPEID typeID, bool usesInverted, bool alarmsUseReal, string unitsNameUS, string unitsNameSI, int rangeLowRaw, int rangeHighRaw) : this(bitSize, selected, typeID, usesInverted, alarmsUseReal)
         {
             this.unitsNameUS = unitsNameUS;
             this.unitsNameSI = unitsNameSI;
-            this.v1 = v1;
-            this.v2 = v2;
+            this.rangeLowRaw = rangeLowRaw;
+            this.rangeHighRaw = rangeHighRaw;
             this.UnitsNameUS = new PropertyValue(unitsNameUS);
             this.UnitsNameSI = new PropertyValue(unitsNameSI);
-            this.SensorRangeLowRaw = new PropertyValue(v1);
-            this.SensorRangeHighRaw = new PropertyValue(v2);
+            this.SensorRangeLowRaw = new PropertyValue(rangeLowRaw);
+            this.SensorRangeHighRaw = new PropertyValue(rangeHighRaw);
         }
 
         /// <summary>
