@@ -160,17 +160,16 @@ namespace LorraVex.Sensors
         /// <returns>Value.</returns>
         internal override double Xfer(Int32 rawData, double tempC, Single[] coeffArray, Int32 avgRawValue)
 		{
-            // Only the current reading is checked for the error code; the average is not.
+            // Only the deviation is checked for the error code; the average is not.
             if (rawData == kRAW_SENSOR_ERROR)
             {
                 return -888.888;
             }
 
-			// The deviation is computed by running both the average and the difference (average
-			// minus reading) through the same polynomial, then taking the absolute gap between the
-			// two outputs.
+			// rawData is the raw standard deviation. The deviation in units is computed by running
+			// both the average and the average minus that deviation through the same polynomial,
+			// then taking the absolute gap between the two outputs.
 			var avgYValue = Xfer(avgRawValue, tempC, coeffArray);
-			// With an average of 1000 and a reading of 990, the value passed on is 10, not 990.
 			int xValue = avgRawValue - rawData;
 			var yValue = Xfer(xValue, tempC, coeffArray);
 			return Math.Abs(yValue - avgYValue);
