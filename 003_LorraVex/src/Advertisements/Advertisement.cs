@@ -217,7 +217,7 @@ namespace LorraVex.Advertisements
             else
             {
                 // 0xFE clears only bit 0 and leaves the other flag bits as they were.
-                flags &= unchecked((byte)0xFE);
+                flags &= unchecked(0xFE);
             }
             rawData[_packetMap.FLAGS_OFFSET] = flags;
         }
@@ -497,7 +497,7 @@ namespace LorraVex.Advertisements
         public byte BatteryMeasurement()
         {
             // Recovery mode reports 0, not the 255 "not available" value.
-            if (IsInRecoveryMode) return (byte)0;
+            if (IsInRecoveryMode) return 0;
             // Each revision keeps the battery byte at a fixed distance past the start of the
             // measurements. For example, revision 6 reads MEASUREMENTS_OFFSET + 6.
             var offset = _packetMap.MEASUREMENTS_OFFSET;

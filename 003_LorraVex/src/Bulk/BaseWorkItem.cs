@@ -138,7 +138,7 @@ namespace LorraVex.Bulk
                     // The collected names are not used; the raw type collection is stored instead.
                     rule.ExceptionTypes.ToList().ForEach(c => exceptionTypes.Add(c.Name));
                     // The cast throws unless the policy returns a Dictionary<string, object>.
-                    rulesObject.Add("Parameters", (Dictionary<string, object>)rule.Policy.GetSerializedObject());
+                    rulesObject.Add("Parameters", rule.Policy.GetSerializedObject());
                     rulesObject.Add("ExceptionTypes", rule.ExceptionTypes);
                     // Keyed by policy type name, so two rules with the same policy type make Add
                     // throw and the whole result becomes empty.

@@ -28,7 +28,7 @@ namespace LorraVex.Commands
                 _commandBytes[4] = SubCommandByte;
                 // This constant byte is sent unchanged every time. The name itself is not part of
                 // this packet.
-                _commandBytes[5] = (byte)1;
+                _commandBytes[5] = 1;
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
             {

@@ -26,7 +26,7 @@ namespace LorraVex.Commands
                 _commandBytes = InitializeCommandBytes(4, true);
                 _commandBytes[3] = CommandByte;
                 _commandBytes[4] = SubCommandByte;
-                _commandBytes[5] = (byte)1;
+                _commandBytes[5] = 1;
             }
         }
     }

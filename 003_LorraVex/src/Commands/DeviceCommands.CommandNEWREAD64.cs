@@ -105,12 +105,12 @@ namespace LorraVex.Commands
                                     else if (ModelNumber == 9222)
                                     {
                                         // Model 9222 reads one battery byte but consumes two.
-                                        rawValue = (int) UtilityMethods.ConvertBytesToUInt8(SensorBits, idx);
+                                        rawValue = UtilityMethods.ConvertBytesToUInt8(SensorBits, idx);
                                         idx = idx + 2;
                                     }
                                     else
                                     {
-                                        rawValue = (int) UtilityMethods.ConvertBytesToUInt8(SensorBits, idx);
+                                        rawValue = UtilityMethods.ConvertBytesToUInt8(SensorBits, idx);
                                         idx = idx + 1;
                                     }
 

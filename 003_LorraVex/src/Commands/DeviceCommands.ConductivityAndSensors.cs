@@ -162,7 +162,7 @@ namespace LorraVex.Commands
                     ConductivityFactoryCal = new byte[4];
                     // Reads 4 bytes from offset 4 of the reply, so a reply shorter than 8 bytes
                     // throws here. No catch handles it, unlike the gateway commands.
-                    Array.ConstrainedCopy((Array)((CommandResponse)commandResponse).ResponseData, 4, ConductivityFactoryCal, 0, ConductivityFactoryCal.Length);
+                    Array.ConstrainedCopy(((CommandResponse)commandResponse).ResponseData, 4, ConductivityFactoryCal, 0, ConductivityFactoryCal.Length);
                     // The reply holds a big-endian float. It is reversed only on little-endian
                     // hosts so that BitConverter reads it in host order.
                     if (BitConverter.IsLittleEndian == true)
@@ -233,9 +233,9 @@ namespace LorraVex.Commands
                 _commandBytes[4] = SubCommandByte;
                 // Layout after the command bytes: factory cal at 5–6, solution at 7–8, date at
                 // 9–12.
-                Array.ConstrainedCopy((Array)factoryCalBytes, 0, (Array)_commandBytes, 5, 2);
-                Array.ConstrainedCopy((Array)solutionBytes, 0, (Array)_commandBytes, 7, 2);
-                Array.ConstrainedCopy((Array)dateBytes, 0, (Array)_commandBytes, 9, 4);
+                Array.ConstrainedCopy(factoryCalBytes, 0, _commandBytes, 5, 2);
+                Array.ConstrainedCopy(solutionBytes, 0, _commandBytes, 7, 2);
+                Array.ConstrainedCopy(dateBytes, 0, _commandBytes, 9, 4);
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
             {
@@ -313,9 +313,9 @@ namespace LorraVex.Commands
                 _commandBytes[3] = CommandByte;
                 _commandBytes[4] = SubCommandByte;           
                 _commandBytes[5] = n;               
-                Array.ConstrainedCopy((Array)factoryCalBytes, 0, (Array)_commandBytes, 6, 4);
-                Array.ConstrainedCopy((Array)temperatureBytes, 0, (Array)_commandBytes, 10, 4);
-                Array.ConstrainedCopy((Array)solutionBytes, 0, (Array)_commandBytes, 14, 4);
+                Array.ConstrainedCopy(factoryCalBytes, 0, _commandBytes, 6, 4);
+                Array.ConstrainedCopy(temperatureBytes, 0, _commandBytes, 10, 4);
+                Array.ConstrainedCopy(solutionBytes, 0, _commandBytes, 14, 4);
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
             {
@@ -609,7 +609,7 @@ namespace LorraVex.Commands
                     byte[] bytes = new byte[2];
                     // Byte 2 of the reply is the enable flag, and only the value 1 counts as
                     // enabled.
-                    Array.ConstrainedCopy((Array)commandResult.ResponseData, index, bytes, 0, 1);
+                    Array.ConstrainedCopy(commandResult.ResponseData, index, bytes, 0, 1);
                     var isDailyCheckEnabled = (bytes[0] == 1);
 
                     index++;
@@ -625,7 +625,7 @@ namespace LorraVex.Commands
                     index++;
                     bytes = new byte[4];
                     // Bytes 4–7 hold the seconds remaining until midnight.
-                    Array.ConstrainedCopy((Array)commandResult.ResponseData, index, bytes, 0, 4);
+                    Array.ConstrainedCopy(commandResult.ResponseData, index, bytes, 0, 4);
                     var secondsToMidnight = UtilityMethods.ConvertBytesToUInt32(bytes, 0);
 
                     bool canPerformCheck = false;

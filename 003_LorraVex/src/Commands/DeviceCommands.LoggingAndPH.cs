@@ -619,7 +619,7 @@ namespace LorraVex.Commands
 			{
 				CommandName = "WRITE";
 				DataSizeNeeded = 20;
-				byte[] addressBytes = ConvertShortToBytes((short)(address));
+				byte[] addressBytes = ConvertShortToBytes(address);
 				_commandBytes = InitializeCommandBytes(4 + payload.Length);
 				_commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
 				_commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;

@@ -35,7 +35,7 @@ namespace LorraVex.Commands
 				// gives length 11 and a 16 byte buffer.
 				outvalue = OutboundCommands.setupCommand(OutboundCommands.COMMAND_OVERHEAD_LENGTH
 					+ 0x01 + argument.Length, 0x05, 0x1c);
-				outvalue [5] = (byte)0x01;
+				outvalue [5] = 0x01;
 				// Copies argument.Length bytes after ASCII encoding; non-ASCII characters each
 				// become one byte, so the count still matches.
 				Array.Copy (Encoding.ASCII.GetBytes (argument),

@@ -56,7 +56,7 @@ namespace LorraVex.Devices
         /// A device known only from a data file read off it; it has no link.
         /// </summary>
         public Device(ILogger logger, bool isFromFile)
-            : this(logger, (INativeDevice)null)
+            : this(logger, null)
         {
             IsFromFile = isFromFile;
         }

@@ -67,7 +67,7 @@ namespace LorraVex.HOBO
 
             //email address
             eventData.AddRange(Encoding.UTF8.GetBytes(EmailAddress));
-            eventData.Add((byte)0);
+            eventData.Add(0);
 
             //event type
             eventData.Add((byte)EventType);

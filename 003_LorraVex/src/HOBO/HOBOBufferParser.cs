@@ -2080,7 +2080,7 @@ namespace LorraVex.HOBO
             // is MSB first. Changing this loop would reorder every sensor sample and event flag.
             for (int index = end_index; index >= sBit; index--)
             {
-                data_chunk += (ulong)(data[index] * significance);
+                data_chunk += data[index] * significance;
                 significance *= 256;
             }
 

@@ -277,7 +277,7 @@ namespace LorraVex.HOBO
 						eventBitLength += lookBackSize;
 						if (lookBack != 0)
 						{
-							if ((long)currentBitIndex + (long)lookBack * 8 > (long)data.Length * 8)
+							if (currentBitIndex + (long)lookBack * 8 > (long)data.Length * 8)
 								throw new ParseFailedException("User data length exceeds the available event data.");
 							m_userData = new byte[lookBack];
 							for (int userDatumIndex = 0; userDatumIndex < lookBack; userDatumIndex++)
@@ -640,7 +640,7 @@ namespace LorraVex.HOBO
 
 			for (int i = lastByteIndex; i >= byteIndex; i--)
 			{
-				returnVal += (ulong)data[i] * eigth;
+				returnVal += data[i] * eigth;
 				eigth *= 256;
 			}
 

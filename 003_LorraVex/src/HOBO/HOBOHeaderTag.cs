@@ -523,7 +523,7 @@ namespace LorraVex.HOBO
         public HOBOHeaderTag(byte[] filedata, int offset, int numBytes)
         {
             m_boolIsKnownHeaderTag = false;
-            m_uiTagNumber = ByteToUInt(filedata, (UInt32)offset, (UInt32)2);
+            m_uiTagNumber = ByteToUInt(filedata, (UInt32)offset, 2);
             m_strTagName = "UNKNOWN";
             m_bWasUnknown = true;
 
@@ -988,14 +988,14 @@ namespace LorraVex.HOBO
             UInt32 offset = 0;
 
             if (firstByte == 0x00)
-                return (UInt32)1;
+                return 1;
 
             else if (firstByte == 0xFF)
-                return (UInt32)1;
+                return 1;
 
             else
             {
-                offset = (UInt32)1;
+                offset = 1;
                 byte b = firstByte;
                 while ((b & 0x80) == 0x80)
                 {
@@ -1577,7 +1577,7 @@ namespace LorraVex.HOBO
                                         phCalibration.offset = (double)lastTag.GetBytesAsSignedInt16() / (-1000);
                                         break;
                                     case kTAG_PH_CAL_DATE:
-                                        phCalibration.date = (UInt32)lastTag.GetBytesAsUnsignedInt32();
+                                        phCalibration.date = lastTag.GetBytesAsUnsignedInt32();
                                         break;
                                     case kTAG_PH_CAL_BUFFERS:
 
@@ -1700,7 +1700,7 @@ namespace LorraVex.HOBO
                     case kTAG_INTERVAL:
                         Devices.Properties.PropertyEntry intervalEntry = telnotroDevice.GetProperty(lastTag.GetPropertyName());
                         if (intervalEntry != null)
-                            loggerInterval = (int)intervalEntry.GetPropertyValue().AsInteger32;
+                            loggerInterval = intervalEntry.GetPropertyValue().AsInteger32;
                         break;
                 }
 

@@ -151,26 +151,26 @@ namespace LorraVex.HOBO
                         // branch.
                         switch (item.GetTagNumber())
                         {
-                            case (int)EDeviceTags.HOBO_TAG_ID_EXPANSION:
+                            case EDeviceTags.HOBO_TAG_ID_EXPANSION:
                                 // Whole tags already, written as they are
                                 byte[] expansion = property_entry.GetPropertyValue().AsByteArray;
                                 Array.Copy(expansion, 0, LoggerHeader, index, expansion.Length);
                                 index += expansion.Length;
                                 break;
                             //// straight passthrough and in outbound verifications
-                            case (int)EDeviceTags.HOBO_TAG_ID_START_MODE: // 34999
+                            case EDeviceTags.HOBO_TAG_ID_START_MODE: // 34999
                                 index = propertyConversions.ConvertOutboundStartType(this, index);
                                 break;
-                            case (int)EDeviceTags.HOBO_TAG_ID_STOP_MODE: // 35000
+                            case EDeviceTags.HOBO_TAG_ID_STOP_MODE: // 35000
                                 index = propertyConversions.ConvertOutboundStopType(this, item.GetTagNumber(), property_entry, index);
                                 break;
-                            case (int)EDeviceTags.HOBO_TAG_ID_BATTERY_VOLT_START: // 34846
+                            case EDeviceTags.HOBO_TAG_ID_BATTERY_VOLT_START: // 34846
                                 // The battery value comes from the device itself, not from the
                                 // property entry that was looked up.
                                 byte[] batteryValueBytes = UtilityMethods.ConvertDoubleToBytes(TelnotroDevice.BatteryVoltageAtStart);
-                                index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_BATTERY_VOLT_START, (uint)batteryValueBytes.Length, batteryValueBytes);
+                                index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_BATTERY_VOLT_START, (uint)batteryValueBytes.Length, batteryValueBytes);
                                 break;
-                            case (int)EDeviceTags.HOBO_TAG_PRESSURE_UNITS: // 34824
+                            case EDeviceTags.HOBO_TAG_PRESSURE_UNITS: // 34824
                                 if (TelnotroDevice.ModelNumber == (int)EModelNumber.AbsolutePressureLogger2B) // not sent for the ABS logger
                                 {
                                     // For this model the pressure units tag is left out entirely,
@@ -181,7 +181,7 @@ namespace LorraVex.HOBO
                                 // generic way.
                                 goto default;
                             default:
-                                if (item.GetTagNumber() == (int)EDeviceTags.HOBO_TAG_LOGGING_INTERVAL || item.GetTagNumber() == (int)EDeviceTags.HOBO_TAG_SAMPLES_PER_TIMESTAMP)
+                                if (item.GetTagNumber() == EDeviceTags.HOBO_TAG_LOGGING_INTERVAL || item.GetTagNumber() == EDeviceTags.HOBO_TAG_SAMPLES_PER_TIMESTAMP)
                                 {
                                     // An empty value for the logging interval or
                                     // samples-per-timestamp tag stops the whole build, because the
@@ -216,7 +216,7 @@ namespace LorraVex.HOBO
                                 }
 
                                 // at the end of the header, back up what we need
-                                if (item.GetTagNumber() == (int)EDeviceTags.HOBO_TAG_ID_END_OF_HEADER)
+                                if (item.GetTagNumber() == EDeviceTags.HOBO_TAG_ID_END_OF_HEADER)
                                 {
                                     // The END_OF_HEADER value occupies the last four bytes
                                     // written, and they are overwritten later with the final
@@ -250,7 +250,7 @@ namespace LorraVex.HOBO
                 int loggingInterval = loggingIntervalData.GetPropertyValue().AsInteger32;
 
                 // Local variables for lockout type
-                byte lockoutType = (byte)0;
+                byte lockoutType = 0;
                 // When the property is absent, lockoutType stays 0 and raise-after counts are
                 // based on the logging interval.
                 PropertyEntry lockoutTypeData = TelnotroDevice.GetProperty("LockoutType");
@@ -279,20 +279,20 @@ namespace LorraVex.HOBO
                         sensorProperty.GetUpdatedSensorProperties().PropSensorEnabled = new PropertyValue(false);   // make sure it says not-installed
                     
                     // Setup the sensor index and configuration sensor index
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SENSOR);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SENSOR);
                     // These two tags open a sensor block and carry no value, so each adds three
                     // bytes.
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SENSOR_CONFIG_INDEX);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SENSOR_CONFIG_INDEX);
 
                     // Handle sensor enable flag for configurable sensors
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SENSOR_ENABLE, 1, sensorProperty.GetUpdatedSensorProperties().PropSensorEnabled.AsBoolean ? 1 : 0);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SENSOR_ENABLE, 1, sensorProperty.GetUpdatedSensorProperties().PropSensorEnabled.AsBoolean ? 1 : 0);
 
                     // Handle sensor type selection and signal the server to configure the sensor type
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SELECT_SENSOR_TYPE, 1, sensorProperty.GetUpdatedSensorProperties().PropSelected.AsInteger8);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SELECT_SENSOR_TYPE, 1, sensorProperty.GetUpdatedSensorProperties().PropSelected.AsInteger8);
 
                     // Sensor name
                     byte[] nameByteArray = sensorProperty.GetUpdatedSensorProperties().PropSensorName.AsByteArray;
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SENSOR_NAME, (uint)nameByteArray.Length, nameByteArray);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SENSOR_NAME, (uint)nameByteArray.Length, nameByteArray);
 
                     // Allow user to change the Series name
                     if (sensorProperty.GetUpdatedSensorProperties().PropSeriesName != null)
@@ -317,7 +317,7 @@ namespace LorraVex.HOBO
                     {
                         // raiseAfterTime is set only in this branch, and it is used only under the
                         // same non-null AlarmRaiseAfterTime condition further down.
-                        TimeSpan tSpan = (TimeSpan)sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTime.AsTimeSpan;
+                        TimeSpan tSpan = sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTime.AsTimeSpan;
                         double totalSeconds = tSpan.TotalSeconds;
                         short remainder = 0;
 
@@ -328,7 +328,7 @@ namespace LorraVex.HOBO
                         if (lockoutType == 1)
                             remainder = (short)(totalSeconds / 15d);
                         else
-                            remainder = (short)(totalSeconds / (double)loggingInterval);
+                            remainder = (short)(totalSeconds / loggingInterval);
 
                         remainder++;
 
@@ -350,14 +350,14 @@ namespace LorraVex.HOBO
                             Byte[] rawHigh = UtilityMethods.ConvertFloatToBytes((float)LoggerUtilities.PressureAlarmValue(sensorProperty.GetUpdatedSensorProperties().AlarmHighDeltaValue.AsDouble, waterDensity_local, calculateWaterLevel_local)); // kPa value calculated for high alarm
                             // The length is written as four, which matches the four bytes of a
                             // float.
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAW_LIMIT, (uint)sizeof(int), rawHigh);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAW_LIMIT, sizeof(int), rawHigh);
                             rawHigh = UtilityMethods.ConvertFloatToBytes(sensorProperty.GetUpdatedSensorProperties().AlarmHighDeltaValue.AsFloat); // PSI value - easy
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_ENG_LIMIT_CONFIGURED, (uint)sizeof(int), rawHigh);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_ENG_LIMIT_CONFIGURED, sizeof(int), rawHigh);
                         }
                         else
                         {
                             // Send high alarm value as a HIGH_RAW alarm value
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAW_LIMIT, (uint)sizeof(int), sensorProperty.GetUpdatedSensorProperties().AlarmHighRealValue.AsByteArray);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAW_LIMIT, sizeof(int), sensorProperty.GetUpdatedSensorProperties().AlarmHighRealValue.AsByteArray);
                         }
 
                         // Per-alarm raise times are used only when the device reports independent
@@ -368,17 +368,17 @@ namespace LorraVex.HOBO
                             // GetRaiseTime always divides by the logging interval and never uses
                             // the 15-second lockout step.
                             alarmHighRaiseAfterTime = GetRaiseTime(loggingInterval, sensorProperty.GetUpdatedSensorProperties().HighAlarmRaiseAfterTime.AsTimeSpan.TotalSeconds);
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME, (uint)alarmHighRaiseAfterTime.Length, alarmHighRaiseAfterTime);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME, (uint)alarmHighRaiseAfterTime.Length, alarmHighRaiseAfterTime);
                         }
                         else if (sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTime != null)
                         {
                             // This is the shared count computed above for this sensor.
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME, (uint)raiseAfterTime.Length, raiseAfterTime);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME, (uint)raiseAfterTime.Length, raiseAfterTime);
                         }
 
                         if (sensorProperty.GetUpdatedSensorProperties().HighAlarmRaiseAfterTimeCumulative != null)
                         {
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME_CUMULATIVE, 0x01, sensorProperty.GetUpdatedSensorProperties().HighAlarmRaiseAfterTimeCumulative.AsInteger8);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_HIGH_RAISE_AFTER_TIME_CUMULATIVE, 0x01, sensorProperty.GetUpdatedSensorProperties().HighAlarmRaiseAfterTimeCumulative.AsInteger8);
                         }
                     }
 
@@ -392,29 +392,29 @@ namespace LorraVex.HOBO
                             var calculateWaterLevel_local = TelnotroDevice.GetProperty("CalculateWaterLevel").GetPropertyValue().AsDouble;
 
                             Byte[] rawLow = UtilityMethods.ConvertFloatToBytes((float)LoggerUtilities.PressureAlarmValue(sensorProperty.GetUpdatedSensorProperties().AlarmLowDeltaValue.AsDouble, waterDensity_local, calculateWaterLevel_local)); // kPa value calculated for low alarm
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAW_LIMIT, (uint)sizeof(int), rawLow);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAW_LIMIT, sizeof(int), rawLow);
                             rawLow = UtilityMethods.ConvertFloatToBytes(sensorProperty.GetUpdatedSensorProperties().AlarmLowDeltaValue.AsFloat); // PSI value - easy
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_ENG_LIMIT_CONFIGURED, (uint)sizeof(int), rawLow);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_ENG_LIMIT_CONFIGURED, sizeof(int), rawLow);
                         }
                         else
                         {
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAW_LIMIT, (uint)sizeof(int), sensorProperty.GetUpdatedSensorProperties().AlarmLowRealValue.AsByteArray);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAW_LIMIT, sizeof(int), sensorProperty.GetUpdatedSensorProperties().AlarmLowRealValue.AsByteArray);
                         }
 
                         // This follows the same rules as the high alarm.
                         if (TelnotroDevice.GetProperty("SupportsIndependentAlarms").GetPropertyValue().AsBoolean && sensorProperty.GetUpdatedSensorProperties().LowAlarmRaiseAfterTime != null)
                         {
                             alarmLowRaiseAfterTime = GetRaiseTime(loggingInterval, sensorProperty.GetUpdatedSensorProperties().LowAlarmRaiseAfterTime.AsTimeSpan.TotalSeconds);
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME, (uint)alarmLowRaiseAfterTime.Length, alarmLowRaiseAfterTime);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME, (uint)alarmLowRaiseAfterTime.Length, alarmLowRaiseAfterTime);
                         }
                         else if (sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTime != null)
                         {
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME, (uint)raiseAfterTime.Length, raiseAfterTime);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME, (uint)raiseAfterTime.Length, raiseAfterTime);
                         }
 
                         if (sensorProperty.GetUpdatedSensorProperties().LowAlarmRaiseAfterTimeCumulative != null)
                         {
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME_CUMULATIVE, 0x01, sensorProperty.GetUpdatedSensorProperties().LowAlarmRaiseAfterTimeCumulative.AsInteger8);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_LOW_RAISE_AFTER_TIME_CUMULATIVE, 0x01, sensorProperty.GetUpdatedSensorProperties().LowAlarmRaiseAfterTimeCumulative.AsInteger8);
                         }
                     }
 
@@ -427,9 +427,9 @@ namespace LorraVex.HOBO
                         // it to minimum when in normal logging mode...)
                         var loggingMode = TelnotroDevice.GetProperty("LoggingMode");
                         if (loggingMode != null && loggingMode.GetPropertyValue().AsInteger8 == (int)ELoggingMode.LogEventMinMax)
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_RAISE_TIMER_MODE, 1, 1); // if in log min/max mode, force timer bit
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_RAISE_TIMER_MODE, 1, 1); // if in log min/max mode, force timer bit
                         else if (sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTimeCumulative != null)  // alarms only present if min/max are off presently
-                            index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_ALARM_RAISE_TIMER_MODE, 1, sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTimeCumulative.AsInteger8);
+                            index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_ALARM_RAISE_TIMER_MODE, 1, sensorProperty.GetUpdatedSensorProperties().AlarmRaiseAfterTimeCumulative.AsInteger8);
                     }
 
                     // The CO2 calibration and altitude tags are written only for this model and
@@ -438,23 +438,23 @@ namespace LorraVex.HOBO
                     {
 
                         bool useCO2AutoCalEnableData = sensorProperty.GetUpdatedSensorProperties().UseCO2AutoCalibration.AsBoolean;
-                        index = AddTagToHeader(index, (uint)EDeviceTags.CO2_AUTO_CALIBRATION, 1, useCO2AutoCalEnableData ? 1 : 0);
+                        index = AddTagToHeader(index, EDeviceTags.CO2_AUTO_CALIBRATION, 1, useCO2AutoCalEnableData ? 1 : 0);
 
                         bool useCO2ManCalEnableData = sensorProperty.GetUpdatedSensorProperties().UseCO2ManCalibration.AsBoolean;
-                        index = AddTagToHeader(index, (uint)EDeviceTags.CO2_MAN_CALIBRATION, 1, useCO2ManCalEnableData ? 1 : 0);
+                        index = AddTagToHeader(index, EDeviceTags.CO2_MAN_CALIBRATION, 1, useCO2ManCalEnableData ? 1 : 0);
 
                         bool useAltitudeCompensationEnableData = sensorProperty.GetUpdatedSensorProperties().UseCO2AltitudeCompensation.AsBoolean;
-                        index = AddTagToHeader(index, (uint)EDeviceTags.CO2_ALTITUDE_COMPENSATION, 1, useAltitudeCompensationEnableData ? 1 : 0);
+                        index = AddTagToHeader(index, EDeviceTags.CO2_ALTITUDE_COMPENSATION, 1, useAltitudeCompensationEnableData ? 1 : 0);
 
                         // The altitude value and units are sent only when compensation is on.
                         if (useAltitudeCompensationEnableData)
                         {
                             float altitudeValue = sensorProperty.GetUpdatedSensorProperties().AltitudeValue.AsFloat;
                             nameByteArray = UtilityMethods.ConvertFloatToBytes(altitudeValue);
-                            index = AddTagToHeader(index, (uint)EDeviceTags.CO2_ALTITUDE_VALUE, (uint)nameByteArray.Length, nameByteArray);
+                            index = AddTagToHeader(index, EDeviceTags.CO2_ALTITUDE_VALUE, (uint)nameByteArray.Length, nameByteArray);
 
                             bool altitudeUnitsEnglish = sensorProperty.GetUpdatedSensorProperties().AltitudeUnitsInEnglish.AsBoolean;
-                            index = AddTagToHeader(index, (uint)EDeviceTags.CO2_ALTITUDE_UNITS, 1, altitudeUnitsEnglish ? 1 : 0);
+                            index = AddTagToHeader(index, EDeviceTags.CO2_ALTITUDE_UNITS, 1, altitudeUnitsEnglish ? 1 : 0);
                         }
                     }
 
@@ -467,16 +467,16 @@ namespace LorraVex.HOBO
                         if (channelCalProperty != null && channelCalProperty.GetPropertyValue().AsByteArray.Length >= 24)
                         {
                             Byte[] sensorCal = channelCalProperty.GetPropertyValue().AsByteArray.ToList().GetRange(0, 24).ToArray(); //take only slope/offset values
-                            index = AddTagToHeader(index, (uint)EDeviceTags.CHANNEL_CALIBRATION, (uint)sensorCal.Length, sensorCal);
+                            index = AddTagToHeader(index, EDeviceTags.CHANNEL_CALIBRATION, (uint)sensorCal.Length, sensorCal);
                         }
                     }
 
                     // Done with sensor
-                    index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_SENSOR_CONFIG_DONE);
+                    index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_SENSOR_CONFIG_DONE);
                 }	// end bigfor
 
                 // Last item in table - signal that we will be shipping header to server/browsers now
-                index = AddTagToHeader(index, (uint)EDeviceTags.HOBO_TAG_ID_PREPARE_TO_SEND_HEADER);
+                index = AddTagToHeader(index, EDeviceTags.HOBO_TAG_ID_PREPARE_TO_SEND_HEADER);
 
                 // Add in the end of header 
                 Array.ConstrainedCopy(UtilityMethods.ConvertIntegerToBytes(index), 0, LoggerHeader, endOfHeader, 4); // we skip over firmware revision data.
@@ -666,7 +666,7 @@ namespace LorraVex.HOBO
             var expansion = new List<byte>();
             foreach (var tag in HOBOHeaderTag.m_knownTagList.Values)
             {
-                if (tag.IsGroupTag() || tag.IsGroupMember() || requiredNumbers.Contains(tag.GetTagNumber()) || tag.GetTagNumber() >= (uint)EDeviceTags.HOBO_TAG_99_THRESHOLD)
+                if (tag.IsGroupTag() || tag.IsGroupMember() || requiredNumbers.Contains(tag.GetTagNumber()) || tag.GetTagNumber() >= EDeviceTags.HOBO_TAG_99_THRESHOLD)
                     continue;
                 byte[] value;
                 try { value = TelnotroDevice.GetProperty(tag.GetPropertyName())?.GetPropertyValue()?.AsByteArray; }

@@ -17,7 +17,7 @@ namespace LorraVex.Sensors
         /// <summary>
         /// Initializes a new instance of the <see cref="AbsolutePressureSensor2B"/> class.
         /// </summary>
-        public AbsolutePressureSensor2B() : base((ILogger)null, 3, (byte)43)
+        public AbsolutePressureSensor2B() : base(null, 3, 43)
         {
             // Both constructors set the same display settings: kPa is the default and SI unit, and
             // psi the US unit.
@@ -33,7 +33,7 @@ namespace LorraVex.Sensors
         /// </summary>
         /// <param name="logger">The logger.</param>
         /// <param name="decimalPlaces"> The decimal places. </param>
-        public AbsolutePressureSensor2B(ILogger logger, int decimalPlaces) : base(logger, decimalPlaces, (byte)43)
+        public AbsolutePressureSensor2B(ILogger logger, int decimalPlaces) : base(logger, decimalPlaces, 43)
         {
             DisplayPattern = "###.####";
             Units = "kpa";

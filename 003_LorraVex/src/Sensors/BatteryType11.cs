@@ -12,7 +12,7 @@ namespace LorraVex.Sensors
     const float kBATTERY_FULL_VOLTAGE = (float)3.0;
     const float kBATTERY_LOW_VOLTAGE = (float)2.2;
     const float kBATTERY_DEAD_VOLTAGE = (float)1.8;
-    const float kBATTERY_DELTA_VOLTAGE = (float)kBATTERY_FULL_VOLTAGE - kBATTERY_DEAD_VOLTAGE;
+    const float kBATTERY_DELTA_VOLTAGE = kBATTERY_FULL_VOLTAGE - kBATTERY_DEAD_VOLTAGE;
     readonly double FullRaw = Math.Pow(2, 8) - 1;
     readonly double VrefValue = 2.5;
 

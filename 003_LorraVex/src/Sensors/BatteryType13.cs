@@ -11,7 +11,7 @@ namespace LorraVex.Sensors
     const float kBATTERY_FULL_VOLTAGE = (float)6.0;
     const float kBATTERY_LOW_VOLTAGE = (float)4.4;
     const float kBATTERY_DEAD_VOLTAGE = (float)3.6;
-    const float kBATTERY_DELTA_VOLTAGE = (float)kBATTERY_FULL_VOLTAGE - kBATTERY_DEAD_VOLTAGE;
+    const float kBATTERY_DELTA_VOLTAGE = kBATTERY_FULL_VOLTAGE - kBATTERY_DEAD_VOLTAGE;
     readonly double FullRaw = Math.Pow(2, 8) - 1;
     readonly double VrefValue = (float)10.0;
 

@@ -100,8 +100,8 @@ namespace LorraVex.Sensors
       var m = 0.248236975;
       var yInt = 8226.35872;
       // Altitude is clamped to -1000 through 18000 feet before the quadratic is applied.
-      var x = (altitudeFeet <= 18000) ? altitudeFeet : (double)18000;
-      x = (x >= -1000) ? x : (double)-1000;
+      var x = (altitudeFeet <= 18000) ? altitudeFeet : 18000;
+      x = (x >= -1000) ? x : -1000;
 
       // Truncated toward zero; example: 0 feet gives 8226 and 1000 feet gives about 8488.
       int val = (int)(b * x * x + m * x + yInt);

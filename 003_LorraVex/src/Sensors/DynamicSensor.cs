@@ -235,7 +235,7 @@ namespace LorraVex.Sensors
                 if (!_isUsingCustomScaling)
                 {
                     // SID 0x8f reports in milliamps instead of the ACCurrent unit strings.
-                    if (SID != (byte)0x8f)
+                    if (SID != 0x8f)
                     {
                         SIUnits = Unit.SIUnit;
                         USUnits = Unit.USUnit;
@@ -632,7 +632,7 @@ namespace LorraVex.Sensors
 			
             // Adding 0.5 moves the count to the middle of its step and keeps RT above zero for raw
             // 0, so the log is defined.
-            Double RT =  (Double)rawValue + 0.5;
+            Double RT =  rawValue + 0.5;
             // Divider ratio times the 10k reference resistor gives the thermistor resistance; raw
             // 65535 makes the divisor negative and the log NaN.
             RT =  (RT / (RawMax - RT)) * R1;
@@ -688,7 +688,7 @@ namespace LorraVex.Sensors
             {
                 if (coeff != 0.0)
                 {
-                    returnValue = returnValue + coeff * (Double)(Math.Pow((Double)rawValue, (Double)exponent));
+                    returnValue = returnValue + coeff * (Double)(Math.Pow(rawValue, exponent));
                 }
                 exponent++;
             }
@@ -707,7 +707,7 @@ namespace LorraVex.Sensors
             {
                 if (coeff != 0.0)
                 {
-                    returnValue = returnValue + coeff * Math.Pow(realValue, (Double)exponent);
+                    returnValue = returnValue + coeff * Math.Pow(realValue, exponent);
                 }
                 exponent++;
             }

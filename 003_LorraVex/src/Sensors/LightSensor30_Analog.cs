@@ -185,7 +185,7 @@ namespace LorraVex.Sensors
                 Exponent = BSP_OPT3001LIGHT_RANGE_13_EXP;
             }
             //Create Mantissa
-            Mantissa = (UInt16)(rawSensorValue / (0.01 * Math.Pow(2.0, (Double)Exponent)));
+            Mantissa = (UInt16)(rawSensorValue / (0.01 * Math.Pow(2.0, Exponent)));
             //Create returnValue
             returnValue = (UInt32)((UInt32)(Exponent << 12) | ((0xFFF) & Mantissa));
 

@@ -55,7 +55,7 @@ namespace LorraVex.Sensors
         public override double Xfer(int[] rawData, bool convertUnits)
         {
             // 32768 counts give 32768 * 100 / 65536 = 50 percent.
-            return (double)rawData[0] * scale / FullRaw;
+            return rawData[0] * scale / FullRaw;
         }
 
         public override Int32 ReverseXferFunction(double rawSensorValue)

@@ -61,7 +61,7 @@ namespace LorraVex.Sensors
         {
             // Despite the type name, the array form scales over 14 bits: 8192 counts give 50
             // percent, with no clamp near full scale.
-            return (double)rawData[0] * 100.0 / 16384.0;
+            return rawData[0] * 100.0 / 16384.0;
         }
 
         public override Int32 ReverseXferFunction(double rawSensorValue)

@@ -41,7 +41,7 @@ namespace LorraVex.Sensors
         {
             // The double cast comes before the division, so raw 2048 gives 41.01 °C rather than an
             // integer result.
-            double temp = (double)rawData[0]/CONST_B*CONST_A - CONST_C;
+            double temp = rawData[0]/CONST_B*CONST_A - CONST_C;
 
             if (convertUnits) temp = ConvertToUSUnits(temp);
             return temp;

@@ -51,7 +51,7 @@ namespace LorraVex.Utilities
 			remainValue = dhValue;
 			for (i = 2; i <= a; i++)
 			{
-				remainValue = (uint)((remainValue * dhValue) % p);
+				remainValue = (remainValue * dhValue) % p;
 			}
 
 			return remainValue;

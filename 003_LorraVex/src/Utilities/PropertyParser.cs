@@ -798,7 +798,7 @@ namespace LorraVex.Utilities
                     }
                     break;
                 case TAG_TYPEID.TYPEIDInt32:
-                    if (valueValue.ToString().Equals("null")) returnItem = (Int32)0;
+                    if (valueValue.ToString().Equals("null")) returnItem = 0;
                     else
                     {
                         if (Int32.TryParse(valueValue.ToString(), out Int32 interimOut)) returnItem = interimOut;
@@ -834,7 +834,7 @@ namespace LorraVex.Utilities
                     }
                     break;
                 case TAG_TYPEID.TYPEIDBoolean:
-                    if (valueValue.ToString().Equals("null")) returnItem = (Boolean)false;
+                    if (valueValue.ToString().Equals("null")) returnItem = false;
                     else
                     {
                         if (bool.TryParse(valueValue.ToString(), out bool interimOut)) returnItem = interimOut;

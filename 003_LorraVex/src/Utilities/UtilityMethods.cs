@@ -362,8 +362,8 @@ namespace LorraVex.Utilities
 
         public static int ExtractIntegerLittleEndian(byte[] source, int startingOffset, int byteCount)
         {
-            int result = (int)0;
-            int i = (int)startingOffset + byteCount - 1;
+            int result = 0;
+            int i = startingOffset + byteCount - 1;
             if (startingOffset > source.Length - 1 || startingOffset + byteCount > source.Length)
                 return result;
 
@@ -943,7 +943,7 @@ namespace LorraVex.Utilities
                     if (sensorEntry.GetUpdatedSensorProperties().IsDerived || sensorEntry.GetUpdatedSensorProperties().PropSensorType.AsSensorTypeID == SENSOR_TYPEID.TYPE_Battery)
                         continue;
 
-					if ((bool)sensorEntry.GetUpdatedSensorProperties().PropSensorEnabled.AsBoolean)
+					if (sensorEntry.GetUpdatedSensorProperties().PropSensorEnabled.AsBoolean)
 					{
 						if (!normalLoggingDisabled)
                             numBitsPerBlock = (UInt16)(numBitsPerBlock + sensorEntry.GetUpdatedSensorProperties().PropBitsize.AsInteger8);
@@ -962,8 +962,8 @@ namespace LorraVex.Utilities
             if (numBitsPerBlock == 0)
                 return (TimeSpan.Zero, TimeSpan.Zero);
 
-            uint numSamples = (UInt32)(((UInt64)(deviceSize * 8)) / ((UInt64)numBitsPerBlock));
-            bool isContinuous = (int?)telnotroDevice.GetProperty("LoggingMode")?.GetPropertyValue()?.AsInteger8 == 1;
+            uint numSamples = (UInt32)((deviceSize * 8) / ((UInt64)numBitsPerBlock));
+            bool isContinuous = telnotroDevice.GetProperty("LoggingMode")?.GetPropertyValue()?.AsInteger8 == 1;
 
             if (isContinuous)
             {
@@ -1272,9 +1272,9 @@ namespace LorraVex.Utilities
         {
             switch (sid)
             {
-                case ((byte)0xFE):
-                case ((byte)0xFD):
-                case ((byte)0xFF):
+                case 0xFE:
+                case 0xFD:
+                case 0xFF:
                 case 0:
                     return false;
                 default:
@@ -1537,8 +1537,8 @@ namespace LorraVex.Utilities
             {
                 if (modelNumber == 0x1104 || modelNumber == 0x1105)
                 {
-                    if (sensorInfo.SID == (byte)0xFF) return ReadingValueType.Error;
-                    if (sensorInfo.SID == (byte)0xFE) return ReadingValueType.Open;
+                    if (sensorInfo.SID == 0xFF) return ReadingValueType.Error;
+                    if (sensorInfo.SID == 0xFE) return ReadingValueType.Open;
                     if (double.IsNaN(reading)) return ReadingValueType.NaN;
 					if (sensorInfo.AllowsCustomScaling || sensorInfo.SensorRanges?.Count() > 1)
 						return ReadingValueType.Valid;
@@ -1630,9 +1630,9 @@ namespace LorraVex.Utilities
                 case 0x2411:
                 case 0x2413:
 				case 0x2417:
-                    return telnotroDevice.PICFirmwareVersion >= (byte)77 && telnotroDevice.RadioFirmwareVersion >= 92;
+                    return telnotroDevice.PICFirmwareVersion >= 77 && telnotroDevice.RadioFirmwareVersion >= 92;
                 case 0x2416:
-                    return telnotroDevice.PICFirmwareVersion >= (byte)18;
+                    return telnotroDevice.PICFirmwareVersion >= 18;
                 default:
                     return false;
             }
@@ -1650,7 +1650,7 @@ namespace LorraVex.Utilities
 
 			for (int i = 0; i < alarms.Length; i++)
 			{
-				if ((int)alarms[i] == 1)
+				if (alarms[i] == 1)
 				{
 					result = true;
 					break;

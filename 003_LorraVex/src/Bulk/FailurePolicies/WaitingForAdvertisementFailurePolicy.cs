@@ -13,7 +13,7 @@ namespace LorraVex.Bulk.FailurePolicies
         private readonly int _millisecondsDelay;
         private readonly ILogger _logger;
         public WaitingForAdvertisementFailurePolicy(Dictionary<string, int> info)
-            : this((int)info["MillisecondsDelay"])
+            : this(info["MillisecondsDelay"])
         {
         }
 

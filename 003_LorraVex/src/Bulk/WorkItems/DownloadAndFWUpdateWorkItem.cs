@@ -138,7 +138,7 @@ namespace LorraVex.Bulk.WorkItems
 
                 // Passes CancellationToken.None so Abort cannot interrupt a firmware update once
                 // started; the callback is always told true.
-                await device.UpdateFirmware((int)device.ModelNumber, CancellationToken.None);
+                await device.UpdateFirmware(device.ModelNumber, CancellationToken.None);
                 if (_postFWUpdateBlock != null) await _postFWUpdateBlock(this, requiredDevice as Device, true);
             }
 

@@ -365,7 +365,7 @@ namespace LorraVex.Devices.Configuration
                     /* Low battery alarm */
                     if (UtilityMethods.IsLowBatteryAlarmSupported(telnotroDevice))
                     {
-                        bool isLowBatteryAlarmEnabled = (bool)telnotroDevice.GetProperty("IsLowBatteryAudibleAlarmEnabled").GetPropertyValue().AsBoolean;
+                        bool isLowBatteryAlarmEnabled = telnotroDevice.GetProperty("IsLowBatteryAudibleAlarmEnabled").GetPropertyValue().AsBoolean;
                         commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandLOWBATTCHIRP(_logger, UtilityMethods.GetAlarmChirpProperties(isLowBatteryAlarmEnabled)), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
                     }
                 }
@@ -444,9 +444,9 @@ namespace LorraVex.Devices.Configuration
                             // Throws if the sensor named "CO2Sensor28" is not of that type.
                             CO2Sensor28 sensor = (CO2Sensor28)sensorProp.GetUpdatedSensorProperties().DeviceSensor;
 
-                            bool EnableAutoCal = (bool)sensorProp.GetUpdatedSensorProperties().UseCO2AutoCalibration.AsBoolean;
-                            bool EnableManualCal = (bool)sensorProp.GetUpdatedSensorProperties().UseCO2ManCalibration.AsBoolean;
-                            bool UseAltitudeCompensation = (bool)sensorProp.GetUpdatedSensorProperties().UseCO2AltitudeCompensation.AsBoolean;
+                            bool EnableAutoCal = sensorProp.GetUpdatedSensorProperties().UseCO2AutoCalibration.AsBoolean;
+                            bool EnableManualCal = sensorProp.GetUpdatedSensorProperties().UseCO2ManCalibration.AsBoolean;
+                            bool UseAltitudeCompensation = sensorProp.GetUpdatedSensorProperties().UseCO2AltitudeCompensation.AsBoolean;
 
                             commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandENABLEAUTOCAL(_logger, EnableAutoCal), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
                             commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandENABLEMANUALCAL(_logger, EnableManualCal), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
@@ -454,7 +454,7 @@ namespace LorraVex.Devices.Configuration
                             double Altitude = UseAltitudeCompensation ? (double)sensorProp.GetUpdatedSensorProperties().AltitudeValue.AsFloat : 0;
                             // Without compensation, Altitude is 0 and treated as feet, giving the
                             // base compensation value.
-                            bool AltitudeInFeet = UseAltitudeCompensation ? (bool)sensorProp.GetUpdatedSensorProperties().AltitudeUnitsInEnglish.AsBoolean : true;
+                            bool AltitudeInFeet = UseAltitudeCompensation ? sensorProp.GetUpdatedSensorProperties().AltitudeUnitsInEnglish.AsBoolean : true;
                             // Meters are converted to feet before the formula. For example, 100 m
                             // becomes 328.084 ft.
                             Altitude = AltitudeInFeet ? Altitude : Altitude * 3.28084;
@@ -471,7 +471,7 @@ namespace LorraVex.Devices.Configuration
                 // Defaults to LoggingInterval. When a LoggingIntervals list exists, its first
                 // entry wins, even if the list holds one entry. That first entry assumes the list
                 // is not empty.
-                ushort intv = (ushort)UtilityMethods.GetProperty(Properties, "LoggingInterval").GetPropertyValue().AsUnsignedInteger16;
+                ushort intv = UtilityMethods.GetProperty(Properties, "LoggingInterval").GetPropertyValue().AsUnsignedInteger16;
                 if (loggingIntervalsProperty != null)
                 {
                     PropertyValue loggingIntervalsValue = loggingIntervalsProperty.GetPropertyValue();
@@ -492,7 +492,7 @@ namespace LorraVex.Devices.Configuration
                     || startType == Common.Definitions.StartOptions.Now) {
                     delay = 1; // Start on 'now' should start after 1 sec
                 } else {
-                    delay = (int)UtilityMethods.GetProperty(Properties, "Delay").GetPropertyValue().AsInteger32;
+                    delay = UtilityMethods.GetProperty(Properties, "Delay").GetPropertyValue().AsInteger32;
                 }        
                 commandsList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandLAUNCH(_logger, dtfp, intv, delay), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
 
@@ -518,7 +518,7 @@ namespace LorraVex.Devices.Configuration
                         
                         if ((i % 5) > 0)
                         {
-                             _configurationStatus.ProgressPercentage = (float)(i/numberOfWrites);
+                             _configurationStatus.ProgressPercentage = i/numberOfWrites;
                         }
                     }
 
@@ -709,7 +709,7 @@ namespace LorraVex.Devices.Configuration
             commandList.Add(Tuple.Create<DeviceCommands, ConfigurationProgressStatus.CONFIGURE_STATUS>(new DeviceCommands.CommandCLRCOMPASID(_logger), ConfigurationProgressStatus.CONFIGURE_STATUS.MEMORY_INVALIDATED));
             foreach (var prop in TelnotroDevice.GetSensorPropertiesOrdered())
             {
-                SensorProperties sensorProps = (SensorProperties)prop.GetUpdatedSensorProperties();
+                SensorProperties sensorProps = prop.GetUpdatedSensorProperties();
                 var sensorInfo = SensorDefProperties.SensorInfo.FromSID(sensorProps.PropSelected.AsUnsignedInteger8);
               
                 if (sensorProps.PropSensorType.AsSensorTypeID == SENSOR_TYPEID.TYPE_Battery || !sensorProps.IsConfigurable || !UtilityMethods.IsValidSensor(sensorProps.PropSelected.AsUnsignedInteger8))
@@ -850,7 +850,7 @@ namespace LorraVex.Devices.Configuration
                 byte index = (byte)(channelProp.GetUpdatedSensorProperties().PropSensorOrdinal.AsInteger8 - 1);
                 if (channelProp.GetUpdatedSensorProperties().AlarmLowEnabled.AsBoolean)
                 {
-                    bool alarmsUseReal = (bool)channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
+                    bool alarmsUseReal = channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
                     if (alarmsUseReal)
                     {
                         float alarmLowRealValue = channelProp.GetUpdatedSensorProperties().AlarmLowRealValue.AsFloat;
@@ -872,7 +872,7 @@ namespace LorraVex.Devices.Configuration
                 }                
                 if (channelProp.GetUpdatedSensorProperties().AlarmHighEnabled.AsBoolean)
                 {
-                    bool alarmsUseReal = (bool)channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
+                    bool alarmsUseReal = channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
                     if (alarmsUseReal)
                     {
                         float alarmHighRealValue = channelProp.GetUpdatedSensorProperties().AlarmHighRealValue.AsFloat;
@@ -924,7 +924,7 @@ namespace LorraVex.Devices.Configuration
 
                     if (channelProp.GetUpdatedSensorProperties().AlarmLowEnabled.AsBoolean)
                     {
-                        bool alarmsUseReal = (bool)channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
+                        bool alarmsUseReal = channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
                         if (alarmsUseReal)
                         {
                             float alarmLowRealValue = channelProp.GetUpdatedSensorProperties().AlarmLowRealValue.AsFloat;
@@ -944,7 +944,7 @@ namespace LorraVex.Devices.Configuration
                     }                
                     if (channelProp.GetUpdatedSensorProperties().AlarmHighEnabled.AsBoolean)
                     {
-                        bool alarmsUseReal = (bool)channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
+                        bool alarmsUseReal = channelProp.GetUpdatedSensorProperties().AlarmsUseReal.AsBoolean;
                         if (alarmsUseReal)
                         {
                             float alarmHighRealValue = channelProp.GetUpdatedSensorProperties().AlarmHighRealValue.AsFloat;
@@ -1028,7 +1028,7 @@ namespace LorraVex.Devices.Configuration
 
                 foreach (PropertyEntry sp in sensorList)
                 {
-                    if (!(bool)sp.GetUpdatedSensorProperties().ChannelEnabled || sp.GetUpdatedSensorProperties().PropSensorType.AsSensorTypeID == SENSOR_TYPEID.TYPE_Battery)
+                    if (!sp.GetUpdatedSensorProperties().ChannelEnabled || sp.GetUpdatedSensorProperties().PropSensorType.AsSensorTypeID == SENSOR_TYPEID.TYPE_Battery)
                         sp.GetUpdatedSensorProperties().PropSensorEnabled = new PropertyValue(false);
                     else
                         sp.GetUpdatedSensorProperties().PropSensorEnabled = new PropertyValue(true);

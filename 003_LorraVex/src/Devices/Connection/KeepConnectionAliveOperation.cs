@@ -307,7 +307,7 @@ namespace LorraVex.Devices.Connection
                             TelnotroDevice.DeviceProperties.SetProperty("RemoteSensorSerialNumber", new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDInt32, command.SerialNumber));
                             TelnotroDevice.DeviceProperties.SetProperty("RemoteSensorFirmwareVersion", new LorraVex.Devices.Properties.PropertyValue(command.FirmwareVersion));
                             TelnotroDevice.DeviceProperties.SetProperty("RemoteSensorCalibrationDate", new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDInt32, command.CalibrationDateInterval));
-                            TelnotroDevice.DeviceProperties.SetProperty("ChannelCalibration", new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDByteStream, (object)command.Coefficients));
+                            TelnotroDevice.DeviceProperties.SetProperty("ChannelCalibration", new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDByteStream, command.Coefficients));
                         }
                     }
 
@@ -468,7 +468,7 @@ namespace LorraVex.Devices.Connection
                         {
                             TelnotroDevice.SetProperty(
                                 "alarms",
-                                new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDByteStream, (object)getAlarmStatus.Flags));
+                                new LorraVex.Devices.Properties.PropertyValue(Properties.TAG_TYPEID.TYPEIDByteStream, getAlarmStatus.Flags));
 
                             // For plain loggers the alarm-state flags replace the Alarmed value
                             // that came from the event status above.

@@ -123,7 +123,7 @@ namespace LorraVex.Devices.Connection
         {
           PropertyEntry deviceSize = TelnotroDevice.GetProperty("DeviceSize");
           // A DeviceSize of 0x1000 or less would make this divide by zero or go negative.
-          double maxMemory = (deviceSize == null) ? DEFAULT_MEM_SZ : (double)deviceSize.GetPropertyValue().AsInteger32;
+          double maxMemory = (deviceSize == null) ? DEFAULT_MEM_SZ : deviceSize.GetPropertyValue().AsInteger32;
 
           percentComplete = ((status64Command.DataFilePointer - HEADER_SZ)/(maxMemory-HEADER_SZ)*100.0);
         }

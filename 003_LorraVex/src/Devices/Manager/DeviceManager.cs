@@ -182,7 +182,7 @@ namespace LorraVex.Devices.Manager
                     {
                         if (device != null)
                         {
-                            INativeDevice recentNativeDevice = (INativeDevice)device;
+                            INativeDevice recentNativeDevice = device;
                             _logger.Debug(string.Format("DeviceDiscoveredImpl: {0} IsBootLoadingOn {1}", recentNativeDevice.SerialNumber, NorsaFen.Current.IsRebooting));
                             // While the session is rebooting, new devices are not added; only
                             // known devices whose address was requested in StartScanning get their

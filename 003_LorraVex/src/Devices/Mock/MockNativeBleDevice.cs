@@ -301,7 +301,7 @@ namespace LorraVex.Devices.Mock
 
         public Task<T> GetDeviceRawProperty<T>(IDevice device, DeviceRawProperty rawProperty)
         {
-            object value = rawProperty == DeviceRawProperty.RSSI ? (object)device.Rssi : default(T);
+            object value = rawProperty == DeviceRawProperty.RSSI ? device.Rssi : default(T);
             return Task.FromResult((T)Convert.ChangeType(value, typeof(T)));
         }
 

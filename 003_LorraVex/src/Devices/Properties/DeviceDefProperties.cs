@@ -113,7 +113,7 @@ namespace LorraVex.Devices.Properties
             try
             {
                 DevicePropertiesOperation dpo = new DevicePropertiesOperation(this._logger);
-                PropertyDictionary dict = dpo.PopulateSensorProperties(deviceModel + ".yml", (Device)null);
+                PropertyDictionary dict = dpo.PopulateSensorProperties(deviceModel + ".yml", null);
                 // Add throws if the model is already present; the catch logs it and the existing
                 // entry stays.
                 this.DeviceProperties.Add(deviceModel, dict);

@@ -333,12 +333,12 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte value = (byte)Value;
-                    return (Int16)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
                     SByte value = (SByte)Value;
-                    return (Int16)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(bool)))
                 {
@@ -433,7 +433,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte value = (byte)Value;
-                    return (UInt16)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
@@ -537,12 +537,12 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte value = (byte)Value;
-                    return (Int32)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
                     SByte value = (SByte)Value;
-                    return (Int32)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(bool)))
                 {
@@ -554,12 +554,12 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(Int16)))
                 {
                     Int16 value = (Int16)Value;
-                    return (Int32)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(UInt16)))
                 {
                     UInt16 value = (UInt16)Value;
-                    return (Int32)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(Int64)))
                 {
@@ -636,12 +636,12 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte value = (byte)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
                     SByte value = (SByte)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(bool)))
                 {
@@ -653,22 +653,22 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(Int16)))
                 {
                     Int16 value = (Int16)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(UInt16)))
                 {
                     UInt16 value = (UInt16)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(Int32)))
                 {
                     Int32 value = (Int32)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(UInt32)))
                 {
                     UInt32 value = (UInt32)Value;
-                    return (Int64)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(float)))
                 {
@@ -701,7 +701,7 @@ namespace LorraVex.Devices.Properties
                     Int64.TryParse((string)Value, out value);
                     if (value > Int64.MaxValue || value < Int64.MinValue)
                         throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_TYPE_VALUE_OUT_OF_RANGE, "String value out of range for data type Integer64");
-                    else return (Int64)value;
+                    else return value;
                 }
                 else throw new DATA_TYPE_EXCEPTION((short)DataTypesErrors.ERROR_DATA_CONVERT_FAILED, "Value out of range for data type Integer32");
             }
@@ -746,12 +746,12 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte value = (byte)Value;
-                    return (Double)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
                     SByte value = (SByte)Value;
-                    return (Double)value;
+                    return value;
                 }
                 else if (Value.GetType().Equals(typeof(bool)))
                 {
@@ -915,7 +915,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte val = (byte)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
@@ -930,7 +930,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt16)))
                 {
                     UInt16 val = (UInt16)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(Int32)))
                 {
@@ -940,7 +940,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt32)))
                 {
                     UInt32 val = (UInt32)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(Int64)))
                 {
@@ -950,7 +950,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt64)))
                 {
                     UInt64 val = (UInt64)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(float)))
                 {
@@ -1034,7 +1034,7 @@ namespace LorraVex.Devices.Properties
                 if (Value.GetType().Equals(typeof(byte)))
                 {
                     byte val = (byte)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(SByte)))
                 {
@@ -1050,7 +1050,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt16)))
                 {
                     UInt16 val = (UInt16)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(Int32)))
                 {
@@ -1060,7 +1060,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt32)))
                 {
                     UInt32 val = (UInt32)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(Int64)))
                 {
@@ -1070,7 +1070,7 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(UInt64)))
                 {
                     UInt64 val = (UInt64)Value;
-                    convertedValue = (ulong)val;
+                    convertedValue = val;
                 }
                 else if (Value.GetType().Equals(typeof(double)))
                 {

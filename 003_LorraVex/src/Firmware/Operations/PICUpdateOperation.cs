@@ -220,7 +220,7 @@ namespace LorraVex.Firmware.Operations
 
                     //ok to send more data.
                     iDataPos += PIC_WRITE_CHUNK_SIZE;
-                    iLength = Math.Min((long)(iEndPos - iDataPos), PIC_WRITE_CHUNK_SIZE);
+                    iLength = Math.Min(iEndPos - iDataPos, PIC_WRITE_CHUNK_SIZE);
                     if ((iDataPos + iLength) > iEndPos)
                     {
                         //done write of all data.

@@ -262,7 +262,7 @@ namespace LorraVex.Firmware.Operations
 
                     //ok to send more data.
                     iDataPos += RADIO_WRITE_CHUNK_SIZE;
-                    iLength = Math.Min((long)(iEndPos - iDataPos), RADIO_WRITE_CHUNK_SIZE);
+                    iLength = Math.Min(iEndPos - iDataPos, RADIO_WRITE_CHUNK_SIZE);
                     if ((iDataPos + iLength) > iEndPos)
                     {
                         //done write of all data.

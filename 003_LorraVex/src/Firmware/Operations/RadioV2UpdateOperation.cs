@@ -202,11 +202,11 @@ namespace LorraVex.Firmware.Operations
                 while (iDataPos < iEndPos)
                 {
 
-                    byte[] imageChunk = RADIO_Firmware.Skip(iDataPos).Take((int)iLength).ToArray();
+                    byte[] imageChunk = RADIO_Firmware.Skip(iDataPos).Take(iLength).ToArray();
                     _logger.Debug($"RadioV2UpdateOperation.UpdateRadio : [imageChunk Size {imageChunk.Length},  #{iWriteCount}]");
                     // A single command object is reused, and each iteration overwrites its data
                     // with the current chunk's length and bytes.
-                    commandDFUWRITE.SetDataBytes((int)iLength, imageChunk);
+                    commandDFUWRITE.SetDataBytes(iLength, imageChunk);
                     commandResponse = await (device as Device).ExecuteCommand(commandDFUWRITE);
 
                     if (commandResponse.CommandStatus != STATUS_CODES.SUCCESS)

@@ -981,7 +981,7 @@ namespace LorraVex.HOBO.Export.PDF
 
             // Selects event channels whose subcode is a trip, clear, disconnect start or
             // disconnect end from the categories list.
-            bool TimeOutSideAlarmDataUnavaiable(ChannelData x) => categories.Any(y => (long)y.start == x.GetEventSubCode() || (long)y.end == x.GetEventSubCode());
+            bool TimeOutSideAlarmDataUnavaiable(ChannelData x) => categories.Any(y => y.start == x.GetEventSubCode() || y.end == x.GetEventSubCode());
 
             //Peak values of the alarm period and the kind of alarm they represent
             (double high, double low, AlarmType alarm, double channelMax, double channelMin) GetAlarmByEvents(DateTime startTime, DateTime endDate, int ordinal)
@@ -1048,17 +1048,17 @@ namespace LorraVex.HOBO.Export.PDF
             foreach (var item in allevents)
             {
                 if (item.Any(x => x.SubCode == HOBOEvent.USER_HIGH_ALARM_TRIPPED))
-                    highAlarmEvents.Add((item.Key, HOBOEvent.USER_HIGH_ALARM_TRIPPED, (uint?)null));
+                    highAlarmEvents.Add((item.Key, HOBOEvent.USER_HIGH_ALARM_TRIPPED, null));
                 if (item.Any(x => x.SubCode == HOBOEvent.USER_HIGH_ALARM_CLEARED))
-                    highAlarmEvents.Add((item.Key, (uint?)null, HOBOEvent.USER_HIGH_ALARM_CLEARED));
+                    highAlarmEvents.Add((item.Key, null, HOBOEvent.USER_HIGH_ALARM_CLEARED));
                 if (item.Any(x => x.SubCode == HOBOEvent.RH_USER_HIGH_ALARM_TRIPPED))
-                    rhAlarmEvents.Add((item.Key, HOBOEvent.RH_USER_HIGH_ALARM_TRIPPED, (uint?)null));
+                    rhAlarmEvents.Add((item.Key, HOBOEvent.RH_USER_HIGH_ALARM_TRIPPED, null));
                 if (item.Any(x => x.SubCode == HOBOEvent.RH_USER_HIGH_ALARM_CLEARED))
-                    rhAlarmEvents.Add((item.Key, (uint?)null, HOBOEvent.RH_USER_HIGH_ALARM_CLEARED));
+                    rhAlarmEvents.Add((item.Key, null, HOBOEvent.RH_USER_HIGH_ALARM_CLEARED));
                 if (item.Any(x => x.SubCode == HOBOEvent.PROBE_DISCONNECT_STARTS))
-                    probeDisconnectEvents.Add((item.Key, HOBOEvent.PROBE_DISCONNECT_STARTS, (uint?)null));
+                    probeDisconnectEvents.Add((item.Key, HOBOEvent.PROBE_DISCONNECT_STARTS, null));
                 if (item.Any(x => x.SubCode == HOBOEvent.PROBE_DISCONNECT_ENDS))
-                    probeDisconnectEvents.Add((item.Key, (uint?)null, HOBOEvent.PROBE_DISCONNECT_ENDS));
+                    probeDisconnectEvents.Add((item.Key, null, HOBOEvent.PROBE_DISCONNECT_ENDS));
             }
 
             // Only the first category's codes can match entries in highAlarmEvents. The other

@@ -252,7 +252,7 @@ namespace LorraVex.Platform.BLE.Mock
 
                 // Fires after 1 ms, then every second, choosing a fresh advertisement rate each
                 // time.
-                scanTimer = new Timer(AdvertiseDevice, (object)0, 1, (int)TimeSpan.FromSeconds(1).TotalMilliseconds);
+                scanTimer = new Timer(AdvertiseDevice, 0, 1, (int)TimeSpan.FromSeconds(1).TotalMilliseconds);
 
             });
         }
@@ -266,7 +266,7 @@ namespace LorraVex.Platform.BLE.Mock
                 // Between 10 and 29 advertisements, as the upper bound is exclusive; with 20 the
                 // period is 1000 / 20 = 50 ms.
                 int ads = _random.Next(MinimumAdvertisementPerSecond, MaximumAdvertisementPerSecond);
-                scanIntervalTimer = new Timer(OnMockAdvertisement, (object)0, 0, (int)TimeSpan.FromSeconds(1).TotalMilliseconds / ads);
+                scanIntervalTimer = new Timer(OnMockAdvertisement, 0, 0, (int)TimeSpan.FromSeconds(1).TotalMilliseconds / ads);
             });
 
         }
