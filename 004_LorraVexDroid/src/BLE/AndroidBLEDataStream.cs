@@ -73,7 +73,7 @@ namespace LorraVex.Droid.BLE
                     if (!device.IsConnected)
                     {
                         _logger.Debug($"SendCommand: Command {(outboundCommand as DeviceCommands).CommandName} Cancelling because device no more connected");
-                        return new CommandResponse((byte)0x00){CommandStatus = STATUS_CODES.DEVICE_LOST_LINK};
+                        return new CommandResponse(0x00){CommandStatus = STATUS_CODES.DEVICE_LOST_LINK};
                     }
                     DeviceCommands myCommand = outboundCommand as DeviceCommands;
 
@@ -126,7 +126,7 @@ namespace LorraVex.Droid.BLE
                     {
                         // A PENDING status means the response is still in progress, so results are
                         // not parsed yet.
-                        outboundCommand.ProcessCommandResults(CommandResponse as ICommandResponse);
+                        outboundCommand.ProcessCommandResults(CommandResponse);
                     }
 
                     if (CommandResponse.CommandStatus == STATUS_CODES.SUCCESS)

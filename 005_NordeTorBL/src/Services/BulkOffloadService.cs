@@ -202,7 +202,7 @@ namespace NordeTor.BL.Services
                     if (SaveToDisk)
                     {
                         var workItems = GetAllWorkItems().ToList();
-                        var workItemDictionaryList = workItems.Select(c => (Dictionary<string, object>)c.GetSerializedObject()).ToList();
+                        var workItemDictionaryList = workItems.Select(c => c.GetSerializedObject()).ToList();
                         _workItemSerialization.SerializeQueue(workItemDictionaryList);
                     }
                 }

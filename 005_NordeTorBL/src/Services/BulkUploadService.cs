@@ -227,7 +227,7 @@ namespace NordeTor.BL.Services
                         var workItems = GetAllWorkItems().ToList();
                         // Each item's serialized object is cast to a dictionary, so an item
                         // returning any other type throws here.
-                        var workItemDictionaryList = workItems.Select(c => (Dictionary<string, object>)c.GetSerializedObject()).ToList();
+                        var workItemDictionaryList = workItems.Select(c => c.GetSerializedObject()).ToList();
                         _workItemSerialization.SerializeQueue(workItemDictionaryList);
                     }
                 }

@@ -232,7 +232,7 @@ namespace NordeTor.UI.Popups
         {
             // Messages can arrive on any thread, and the view updates below must run on the main
             // thread.
-            Device.BeginInvokeOnMainThread((Action)(() => {
+            Device.BeginInvokeOnMainThread(() => {
                 // Every open dialog receives every state message, so each one drops messages whose
                 // ID is not its own Id.
                 if (!Id.Equals(obj.ID)) return;
@@ -263,7 +263,7 @@ namespace NordeTor.UI.Popups
                 this.labelMsg.Text = obj.Message;
                 this.labelDecs.Text = obj.Description;
                 if (string.IsNullOrEmpty(obj.Description)) this.labelDecs.IsVisible = false; else this.labelDecs.IsVisible = true;
-            }));
+            });
         }
 
         public void Takedown()

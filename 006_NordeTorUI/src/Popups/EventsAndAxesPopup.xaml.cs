@@ -31,7 +31,7 @@ namespace NordeTor.UI.Popups
         {
             var item = sender as CheckBox;
 
-            if (!((item as BindableObject).BindingContext is Models.Chart.EventAndChannelInformation info)) return;
+            if (!(item.BindingContext is Models.Chart.EventAndChannelInformation info)) return;
 
             // The box is input-transparent and bound one-way, so it changes only when the model's
             // Visible changes; returning when they already match keeps the handler from reporting

@@ -29,7 +29,7 @@ namespace NordeTor.UI.Themes
             {
                 mergedDictionaries.Remove(loaded);
             }
-            mergedDictionaries.Add(theme == Theme.Dark ? (ResourceDictionary)new DarkTheme() : new LightTheme());
+            mergedDictionaries.Add(theme == Theme.Dark ? new DarkTheme() : new LightTheme());
             GalraLio.AppMessenger.Publish(new LoadThemeMessage(theme));
         }
     }

@@ -20,7 +20,7 @@ namespace NordeTor.UI.Utilities
         }
 
         public Command(Action execute, Func<bool> canExecute = null)
-            : this(o => execute(), canExecute == null ? (Func<object, bool>)null : o => canExecute())
+            : this(o => execute(), canExecute == null ? null : o => canExecute())
         {
             if (execute == null)
                 throw new ArgumentNullException(nameof(execute));

@@ -28,7 +28,7 @@ namespace NordeTor.UI.Droid.Renderers
             {
                 // Stops the keyboard from taking over the full screen in landscape.
                 Control.ImeOptions = (ImeAction)ImeFlags.NoFullscreen;
-                _formsControl = (Entry)Element;
+                _formsControl = Element;
 
                 SetTextAlignment();
                 SetTextColor();

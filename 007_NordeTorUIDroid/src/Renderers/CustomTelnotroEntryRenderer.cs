@@ -24,7 +24,7 @@ namespace NordeTor.UI.Droid.Renderers
             if(e.NewElement!=null)
             { 
                 //This piece of code is if you need to change keyboard types or something like that
-                ((TextView)Control).ImeOptions = ImeAction.Done;
+                Control.ImeOptions = ImeAction.Done;
 
                 // The cast requires the element to be a TelnotroEntry; any other Entry throws here.
                 var entry = (TelnotroEntry)Element;

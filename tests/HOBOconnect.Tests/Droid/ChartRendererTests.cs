@@ -53,7 +53,7 @@ namespace HOBOconnect.Tests.Droid
             picker.OpenFolder(string.Empty);
             await picker.FileSelectedHandler(picker.Files.Single(f => f.Name == "20123456.hobo"));
 
-            var chart = (DroidSciChart)((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control;
+            var chart = ((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control;
             var surface = chart.FindViewById<SciChartSurface>(Resource.Id.Chart);
             UISession.WaitFor(() => surface.RenderableSeries.OfType<FastLineSeries>().Any(s => ((CircularDataSeries<DateTime, double>)s.DataSeries).Count == 2), 10);
             var series = Assert.Single(surface.RenderableSeries.OfType<FastLineSeries>());
@@ -78,7 +78,7 @@ namespace HOBOconnect.Tests.Droid
                     UISession.WaitFor(() => viewer.FileName == name && viewer.IsHoboFileOpened && !viewer.IsChartRefresing, 10);
                 }
 
-                var chart = (DroidSciChart)((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control;
+                var chart = ((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control;
                 var surface = chart.FindViewById<SciChartSurface>(Resource.Id.Chart);
                 UISession.WaitFor(() => surface.RenderableSeries.OfType<FastLineSeries>().Any(s => s.ChartData == viewer.HOBODataViewModel.ChartDataSource.First()), 10);
                 Assert.Equal(1, chart.ChildCount);
@@ -101,7 +101,7 @@ namespace HOBOconnect.Tests.Droid
                 var viewer = (HOBOFileViewerViewModel)page.BindingContext;
                 UISession.WaitFor(() => viewer.IsHoboFileOpened && !viewer.IsChartRefresing, 10);
                 var events = viewer.HOBODataViewModel.ChannelDataSource.Last();
-                var surface = ((DroidSciChart)((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control)
+                var surface = ((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control
                     .FindViewById<SciChartSurface>(Resource.Id.Chart);
 
                 viewer.EventAndChannelVisibilityChanged(events, true);

@@ -244,7 +244,7 @@ namespace NordeTor.BL.Bulk.WorkItems
                     {
                         ["Type"] = "UploadWorkItem",
                         ["Parameters"] = parameters,
-                        ["FailurePolicies"] = (Dictionary<string, object>)SerializeFailurePolicies()
+                        ["FailurePolicies"] = SerializeFailurePolicies()
                     };
 
                 return info;

@@ -272,7 +272,7 @@ namespace NordeTor.UI.Controls.Components
         private static string Translate(string key)
         {
             // Passes a null service provider, so this relies on the extension not reading it.
-            return (string)((IMarkupExtension)new TranslateExtension { Text = key }).ProvideValue(null);
+            return (string)new TranslateExtension { Text = key }.ProvideValue(null);
         }
     }
 }

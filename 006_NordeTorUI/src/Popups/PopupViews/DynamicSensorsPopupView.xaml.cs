@@ -62,7 +62,7 @@ namespace NordeTor.UI.Popups.PopupViews
         private void SensorCheckboxPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             var senseorCheckbox = sender as TelnotroRadioButton;
-            var selectedSensor = (senseorCheckbox as BindableObject).BindingContext as IOptionItem;
+            var selectedSensor = senseorCheckbox.BindingContext as IOptionItem;
 
             var viewModel = BindingContext as DynamicSensorConfig;
 

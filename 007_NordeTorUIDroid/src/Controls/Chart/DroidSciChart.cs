@@ -612,7 +612,7 @@ namespace NordeTor.UI.Droid.Controls.Chart
         {
             // The empty check looks at every channel in the data source, not only the one the
             // bands are drawn for.
-            var data = ((ICollection<ChartData>)_chartData).SelectMany(x => x.ChartDataPoint);
+            var data = _chartData.SelectMany(x => x.ChartDataPoint);
             if (data == null || (data.ToList().Count == 0)) { return; }
             Xamarin.Forms.Color lowAlaramColor = Xamarin.Forms.Color.FromRgba(0, 0, 1, 0.1);
             Xamarin.Forms.Color highAlarmColor = Xamarin.Forms.Color.FromRgba(1, 0, 0, 0.1);
@@ -664,7 +664,7 @@ namespace NordeTor.UI.Droid.Controls.Chart
         {
             // Only points with a real value count toward the bounds, so NaN gaps in a channel do
             // not turn the minimum or maximum into NaN.
-            var data = ((ICollection<ChartData>)_chartData).SelectMany(x => x.ChartDataPoint)
+            var data = _chartData.SelectMany(x => x.ChartDataPoint)
                 .ToList().Where(x => !double.IsNaN(x.value));
             // With no usable points the value range falls back to 0..10, so the alarm bands and
             // axis limits still have a non-empty span to work with.
