@@ -425,8 +425,7 @@ namespace LorraVex
 		/// <returns>The <see cref="SensorDefProperties.SensorInfo"/></returns>
 		public SensorDefProperties.SensorInfo GetSensorInfoBySID(int sid)
         {
-            var s = SensorDefProperties.SensorTable.FirstOrDefault(sensor => sensor.SID == Convert.ToByte(sid));
-            return s;
+            return SensorDefProperties.SensorTable.FirstOrDefault(sensor => sensor.SID == Convert.ToByte(sid));
         }
 
         /// <summary>

@@ -50,8 +50,7 @@ namespace NordeTor.BL.Services
                     }
                     else
                     {
-                        var tmp = result.Union(dGroup).ToList();
-                        result = tmp;
+                        result = result.Union(dGroup).ToList();
                     }
                 }
             });
@@ -84,8 +83,7 @@ namespace NordeTor.BL.Services
                 IList<IDeviceInfo> byCategory = OrderBySelectedOrderByItem(selectedOrderBy, devices, token);
                 if (token.IsCancellationRequested)
                     return new List<IDeviceInfo>();
-                IList<IDeviceInfo> byPickMe = OrderByCategory(byCategory, selectedOrderBy, token);
-                return byPickMe;
+                return OrderByCategory(byCategory, selectedOrderBy, token);
             });
         }
 

@@ -54,8 +54,7 @@ namespace NordeTor.BL.Services
                 _logger.Information("Reading Queue from disk");
                 try
                 {
-                    var retVal = JsonSerialization.ReadFromJsonFile<List<Dictionary<string, object>>>(_path);
-                    return retVal;
+                    return JsonSerialization.ReadFromJsonFile<List<Dictionary<string, object>>>(_path);
                 }
                 catch (Exception ex)
                 {
