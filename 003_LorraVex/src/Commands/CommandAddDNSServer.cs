@@ -41,8 +41,8 @@ namespace LorraVex.Commands
                 // The size fits the two command bytes plus four octets. An address with more parts
                 // makes ConstrainedCopy throw.
                 _commandBytes = InitializeCommandBytes(6, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 Array.ConstrainedCopy(dNSServerByteArray, 0, _commandBytes, 5, dNSServerByteArray.Count());
             }
@@ -63,8 +63,8 @@ namespace LorraVex.Commands
 
                 /* Consists of CommandByte(1byte), CommandType(1byte) length added as 2 bytes and the DNS server address */
                 _commandBytes = InitializeCommandBytes(4 + dnsServerLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = bytesDnsServerLength[0];
                 _commandBytes[6] = bytesDnsServerLength[1];
 

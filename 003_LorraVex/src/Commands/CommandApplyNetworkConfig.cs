@@ -23,8 +23,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandAPPLYNETWORKCONFIG";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
             {

@@ -27,8 +27,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSETDATA";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(6 + data.Length, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // The cast to short wraps indexes above 32767, so the packet index must stay
                 // within the short range.

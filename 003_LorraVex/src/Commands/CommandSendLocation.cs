@@ -29,8 +29,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSENDLOCATION";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(13, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // BitConverter uses the host's byte order, so the bytes on the wire depend on the
                 // platform's endianness.

@@ -25,8 +25,8 @@ namespace LorraVex.Commands
                 // The payload is 7 bytes: the command byte, the subcommand byte, 2 bytes for
                 // hours, 2 bytes for minutes and 1 flag byte. It runs from offset 3 through 9.
                 _commandBytes = InitializeCommandBytes(7, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // The byte order of each offset comes from ConvertShortToBytes, the same helper
                 // used for lengths elsewhere.

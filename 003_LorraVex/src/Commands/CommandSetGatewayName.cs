@@ -24,8 +24,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSETGATEWAYNAME";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(3, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // This constant byte is sent unchanged every time. The name itself is not part of
                 // this packet.
                 _commandBytes[5] = 1;

@@ -40,8 +40,8 @@ namespace LorraVex.Commands
                 // The size of 6 fits the command byte, the subcommand byte and exactly four
                 // octets. More than four octets overflow ConstrainedCopy.
                 _commandBytes = InitializeCommandBytes(6, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 Array.ConstrainedCopy(IpByteArray, 0, _commandBytes, 5, IpByteArray.Count());
             }
@@ -62,8 +62,8 @@ namespace LorraVex.Commands
 
                 /* Consists of CommandByte(1byte), CommandType(1byte) length added as 2 bytes and the IP address */
                 _commandBytes = InitializeCommandBytes(4 + ipLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = bytesIpLength[0];
                 _commandBytes[6] = bytesIpLength[1];
 

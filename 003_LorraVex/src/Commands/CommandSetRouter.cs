@@ -41,8 +41,8 @@ namespace LorraVex.Commands
                 // Size 6 means the command byte, the subcommand byte and four octets. Exactly four
                 // parts are expected.
                 _commandBytes = InitializeCommandBytes(6, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 Array.ConstrainedCopy(routerByteArray, 0, _commandBytes, 5, routerByteArray.Count());
             }
@@ -63,8 +63,8 @@ namespace LorraVex.Commands
 
                 /* Consists of CommandByte(1byte), CommandType(1byte) length added as 2 bytes and the router address */
                 _commandBytes = InitializeCommandBytes(4 + routerLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = bytesRouterLength[0];
                 _commandBytes[6] = bytesRouterLength[1];
 

@@ -40,8 +40,8 @@ namespace LorraVex.Commands
                 // Room is reserved for four octets after the two command bytes. A mask with more
                 // parts does not fit.
                 _commandBytes = InitializeCommandBytes(6, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 Array.ConstrainedCopy(SubnetMaskByteArray, 0, _commandBytes, 5, SubnetMaskByteArray.Count());
             }
@@ -58,8 +58,8 @@ namespace LorraVex.Commands
 
                 /* Consists of CommandByte(1byte), CommandType(1byte) length added as 2 bytes and the subnet mask */
                 _commandBytes = InitializeCommandBytes(4 + subnetMaskLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = bytesSubnetMaskLength[0];
                 _commandBytes[6] = bytesSubnetMaskLength[1];
 

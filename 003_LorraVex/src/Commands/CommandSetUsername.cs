@@ -24,8 +24,8 @@ namespace LorraVex.Commands
                 // The payload holds the command byte, the subcommand byte and a constant 1. No
                 // username text is placed in these bytes.
                 _commandBytes = InitializeCommandBytes(4, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 1;
             }
         }

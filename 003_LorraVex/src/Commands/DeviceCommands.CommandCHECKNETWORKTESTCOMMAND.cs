@@ -23,8 +23,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
                 // The payload is just the command and subcommand bytes, so its size is 2.
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
             public bool IsReponseExpected { get => true; }
             public IBLECharacteristic BLECharacteristic => LorraVex.Platform.BLE.BLECharacteristic.TELNOTRO_LOGGER_CHARACTERISTICS_UUID;

@@ -37,8 +37,8 @@ namespace LorraVex.Commands
                 EnableAutoCal = enable;
 
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x00;
                 // Bytes 5..9 (00 50 00 C8 00) select the auto-calibration setting. ENABLEMANUALCAL
                 // differs only at byte 8.

@@ -37,8 +37,8 @@ namespace LorraVex.Commands
                 EnableAutoCal = enable;
 
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x00;
                 _commandBytes[6] = 0x50;
                 _commandBytes[7] = 0x00;

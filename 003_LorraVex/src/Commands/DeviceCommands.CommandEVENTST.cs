@@ -37,8 +37,8 @@ namespace LorraVex.Commands
                 CommandName = "EVENTST";
                 DataSizeNeeded = SafeDataSize;
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
 

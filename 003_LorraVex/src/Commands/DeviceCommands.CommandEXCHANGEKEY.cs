@@ -50,8 +50,8 @@ namespace LorraVex.Commands
 
 
                 _commandBytes = InitializeCommandBytes(commandsize, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 Array.ConstrainedCopy(hostkey, 0, _commandBytes, 5, hostkey.Length);
             }
 

@@ -41,7 +41,7 @@ namespace LorraVex.Commands
                 var delayTime = UtilityMethods.ConvertIntegerToBytes(delay);
 
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
                 // Takes the last two bytes of the converted start value into indices 4..5.
                 Array.ConstrainedCopy(startTime, 2, _commandBytes, 4, 2);
                 // The interval takes the last two converted bytes, at indices 6..7.

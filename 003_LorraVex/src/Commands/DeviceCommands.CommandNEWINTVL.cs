@@ -35,8 +35,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = SafeDataSize;
 
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = interval;
                 // Example: a sampleCount of 0x1234 gives byte 6 = 0x12 and byte 7 = 0x34.
                 _commandBytes[6] = (byte) ((sampleCount & 0xFF00) >> 8);

@@ -38,8 +38,8 @@ namespace LorraVex.Commands
                 var commandsize = 3 + passkeyBytes.Length + 1;
 
                 _commandBytes = InitializeCommandBytes(commandsize, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 if (isAuthentication)
                     _commandBytes[5] = 0x01; // Authentication mode is 1 in BLE.
                 else

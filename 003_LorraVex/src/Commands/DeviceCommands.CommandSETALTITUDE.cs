@@ -38,8 +38,8 @@ namespace LorraVex.Commands
                 var bytes = UtilityMethods.ConvertIntegerToBytes(SensorAltitude);
 
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x00;
                 _commandBytes[6] = 0x53;
                 // Only the last two of the four converted bytes are sent, so the value must fit in

@@ -39,8 +39,8 @@ namespace LorraVex.Commands
 
                 SensorBitSizes = sensorBitSizes;
                 _commandBytes = InitializeCommandBytes(0x02 + SensorBitSizes.Length, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Extra entries beyond six still lengthen the packet but stay zero.
                 Array.ConstrainedCopy(SensorBitSizes, 0, _commandBytes, 5,
                     Math.Min(SensorBitSizes.Length, 6));

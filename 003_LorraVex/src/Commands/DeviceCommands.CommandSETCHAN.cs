@@ -33,8 +33,8 @@ namespace LorraVex.Commands
                 CommandName = "SETCHAN";
                 DataSizeNeeded = SafeDataSize;
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 ushort mask = 0;
                 // Channels at index 16 and above fall outside the 16-bit mask and set nothing.
                 for (var chan = 0; chan < channels.Length; chan++)

@@ -32,8 +32,8 @@ namespace LorraVex.Commands
                     lockoutTime));
                 DataSizeNeeded = SafeDataSize;
                 _commandBytes = InitializeCommandBytes(0x08, true);
-                _commandBytes[3] = CommandByte; //CommandByte field
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte; //CommandByte field
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 ushort mask = channelMask;
                 _commandBytes[5] = (byte) ((mask & 0xFF00) >> 8);
                 _commandBytes[6] = (byte) (mask & 0xFF);

@@ -21,8 +21,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandTESTNETWORKCOMMAND";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
             /// <summary>
             /// Returns false in every case, so callers cannot tell a success status from a failure

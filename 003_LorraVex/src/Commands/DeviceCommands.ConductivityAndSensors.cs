@@ -58,8 +58,8 @@ namespace LorraVex.Commands
                 // The parameter of 4 is more than the three bytes written here. Byte 5 is always
                 // 1, and the remaining bytes keep their initialized values.
                 this._commandBytes = InitializeCommandBytes(4, true);
-                this._commandBytes[3] = CommandByte;
-                this._commandBytes[4] = SubCommandByte;
+                this._commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                this._commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 this._commandBytes[5] = 1;
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
@@ -105,8 +105,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSETDHCPCOMMAND";
                 DataSizeNeeded = 60;
                 this._commandBytes = InitializeCommandBytes(3, true);
-                this._commandBytes[3] = CommandByte;
-                this._commandBytes[4] = SubCommandByte;
+                this._commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                this._commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // DHCP is a single flag byte: 1 enables it and 0 disables it.
                 this._commandBytes[5] = dhcpEnabled ? (byte)1 : (byte)0;
 
@@ -147,8 +147,8 @@ namespace LorraVex.Commands
                 // The request bytes after the sub-command are a fixed sequence. They are not
                 // derived from any argument.
                 _commandBytes = InitializeCommandBytes(10, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x00;
                 _commandBytes[6] = 0x01;
                 _commandBytes[7] = 0x30;
@@ -192,8 +192,8 @@ namespace LorraVex.Commands
                 CommandName = "CONTROLCONDUCTIVITYCAL";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(3, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // The control type is sent as its enum ordinal: START is 0, STOP is 1 and CANCEL
                 // is 2. Reordering the enum changes the bytes sent.
                 _commandBytes[5] = (byte)type;
@@ -229,8 +229,8 @@ namespace LorraVex.Commands
                 // epoch used by secondsSinceIOSReference.
                 var dateBytes = ConvertIntegerToBytes(UtilityMethods.secondsSinceIOSReference(calibration.Date));
                 _commandBytes = InitializeCommandBytes(10, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Layout after the command bytes: factory cal at 5–6, solution at 7–8, date at
                 // 9–12.
                 Array.ConstrainedCopy(factoryCalBytes, 0, _commandBytes, 5, 2);
@@ -262,8 +262,8 @@ namespace LorraVex.Commands
                 CommandName = "EXECUTEJSONCONFIGURATION";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(10, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x00;
                 _commandBytes[6] = 0x01;
                 _commandBytes[7] = 0x30;
@@ -310,8 +310,8 @@ namespace LorraVex.Commands
                 // The parameter of 15 covers command, sub-command, index and three 4-byte floats,
                 // which land at offsets 6, 10 and 14.
                 _commandBytes = InitializeCommandBytes(15, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;           
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;           
                 _commandBytes[5] = n;               
                 Array.ConstrainedCopy(factoryCalBytes, 0, _commandBytes, 6, 4);
                 Array.ConstrainedCopy(temperatureBytes, 0, _commandBytes, 10, 4);
@@ -334,8 +334,8 @@ namespace LorraVex.Commands
                 // then the data from offset 9. The length is cast to short, so data longer than
                 // 32767 bytes wraps.
                 _commandBytes = InitializeCommandBytes(6 + data.Length, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 Array.Copy(ConvertShortToBytes(packetNumber), 0, _commandBytes, 5, 2);
                 Array.Copy(ConvertShortToBytes((short)data.Length), 0, _commandBytes, 7, 2);
                 Array.Copy(data, 0, _commandBytes, 9, data.Length);
@@ -360,8 +360,8 @@ namespace LorraVex.Commands
                 var commandLength = 2 + (packetNumber == 0 ? 1 : 0) + 1 + 2;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 int index = 5;
 
@@ -395,8 +395,8 @@ namespace LorraVex.Commands
                 var commandLength = 6;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // BitConverter gives host-order bytes, and Reverse turns them big-endian on a
                 // little-endian host. On a big-endian host the result would come out
@@ -422,8 +422,8 @@ namespace LorraVex.Commands
                 var commandLength = 2;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
             {
@@ -466,8 +466,8 @@ namespace LorraVex.Commands
                 var commandLength = 6;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 Array.Copy(BitConverter.GetBytes(serialNumber).Reverse().ToArray(), 0, _commandBytes, 5, 4);
 
             }
@@ -509,8 +509,8 @@ namespace LorraVex.Commands
                 var commandLength = 6;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 Array.Copy(BitConverter.GetBytes(jobId).Reverse().ToArray(), 0, _commandBytes, 5, 4);
             }
             public bool ProcessCommandResults(ICommandResponse commandResponse)
@@ -555,7 +555,7 @@ namespace LorraVex.Commands
                 _subCommand = subCommand;
 
                 _commandBytes = InitializeCommandBytes(commandLength, true);
-                _commandBytes[3] = CommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
                 var utcBytes = UtilityMethods.ConvertUnsignedIntegerToBytes(timeToMidnight);
 
                 switch (subCommand)
@@ -681,8 +681,8 @@ namespace LorraVex.Commands
                 // The length is cast to byte, so a chunk longer than 251 bytes wraps the length
                 // passed here.
                 _commandBytes = InitializeCommandBytes((byte)commandLength, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // Counts on the wire are zero-based. For example, packet 1 of 3 is sent as index 0
                 // with count 2. Values above 256 wrap in the byte cast.
@@ -709,8 +709,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSETITCACCOUNT";
                 DataSizeNeeded = 20;
                 this._commandBytes = InitializeCommandBytes(6, true);
-                this._commandBytes[3] = CommandByte;
-                this._commandBytes[4] = SubCommandByte;
+                this._commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                this._commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // The account id fills bytes 5–8 in the order GetBytesForValue returns them.
                 var bytes = GetBytesForValue(itcAccountId);
                 this._commandBytes[5] = bytes[0];

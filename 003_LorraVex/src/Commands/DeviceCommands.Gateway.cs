@@ -84,8 +84,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 1000;
                 // Two payload bytes: the command and sub-command written at positions 3 and 4.
                 _commandBytes = InitializeCommandBytes(2);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 this.privateKey = privateKey;
             }
@@ -144,8 +144,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
                 // Three payload bytes, the third being the continuation flag at position 5.
                 _commandBytes = InitializeCommandBytes(3);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Flags that more packets follow this one, as on the SSID command.
                 _commandBytes[5] = 0x01;
             }
@@ -191,8 +191,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSETWIFISSID";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(3);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = 0x01; // more packets come after this
             }
 
@@ -238,8 +238,8 @@ namespace LorraVex.Commands
                 // to use the SSID and password already sent.
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
 
@@ -283,8 +283,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandCHECKWIFICONNECTION";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
 
@@ -331,8 +331,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandCHECKWIFIIPADDRESS";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
 

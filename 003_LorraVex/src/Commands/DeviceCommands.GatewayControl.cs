@@ -32,8 +32,8 @@ namespace LorraVex.Commands
                 // InitializeCommandBytes(6, ...) leaves room for command, subcommand and the four
                 // config bytes written at indexes 3 through 8.
                 _commandBytes = InitializeCommandBytes(6, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Byte order follows UtilityMethods.GetBytesForValue; the four bytes are copied in
                 // the order it returns them, so a receiver expecting another order would read a
                 // different id.
@@ -65,8 +65,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSTOPGATEWAY";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
         }
@@ -90,8 +90,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandRESETGATEWAYFACTORYDEFAULTS";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
         }
@@ -118,8 +118,8 @@ namespace LorraVex.Commands
                 CommandName = "CommandSNOOZEALARM";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
         }
 

@@ -49,8 +49,8 @@ namespace LorraVex.Commands
                 // offsets 3 and 4.
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -115,8 +115,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -157,8 +157,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(17, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 byte[] waterLevelBytes = UtilityMethods.ConvertFloatToBytes(waterLevel);
                 byte[] densityBytes = UtilityMethods.ConvertFloatToBytes(density);
@@ -215,8 +215,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -274,8 +274,8 @@ namespace LorraVex.Commands
                 units = units.Substring(0, 3);
 
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Byte.Parse of the decimal text throws for a channel number below 0 or above 255,
                 // so out-of-range channels fail before the packet is built.
                 _commandBytes[5] = Byte.Parse(channelNumber.ToString());
@@ -334,8 +334,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(8, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = Byte.Parse(channelNumber.ToString());
                 _commandBytes[6] = 0x00;
                 _commandBytes[7] = 0x00;
@@ -386,7 +386,7 @@ namespace LorraVex.Commands
                 // the base is 0x00. Offset 4 is reused for channel and transfer type.
                 _commandBytes = InitializeCommandBytes(8, true);
 
-                _commandBytes[3] = CommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
 
                 SensorDefProperties.SensorInfo SI = SensorDefProperties.SensorInfo.FromSID(SID);
 
@@ -449,7 +449,7 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(8, true);
 
-                _commandBytes[3] = CommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
 
                 // The channel goes in the high nibble and the low nibble stays zero.
                 // Convert.ToByte throws for channel 16 or higher, because 16 << 4 is 256.
@@ -482,8 +482,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
 
                 _commandBytes = InitializeCommandBytes(2, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -511,8 +511,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(totalBytes, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = Byte.Parse(channelNumber.ToString());
 
                 // The SID count is written before the list so the receiver knows how many SID
@@ -554,8 +554,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -579,8 +579,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public bool IsReponseExpected
@@ -605,8 +605,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
 
                 // This command overrides the default timeout with 5 seconds.
                 CommandTimeOut = 5.0f;
@@ -654,8 +654,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
             public GATEWAY_NETWORK_TYPE NetworkType { get; private set; }
@@ -699,8 +699,8 @@ namespace LorraVex.Commands
 
                 _commandBytes = InitializeCommandBytes(2, true);
 
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
 
 

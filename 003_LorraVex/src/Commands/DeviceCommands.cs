@@ -95,8 +95,8 @@ namespace LorraVex.Commands
                 // The 8-byte payload is opcode, sub-command, the enabled byte, and five zero
                 // bytes, all after the 3-byte header.
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = enabled;
             }
 
@@ -119,8 +119,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
                 // The maintain option goes in byte 5, and bytes 6 to 10 stay 0.
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 _commandBytes[5] = maintainOption;
                 _logger.Debug(CommandName + ": Maintain option = " + UtilityMethods.GetMaintainOptionString(maintainOption));
             }
@@ -138,8 +138,8 @@ namespace LorraVex.Commands
                 CommandName = "ALARMCHIRP";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // This copies indices 5 through 10 of the 11-byte buffer, so argumentBytes must
                 // hold at least six bytes. Fewer bytes make the constructor throw, and any bytes
                 // past the sixth are ignored.
@@ -160,8 +160,8 @@ namespace LorraVex.Commands
                 CommandName = "LOWBATTCHIRP";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // This works like ALARMCHIRP: six argument bytes fill indices 5 to 10, so
                 // argumentBytes needs at least six elements.
                 for (int i = 5, j = 0; i < 8 + _overheadLength; i++, j++)
@@ -188,8 +188,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
                 // A payload of 7 gives a 10-byte buffer, so the last index written below is 9.
                 _commandBytes = InitializeCommandBytes(7, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 switch (commandAction)
                 {
                     case CommandAction.Configure:
@@ -228,8 +228,8 @@ namespace LorraVex.Commands
                 CommandName = "SETBUTTONSTARTDELAY";
                 DataSizeNeeded = 20;
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 UInt32 setting;
                 // With the option disabled the value 1 is sent instead of 0, whatever delay was
                 // passed.
@@ -260,8 +260,8 @@ namespace LorraVex.Commands
                 // 20.
                 DataSizeNeeded = 11;
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // Byte 5 is set to 'U' (0x55) only when the radio is being booted. Otherwise it
                 // stays 0.
                 if (isBootRadio)
@@ -284,8 +284,8 @@ namespace LorraVex.Commands
                 DataSizeNeeded = 20;
                 // The payload is just opcode 1 and sub-command 1, and the rest stays 0.
                 _commandBytes = InitializeCommandBytes(8, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
             }
         }
         public class CommandDATAREAD : DeviceCommands, IDeviceCommand
@@ -310,8 +310,8 @@ namespace LorraVex.Commands
                 var startingAddressBytes = UtilityMethods.ConvertIntegerToBytes(StartingAddress);
                 var dataVolumeBytes = UtilityMethods.ConvertIntegerToBytes(DataVolume);
                 _commandBytes = InitializeCommandBytes(10, true);
-                _commandBytes[3] = CommandByte;
-                _commandBytes[4] = SubCommandByte;
+                _commandBytes[BYTE_COMMAND_BYTE] = CommandByte;
+                _commandBytes[BYTE_COMMAND_SUB_BYTE] = SubCommandByte;
                 // The address is copied at offset 5 and the volume right after it. If each
                 // converted array is 4 bytes, they fill indices 5 to 12 of the 13-byte buffer
                 // exactly. ConstrainedCopy throws if the arrays together are longer than 8 bytes.
