@@ -37,9 +37,7 @@ namespace NordeTor.UI.Droid.Controls.Chart
             _chartSurface = chartSurface;
 
             _timer = new Timer();
-            // The interval matches _longPressOccuranceDurationInMs, so a press held for 1000 ms
-            // counts as a long press.
-            _timer.Interval = 1000;
+            _timer.Interval = _longPressOccuranceDurationInMs;
             _timer.Elapsed += OnTimeInterval;
         }
 
