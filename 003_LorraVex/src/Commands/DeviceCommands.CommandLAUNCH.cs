@@ -6,14 +6,8 @@ using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
 
-using System;
 using System.Dynamic;
-using LorraVex.Common;
 using LorraVex.Devices;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-using LorraVex.Utilities;
 
 namespace LorraVex.Commands
 {

@@ -5,11 +5,6 @@ using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
 
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-
-
 namespace LorraVex.Commands
 {
     public partial class DeviceCommands

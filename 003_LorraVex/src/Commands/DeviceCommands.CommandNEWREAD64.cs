@@ -7,17 +7,10 @@ using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
 
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using LorraVex.Common;
-using LorraVex.Devices.Metadata;
 using LorraVex.Devices.Properties;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
 using LorraVex.Sensors;
-using LorraVex.Utilities;
 
 namespace LorraVex.Commands
 {

@@ -5,12 +5,7 @@ using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
 
-using LorraVex.Common;
-using LorraVex.Logs;
 using LorraVex.Platform;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-using LorraVex.Utilities;
 
 namespace LorraVex.Commands
 {

@@ -4,13 +4,6 @@ using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
-
-using LorraVex.Common;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-using LorraVex.Utilities;
-
 namespace LorraVex.Commands
 {
     public partial class DeviceCommands

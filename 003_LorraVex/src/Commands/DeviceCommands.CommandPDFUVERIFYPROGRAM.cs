@@ -6,13 +6,7 @@ using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
 
-using System;
 using System.Linq;
-using LorraVex.Common;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-using LorraVex.Utilities;
 
 namespace LorraVex.Commands
 {

@@ -5,14 +5,6 @@ using LorraVex.Platform.BLE;
 using LorraVex.Platform.Devices.BLE;
 using LorraVex.Utilities;
 
-
-using System;
-using LorraVex.Common;
-using LorraVex.Logs;
-using LorraVex.Platform.BLE;
-using LorraVex.Platform.Devices.BLE;
-using LorraVex.Utilities;
-
 namespace LorraVex.Commands
 {
     public partial class DeviceCommands

@@ -6,7 +6,6 @@ using NordeTor.UI.ViewModels.Dashboard;
 using NordeTor.UI.Pages.DeploymentFiles;
 using NordeTor.UI.Pages.Dashboard;
 using NordeTor.UI.Pages.Dashboard.SensorSelector;
-using NordeTor.UI.Pages.DeploymentFiles;
 using NordeTor.UI.Utilities;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
