@@ -1,5 +1,5 @@
 // Stand-in of binding types of the charting library's charting package that the app's chart
-// controls (007: DroidSciChart, FastLineSeries, CircularDataSeries, the annotation tooltip and
+// controls (NordeTor.UI.Droid: DroidSciChart, FastLineSeries, CircularDataSeries, the annotation tooltip and
 // long-press modifier) use and no part holds: written from those callers, with the members they
 // call or override. Like the rest of the binding they forward to Java, which does not run here
 // (see stubs/Mono.Android): what is set reads back, other calls change nothing and return default

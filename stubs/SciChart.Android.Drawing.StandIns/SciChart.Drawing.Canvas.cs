@@ -1,5 +1,5 @@
 // Stand-in of a binding type of the charting library's drawing package (com.scichart.drawing.canvas)
-// that the app's chart control (007, DroidSciChart) uses and no part holds: the canvas render
+// that the app's chart control (NordeTor.UI.Droid, DroidSciChart) uses and no part holds: the canvas render
 // surface, with the members called. Like the rest of the binding it reaches no Java here (see
 // stubs/Mono.Android).
 using System;
