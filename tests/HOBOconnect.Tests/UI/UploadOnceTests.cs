@@ -97,7 +97,9 @@ namespace HOBOconnect.Tests.UI
             }
             finally
             {
-                container.GetInstance<HobolinkLoginService>().Logout();
+                var login = container.GetInstance<HobolinkLoginService>();
+                login.Logout();
+                login.HasLoggedIn = false;
                 await app.StopAsync();
             }
         }
