@@ -34,23 +34,8 @@ namespace HOBOconnect.Tests.Droid
         [Fact]
         public async Task ADataFileOpenedOnTheViewerPage_GivesTheChartSurfaceItsSeries()
         {
-            var container = UISession.Start();
-            // As Forms.Init does: the renderers and effects that the app's assemblies export.
-            Xamarin.Forms.Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            var mainPage = container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
-            {
-                new NavigationTabPage { Page = typeof(TabbedPage), ViewModel = typeof(BaseViewModel) },
-            }).GetMainPage();
-            Application.Current.MainPage ??= mainPage;
-            var files = new TempFileService();
-            File.WriteAllBytes(Path.Combine(files.RootDirectory, "20123456.hobo"), DataFileTests.Mx2201File());
-            var picker = new FilePickerPopupViewModel(files);
-            var viewer = new HOBOFileViewerViewModel(files, picker);
-            var page = new HOBOFileViewerPage { BindingContext = viewer, Parent = Application.Current };
-            using var platform = new Platform(Android.App.Application.Context, Application.Current);
-            ((IPageController)page).SendAppearing();
-
-            picker.OpenFolder(string.Empty);
+            var (page, picker, platform) = ShowViewer("20123456.hobo");
+            using var _ = platform;
             await picker.FileSelectedHandler(picker.Files.Single(f => f.Name == "20123456.hobo"));
 
             var chart = ((XamSciChartRenderer)Platform.GetRenderer(page.FindByName<XamSciChart>("SensorDataViewer"))).Control;
@@ -117,6 +102,7 @@ namespace HOBOconnect.Tests.Droid
         private static (HOBOFileViewerPage, FilePickerPopupViewModel, Platform) ShowViewer(params string[] fileNames)
         {
             var container = UISession.Start();
+            // As Forms.Init does: the renderers and effects that the app's assemblies export.
             Xamarin.Forms.Internals.Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             Application.Current.MainPage ??= container.GetInstance<INavigationService>().InitializeNavigation(new List<INavigationPage>
             {
