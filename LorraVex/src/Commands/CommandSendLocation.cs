@@ -19,11 +19,6 @@ namespace LorraVex.Commands
         {
             public bool IsReponseExpected { get => true; }
             public IBLECharacteristic BLECharacteristic => LorraVex.Platform.BLE.BLECharacteristic.TELNOTRO_LOGGER_CHARACTERISTICS_UUID;
-            /// <summary>
-            /// This field hides any GatewayResponseCode member of the base class, so a read through
-            /// a base-typed reference may not see this value.
-            /// </summary>
-            internal GATEWAY_RESPONSE_CODE GatewayResponseCode;
             public CommandSENDLOCATION(ILogger logger, float latitude, float longitude) : base(logger, (byte)GATEWAYCommands.COMMAND_ID, (byte)GATEWAYCommands.COMMAND_SENDLOCATION)
             {
                 CommandName = "CommandSENDLOCATION";
