@@ -1462,9 +1462,9 @@ namespace LorraVex.HOBO.Export.PDF
 
         /// <summary>
         /// Total time the probe was disconnected. A reconnect with no prior disconnect counts from
-        /// the earliest first reading. A disconnect left open counts up to the latest first reading
+        /// the earliest first reading. A disconnect left open counts up to the latest last reading
         /// among the channels. Every channel in ChannelDataList must hold at least one point,
-        /// because index 0 is read from each.
+        /// because the first and last are read from each.
         /// </summary>
         private TimeSpan GetTimeElapedProbeDisconnected(HOBOParsedFile parsedFile)
         {
@@ -1472,7 +1472,7 @@ namespace LorraVex.HOBO.Export.PDF
             DateTime previousTimeCheck = DateTime.Now;
             bool timeOutTripped = false;
             var firstDataTimeStamp = parsedFile.ChannelDataList.Select(x => x.GetData()[0]).OrderBy(x => x.time).First();
-            var lastDataTimeStamp = parsedFile.ChannelDataList.Select(x => x.GetData()[0]).OrderBy(x => x.time).Last();
+            var lastDataTimeStamp = parsedFile.ChannelDataList.Select(x => x.GetData().Last()).OrderBy(x => x.time).Last();
             var timeOutChannels = parsedFile.ChannelDataList.Where(x => ((x.GetEventSubCode() == HOBOEvent.PROBE_DISCONNECT_ENDS )
                                                                     || (x.GetEventSubCode() == HOBOEvent.PROBE_DISCONNECT_STARTS)));
             if (timeOutChannels.Count() == 0)
@@ -1798,18 +1798,19 @@ namespace LorraVex.HOBO.Export.PDF
         }
 
         /// <summary>
-        /// Mean kinetic temperature in °C with a fixed ratio of 10 kelvin: MKT = 10 / -ln(mean of
-        /// exp(-10 / T)) - 273.15, where T is in kelvin. NaN readings are skipped. A single reading
-        /// of 25 °C gives T = 298.15, so y = exp(-10/298.15), ln(y) = -10/298.15, and the result is
-        /// 298.15 - 273.15 = 25.
+        /// Mean kinetic temperature in °C with a fixed ratio of 10000 kelvin: MKT = 10000 / -ln(mean
+        /// of exp(-10000 / T)) - 273.15, where T is in kelvin. NaN readings are skipped. A single
+        /// reading of 25 °C gives T = 298.15, so y = exp(-10000/298.15), ln(y) = -10000/298.15,
+        /// and the result is 298.15 - 273.15 = 25.
         /// </summary>
         private Double? GetMeanKineticTemprature(IEnumerable<HOBOChartDataPoint> dataPoints)
         {
             //Mean Kinetic Temperature Definitions
             double R = 83.14472;
-            // This is R * 0.1, so R / deltaHOverR is always 10. Both the exponent and the final
-            // quotient depend only on that ratio, not on the size of R.
-            double deltaHOverR = R * 0.1;
+            // This is R * 0.0001, so R / deltaHOverR is always 10000 K, the activation energy of
+            // 83.144 kJ/mol over the gas constant. Both the exponent and the final quotient
+            // depend only on that ratio, not on the size of R.
+            double deltaHOverR = R * 0.0001;
             double absoluteZero = 273.15;
 
             int noOfDataPoints = 0;
