@@ -55,25 +55,43 @@ namespace LorraVex.Firmware.Operations
             // Created before the command is sent, so a disconnect that fires while the command is
             // still running completes this wait.
             _deviceDisconnection = new TaskCompletionSource<bool>();
-            var command = new CommandBOOTLOAD(_logger, isBootRadio);
-            var result = await ((Device)device).ExecuteCommand(command, token);  //Wait for device to be disconnected. It must rebooted to communicate with boot loader
-            await _deviceDisconnection.Task;
-
-            //Wait for the boot loader
-            _scanForDevice = new TaskCompletionSource<IDevice>();
-            // The scan is limited to the original device's address.
-            _deviceManager.StartScanning(new[] { device.DeviceAddress });
-            device = await _scanForDevice.Task;
-            _deviceManager.StopScanning();
-            // A null device from the scan is returned without connecting.
-            if (device != null)
+            try
             {
-                device = await device.Connect(connectionMode, token);
-            }
+                var command = new CommandBOOTLOAD(_logger, isBootRadio);
+                var result = await ((Device)device).ExecuteCommand(command, token);  //Wait for device to be disconnected. It must rebooted to communicate with boot loader
+                // A logger that refused the command stays connected, so no disconnect would come.
+                if (result.CommandStatus != STATUS_CODES.SUCCESS && ((Device)device).IsConnected && !_deviceDisconnection.Task.IsCompleted)
+                    return null;
+                using (token.Register(() => _deviceDisconnection.TrySetCanceled()))
+                    await _deviceDisconnection.Task;
 
-            NorsaFen.Current.IsRebooting = false;
-            _nativeConnector.DeviceDisconnected -= LoggerDisconncted;
-            return device;
+                //Wait for the boot loader
+                _scanForDevice = new TaskCompletionSource<IDevice>();
+                // The scan is limited to the original device's address.
+                _deviceManager.StartScanning(new[] { device.DeviceAddress });
+                try
+                {
+                    using (token.Register(() => _scanForDevice.TrySetCanceled()))
+                        device = await _scanForDevice.Task;
+                }
+                finally
+                {
+                    _deviceManager.StopScanning();
+                }
+                // A null device from the scan is returned without connecting.
+                if (device != null)
+                {
+                    device = await device.Connect(connectionMode, token);
+                }
+                return device;
+            }
+            finally
+            {
+                // Runs on success, failure and cancellation alike.
+                NorsaFen.Current.IsRebooting = false;
+                _nativeConnector.DeviceDisconnected -= LoggerDisconncted;
+                _deviceManager.DFUModeDeviceFound -= NordicDeviceFound;
+            }
         }
 
         private void LoggerDisconncted(object sender, EventArgs e)
