@@ -48,6 +48,10 @@ namespace LorraVex.Bulk.FailurePolicies
                 NorsaFen.Current.Subscribe<BLEStateChangeMessage>(OnBleStateChanged);
 
                 _isWaitingForBluetooth = true;
+                // Bluetooth may have come on between the check above and the flag, an event the
+                // handler ignored.
+                if (bleInfo.CurrentState == Platform.Devices.BLE.BLEState.On)
+                    _mrse.Set();
 
                 _mrse.WaitOne();
                 Console.WriteLine($"Waiting For Bluetooth {bleInfo.CurrentState}");
