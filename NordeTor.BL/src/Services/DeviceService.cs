@@ -88,8 +88,8 @@ namespace NordeTor.BL.Services
         }
 
         /// <summary>
-        /// Only ensures the list exists; the message itself is passed on to the app messenger
-        /// unchanged.
+        /// Adds the devices found or updated to the list and takes out those gone; the message
+        /// itself is passed on to the app messenger unchanged.
         /// </summary>
         private void TelnotroApi_DevicesUpdated(DeviceDataChangeMessage e)
         {
@@ -97,6 +97,14 @@ namespace NordeTor.BL.Services
             {
                 _devices = new List<IDevice>();
             }
+            // Discovery and the stale and gone checks publish from their own threads.
+            lock (_devices)
+                foreach (var device in e.DiscoveredDevices)
+                {
+                    _devices.Remove(device);
+                    if (device.PresenceState != PresenseState.GONE)
+                        _devices.Add(device);
+                }
             
             GalraLio.AppMessenger.Publish(e);
         }
