@@ -6,11 +6,14 @@ namespace NordeTor.UI.Utilities
     public static class PageUtilities
     {
         /// <summary>
-        /// Runs the action only when the view is a BindableObject whose BindingContext is a T;
-        /// otherwise it does nothing.
+        /// Runs the action on the view when it is a T, then on its BindingContext when that is a T.
         /// </summary>
         public static void InvokeViewAndViewModelAction<T>(object view, Action<T> action) where T : class
         {
+            if (view is T viewAsT)
+            {
+                action.Invoke(viewAsT);
+            }
             var bindable = view as BindableObject;
             if (bindable != null)
             {
