@@ -258,8 +258,10 @@ namespace LorraVex.Droid.BLE
                     StatsManager.Shared.SetStartTimeToNow();
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                _logger.Error("AndroidNativeBLEImplementation: Scanning failed to start. " + exception);
+                IsScanning = false;
             }
         }
 
