@@ -971,9 +971,9 @@ namespace LorraVex.Devices.Properties
                 else if (Value.GetType().Equals(typeof(string)))
                 {
                     string val = (string)Value;
-                    // The match is ordinal and case-sensitive and looks anywhere in the text:
-                    // "untrue" is true, while "True" is false.
-                    if (val.Contains("true"))
+                    // The match ignores case and looks anywhere in the text, so "True" and
+                    // "untrue" are true; "1" is true as well.
+                    if (val.Contains("true", StringComparison.OrdinalIgnoreCase) || val == "1")
                         return true;
                     else return false;
                 }
