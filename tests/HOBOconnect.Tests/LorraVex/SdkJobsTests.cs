@@ -143,6 +143,26 @@ namespace HOBOconnect.Tests.LorraVex
         }
 
         [Fact]
+        public async Task PdfReport_OfReadingsFarApart_ShowsTheirMeanKineticTemperatureBelowTheMax()
+        {
+            LorraVexSession.Start();
+            RegisterAccountServices();
+            var file = await new HOBOBufferParser().Parse(DataFileTests.Mx2201File(0x40, 0x0C, 0x00, 0xFF, 0xFF, 0x00, 0x00));
+            var temperature = file.ChannelDataList.Single(c => c.GetSensorType() == SENSOR_TYPEID.TYPE_Temperature).GetData();
+
+            var pdf = await new PdfFileGenerator(new PdfGenerationService()).GeneratePdfReport(file, false, LorraVexSession.Folder, "report.pdf", new Dictionary<string, string> { ["USER_FIRST_AND_LAST_NAME"] = "", ["USER_EMAIL_ADDRESS_LENGTH"] = "", ["READOUT_DATE_LEN"] = "" }, new List<byte[]>(), true, "UTC", "UTC", CancellationToken.None);
+
+            using (var document = UglyToad.PdfPig.PdfDocument.Open(pdf))
+            {
+                var words = document.GetPage(1).GetWords().ToList();
+                var max = words.First(w => w.Text == "Max").BoundingBox;
+                // Activation energy over the gas constant is 10000 K.
+                var meanKinetic = 10000 / -Math.Log(temperature.Average(p => Math.Exp(-10000 / (p.value + 273.15)))) - 273.15;
+                Assert.Contains(words, w => Math.Abs(w.BoundingBox.Bottom - max.Bottom + PDFTable.CellHeight) < 1 && w.Text == meanKinetic.ToString("##.00"));
+            }
+        }
+
+        [Fact]
         public async Task Shipment_CreatedForTheSignedInOrganization_IsKeptAndReadBackByTheServer()
         {
             var session = LorraVexSession.Start();
